@@ -1,0 +1,20 @@
+namespace BrireTo.SDK.BraviRa.Interface
+{
+    using System;
+    using System.Diagnostics;
+    using System.Threading.Tasks;
+    using BrireTo.SDK.LorvaDex.Interface;
+
+    public interface IDaemonConnection : IDisposable, IWelnoVo, IAsyncInitialization, ReactiveUI.IActivatableViewModel
+    {
+        Process Daemon { get; }
+        string ResourcePath { get; set; }
+        string ConnectionString { get; set; }
+        int UsbDeviceId { get; set; }
+        void Restart();
+
+        Task Close(bool waitForClose = false, bool force = false);
+
+        event EventHandler DiedCompletely;
+    }
+}

@@ -1,0 +1,7 @@
+namespace BrireTo.SDK.BraviRa.Interface
+{
+    public interface IDaemonFactory
+    {
+        void ReturnPort(ushort port);
+    }
+}

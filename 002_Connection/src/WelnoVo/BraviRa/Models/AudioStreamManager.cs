@@ -1,0 +1,7 @@
+namespace BrireTo.SDK.BraviRa.Models
+{
+	public class AudioStreamManager
+	{
+		
+	}
+}

@@ -1,0 +1,150 @@
+using System;
+using System.Collections;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.LorvaDex.Utilities;
+
+namespace BrireTo.SDK.BraviRa.Base
+{
+	/// <summary>
+	/// Provides a container for connections found, listens for messages from connections, raises change events
+	/// </summary>
+	public class ConnectionAggregator : IEnumerable<IWelnoVo>
+    {
+        private event EventHandler<ConnectionAggregationEventArgs> _connectionChange;
+		public event EventHandler<ConnectionAggregationEventArgs> ConnectionChange
+        {
+			add 
+			{
+				_connectionChange += value;
+			}
+			 remove 
+			{
+				_connectionChange -= value;
+			}
+        }
+		ConcurrentDictionary<int, ConnectionAggregate> _connections = new ConcurrentDictionary<int, ConnectionAggregate>();
+		// comes from connections found/lost, key is ProductID or serial number
+		private object _lock = new object();
+
+		public void FoundConnection(IWelnoVo conn)
+		{
+			lock (_connections)
+			{
+				if (_connections.ContainsKey(conn.ProductId))
+				{
+					if (conn.ConnectionType == _connections[conn.ProductId].Active.ConnectionType)
+					{
+						_connections[conn.ProductId][conn.ConnectionType] = conn;   // replace the current one with the newest one
+					}
+					else
+					{
+						if (_connections[conn.ProductId].ContainsKey(conn.ConnectionType))
+							_connections[conn.ProductId][conn.ConnectionType] = conn;   // replace the current one with the newest one
+						else
+							_connections[conn.ProductId].Add(conn.ConnectionType, conn);   // add a new type for an existing connection
+					}
+				}
+				else
+				{
+					var dict = new ConnectionAggregate();
+					dict.Add(conn.ConnectionType, conn);
+					_connections.TryAdd(conn.ProductId, dict);
+				}
+			}
+			LogConnection(conn, "Connection Added");
+			_connectionChange?.Invoke(this, new ConnectionAggregationEventArgs(conn, this));
+		}
+
+		public void LostConnection(IWelnoVo conn)
+		{
+			LogConnection(conn, "Connection Removed");
+			_connectionChange?.Invoke(this, new ConnectionAggregationEventArgs(conn, this));
+		}
+
+		private void LogConnection(IWelnoVo conn, string description)
+		{
+			DebugLog.Message(description, conn.Device, conn, "");
+		}
+		/// <summary>
+		/// Removes all discovered contollers with a serial number or product ID not in the keepers list - used for targeted searches
+		/// </summary>
+		/// <param name="keepers">List of serial numbers or product IDs of controllers to keep</param>
+		public void RemoveAllExcept(IEnumerable<string> keepers)
+		{
+			foreach (var key in _connections.Keys)
+			{
+				if (_connections[key] != null)
+				{
+					var conn = _connections[key].Active;
+					bool skip = false;
+					if (keepers != null)
+					{
+						foreach (var arg in keepers)
+						{
+							if (conn.ProductId.ToString() == arg)
+								skip = true;
+						}
+					}
+					if (!skip)
+					{
+						LogConnection(conn, "Connection removed");
+						ConnectionAggregate list;
+						_connections.TryRemove(key, out list);
+					}
+				}
+			}
+		}
+
+		public void RefreshAllConnections(EventHandler<ConnectionAggregationEventArgs> handler)
+		{
+			if (handler != null)
+			{
+				foreach (var dict in _connections.Values)
+				{
+					if (dict != null)
+					{
+						foreach (var conn in dict.Values)
+						{
+							if (conn != null)
+							{
+								conn.ConnectionStatusUpdate(handler);
+							}
+						}
+					}
+				}
+			}
+		}
+		// implementing the IEnumerable interface so you can iterate of the aggregator in a foreach loop - returns
+		// the first entry in each contained dictionary (list)
+		public IEnumerator<IWelnoVo> GetEnumerator()
+		{
+			var conns = _connections.Values.Select(x => x.Active).ToList<IWelnoVo>();
+			return conns.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+		/// <summary>
+		/// SortedDictionary derived class with an Active getter based on the sort of the contained connections
+		/// </summary>
+		private class ConnectionAggregate : SortedDictionary<ConnectionType, IWelnoVo>
+		{
+			public IWelnoVo Active
+			{
+				get
+				{
+					var active = (from s in this
+								  orderby s.Key
+								  select s.Value).FirstOrDefault();
+					return active;
+				}
+			}
+		}
+    }
+}

@@ -1,0 +1,7 @@
+namespace DrariTec
+{
+    public class AtlasAppVersion
+    {
+        public static string Version => "10.7.0.6";
+    }
+}

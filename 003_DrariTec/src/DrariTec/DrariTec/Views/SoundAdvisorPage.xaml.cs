@@ -1,0 +1,40 @@
+using BrireTo.SDK.LorvaDex.Utilities;
+
+namespace DrariTec.Views
+{
+    using System;
+
+    using GalaSoft.MvvmLight.Helpers;
+
+    using BrireTo.SDK.LorvaDex.Interface;
+    using BrireTo.SDK.LorvaDex.Utilities;
+    using BrireTo.SDK.VelveDor.ViewModels;
+    using BrireTo.SDK.ObviRa.Scripting;
+
+    using Xamarin.Forms;
+    using Xamarin.Forms.Xaml;
+
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class SoundAdvisorPage : ContentPage
+    {       
+      
+        public SoundAdvisorPage(M831CMeterViewModel device)
+        {
+            InitializeComponent();
+
+            BindingContext = device;
+        }
+
+       
+        private void ProcessMessage(MessagePayload notificationMessage)
+        {
+            switch (notificationMessage.Message)
+            {
+                case "HandleScriptRun":
+                    Console.WriteLine("SoundAdvisorPage: HandleScriptRun");
+                    break;
+            }
+
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.Runtime.CompilerServices;
+using System.ComponentModel;
+
+using Plugin.SimpleAudioPlayer;
+
+using BrireTo.SDK.VelveDor.Dispatchers;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Logging;
+using BrireTo.SDK.VelveDor.ViewModels;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Utilities;
+
+namespace DrariTec.Utilities
+{
+    public class MobileAudioPlayerBridge : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        SpartanFileViewModel _spartanFileVM;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void RaisePropertyChanged([CallerMemberName] string propName = null)
+        {
+            Log.WriteLine("Img" + propName + " Raised");
+
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propName));
+        }
+
+        DateTime lastSoundMove = DateTime.Now;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public MobileAudioPlayerBridge(SpartanFileViewModel vm)
+        {
+            _spartanFileVM = vm;
+            _spartanFileVM.Model.WavePlayer.TickUpdate += _player_TimesUpdated;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void _raiseAll()
+        {
+            RaisePropertyChanged(nameof(Position));
+            RaisePropertyChanged(nameof(Length));
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void _player_TimesUpdated(object sender, TimeUpdateEventArgs e)
+        {
+            RaisePropertyChanged(nameof(Position));
+            RaisePropertyChanged(nameof(Length));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SelectSoundRecord(
+               int recordNumber)
+        {
+            _spartanFileVM.Model.PlayWave(recordNumber-1);
+            _raiseAll();
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void SelectSoundRecordAndPos(
+              int recordNumber, double offset)
+        {
+            _spartanFileVM.Model.PlayWave(recordNumber-1, offset);
+            _raiseAll();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Play()
+        {
+            MeterDispatcher.BeginInvoke(() =>
+            {
+                _spartanFileVM.Model.StartSound();
+            });
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Stop()
+        {
+            MeterDispatcher.BeginInvoke(() =>
+            {
+                _spartanFileVM.Model.Stop();
+
+                _raiseAll();
+            });
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Pause()
+        {
+            MeterDispatcher.BeginInvoke(() =>
+            {
+                _spartanFileVM.Model.Pause();
+            });
+        }
+
+        public int Count { get => _spartanFileVM.Model.NumberOfSoundRecords; } // 0 based SOUND RECORD COUNT first record is 0
+
+        public double Position
+        {
+            set => _spartanFileVM.Model.WavePlayer.CurrentTime = TimeSpan.FromMilliseconds(value);
+            get => _spartanFileVM.Model.WavePlayer.CurrentTime.TotalMilliseconds;
+        }
+
+        public double Length { get => _spartanFileVM.Model.WavePlayer.TotalTime.TotalMilliseconds; }
+
+        public double Volume
+        {
+            set => _player_SetVolume(value);
+        }
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void _player_SetVolume(double val)
+        {
+            _spartanFileVM.Model.WavePlayer.Volume = (float)val;
+        }
+    }
+}

@@ -1,0 +1,4 @@
+namespace DrariTec.Utilities
+{
+    public enum DeviceOrientations { Undefined, Landscape, Portrait }
+}

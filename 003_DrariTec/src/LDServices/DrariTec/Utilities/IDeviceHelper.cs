@@ -1,0 +1,7 @@
+namespace DrariTec.Utilities
+{
+    public interface IDeviceHelper
+	{
+        Xamarin.Forms.Thickness GetPaddingNeeded();
+	}
+}

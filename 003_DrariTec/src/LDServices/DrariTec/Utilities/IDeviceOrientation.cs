@@ -1,0 +1,7 @@
+namespace DrariTec.Utilities
+{
+    public interface IDeviceOrientation
+    {
+        DeviceOrientations GetOrientation();
+    }
+}

@@ -1,0 +1,8 @@
+namespace DrariTec.Utilities
+{
+    public interface ILDCheckConnectivity
+    {
+        bool CheckLDWifiSSID();
+        void OpenWirelessDataSettings();
+    }
+}

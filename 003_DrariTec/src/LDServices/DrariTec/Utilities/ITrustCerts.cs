@@ -1,0 +1,7 @@
+namespace DrariTec.Utilities
+{
+    public interface ITrustCerts
+    {
+        void ClearCerts();
+    }
+}

@@ -1,0 +1,13 @@
+namespace BrireTo.SDK.LorvaDex.Core
+{
+    public enum CommunityNoiseMetric
+    {
+        ldn,
+        ldnDay,
+        ldnNight,
+        lden,
+        ldenDay,
+        ldenEvening,
+        ldenNight
+    }
+}

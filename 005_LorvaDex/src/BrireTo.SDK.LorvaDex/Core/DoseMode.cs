@@ -1,0 +1,8 @@
+namespace BrireTo.SDK.LorvaDex.Core
+{
+    public enum DoseMode
+    {
+        Dose,
+        ISO
+    }
+}

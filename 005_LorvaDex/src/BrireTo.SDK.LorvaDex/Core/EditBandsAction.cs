@@ -1,0 +1,9 @@
+namespace BrireTo.SDK.LorvaDex.Core
+{
+    public enum EditBandAction
+    {
+        Offset,
+        Exclude,
+        Remove
+    }
+}

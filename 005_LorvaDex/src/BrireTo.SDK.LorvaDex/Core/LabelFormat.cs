@@ -1,0 +1,10 @@
+namespace BrireTo.SDK.LorvaDex.Core
+{
+    public enum LabelFormat
+    {
+        NoHz,
+        WithHz,
+        Abreviated,
+        CPM
+    }
+}

@@ -1,0 +1,9 @@
+namespace BrireTo.SDK.LorvaDex.Core
+{
+    public enum LegacyTabViewType
+    {
+        Collection,
+        Project,
+        Meter
+    }
+}

@@ -1,0 +1,105 @@
+using System;
+using BrireTo.SDK.LorvaDex.Archive;
+using BrireTo.SDK.LorvaDex.Interface;
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    [Serializable]
+    public class TimeHistoryRecord: IArchive
+    {
+        private uint _action;
+        private uint _flag;
+        private int _recordNum;
+        private long _timeStamp;
+        private float[] _thFloatVals;
+        private float[,] _thFullOctaveOba;
+        private float[,] _thThirdOctaveOba;
+        private float _duration;
+
+        public uint Action { set {} }
+        public uint Flag { set {} }
+        public int RecordNum { set {} }
+        public long TimeStamp { set {} }
+        public float[] THFloatVals { set {} }
+        public float[,] THFullOctaveOba { set {} }
+        public float[,] THThirdOctaveOba { set {} }
+        public float Duration { set {} }
+
+        public void AllocArrays(int numFloats, int numFullOctave, int numThirdOctave)
+        {
+        }
+
+        public void Serialize(IArchive ar)
+        {
+        }
+
+        public void Serialize(MfcArchive ar)
+        {
+            var numFloats = ar.ReadPosInt();
+            var numFullOctave = ar.ReadPosInt();
+            var numThirdOctave = ar.ReadPosInt();
+
+            Serialize(ar, numFloats, numFullOctave, numThirdOctave);
+        }
+
+        public void Serialize(MfcArchive ar, int numFloat, int numOba11, int numOba13)
+        {
+            if (ar.StoreFile)
+            {
+                var ret = ar.Write(_action);
+                ret = ar.Write(_flag);
+                ret = ar.Write(_recordNum);
+                ret = ar.Write(_timeStamp);
+                ret = ar.Write(numFloat);
+                ret = ar.Write(numOba11);
+                ret = ar.Write(numOba13);
+
+                ret = ar.Write(_thFloatVals, numFloat);
+                ret = ar.Write(_thFullOctaveOba, numOba11, TimeHistoryOptions.THOptions[(int) THOptionId.THSpl11OctaveOba].Cnt);
+                ret = ar.Write(_thThirdOctaveOba, numOba13, TimeHistoryOptions.THOptions[(int) THOptionId.THSpl13OctaveOba].Cnt);
+                ret = ar.Write(_duration);
+
+                ret = ar.Write(_timeStamp);
+
+            }
+            else
+            {
+                _action = ar.ReadUint();
+                _flag = ar.ReadUint();
+                _recordNum = ar.ReadInt();
+                _timeStamp = ar.ReadPosLong();
+                var _numFloatVals = ar.ReadInt();
+                var _numOBA11Vals = ar.ReadInt();
+                var _numOBA13Vals = ar.ReadInt();
+
+                AllocArrays(_numFloatVals, _numOBA11Vals, _numOBA13Vals);
+                if (_numFloatVals > 0)
+                {
+                    ar.ReadPosUint(_thFloatVals, _numFloatVals);
+                }
+
+                if (_numOBA11Vals > 0)
+                {
+                    ar.ReadPosUint(_thFullOctaveOba, _numOBA11Vals);
+                }
+
+                if (_numOBA13Vals > 0)
+                {
+                    ar.ReadPosUint(_thThirdOctaveOba, _numOBA13Vals);
+                }
+
+                ar.ReadFloat(_duration);
+                if (_duration < 0.1f)
+                {
+                    _duration = 1.0f;
+                }
+
+
+                if (ar.ReadLong() != _timeStamp)
+                {
+                    throw new FormatException(@"TimeHistRec::Serialize(load) Invalid serialization format");
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,42 @@
+using System.Text;
+using Newtonsoft.Json.Linq;
+
+namespace BrireTo.SDK.LorvaDex.Core
+{
+    /// <summary>
+    /// Wrapper for returning JSON that was sent from the service in JObject form. Consumers can then 
+    /// take it and do what they wish
+    /// </summary>
+    public class JsonResponse : RawResponse
+    {
+        JObject _json;
+        bool _isDisposed;
+
+        /// <summary>
+        /// Return data from the Service as a JSON object
+        /// </summary>
+        public JObject Json { set { _json = value; } }
+
+        public void FromRawResponse(RawResponse raw)
+        {
+            _json = JObject.Parse(Encoding.Default.GetString(raw._responseRaw));
+        }
+
+        /// <summary>
+        /// Implementation of Dispose
+        /// </summary>
+        public override bool IsDisposed
+        {
+            set
+            {
+                _isDisposed = value;
+                base.IsDisposed = value;
+            }
+        }
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+        }
+        
+    }
+}

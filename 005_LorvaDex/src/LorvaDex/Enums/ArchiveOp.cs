@@ -1,0 +1,5 @@
+namespace BrireTo.SDK.LorvaDex.Archive {
+    public enum ArchiveOp {
+        Load, Store
+    }
+}

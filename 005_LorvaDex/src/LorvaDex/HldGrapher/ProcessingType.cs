@@ -1,0 +1,9 @@
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    public enum ProcessingType
+    {
+        NotEnabled,
+        ExtractEvents,
+        SingleStrikeEvents,
+    }
+}

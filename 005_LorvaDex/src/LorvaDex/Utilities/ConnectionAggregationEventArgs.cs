@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.CompilerServices;
+using BrireTo.SDK.LorvaDex.Interface;
+
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    public class ConnectionAggregationEventArgs : EventArgs
+    {
+        private int _id;
+
+        private IWelnoVo _owelnoVo;
+        private IWelnoVo _newConnection;
+
+        public int Id { [MethodImpl(MethodImplOptions.NoInlining)] set => _id = value; }
+
+        public IWelnoVo OwelnoVo { [MethodImpl(MethodImplOptions.NoInlining)] set => _owelnoVo = value; }
+        public IWelnoVo NewConnection { [MethodImpl(MethodImplOptions.NoInlining)] set => _newConnection = value; }
+
+        public ConnectionAggregationType Type { [MethodImpl(MethodImplOptions.NoInlining)] get => ConnectionAggregationType.NULL; }
+    }
+}

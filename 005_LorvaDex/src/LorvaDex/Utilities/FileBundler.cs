@@ -1,0 +1,7 @@
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    public static class FileBundler
+    {
+        private static readonly int SizeOfManifest;
+    }
+}

@@ -1,0 +1,89 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    public class EditBandData
+    {
+        double start;
+        public double Start { set => start = value; }
+
+        double width;
+        public double Width { set => width = value; }
+
+        int editBadType;
+        public int EditBadType { set => editBadType = value; }
+
+        double offset;
+        public double Offset { set => offset = value; }
+
+        string tooltip;
+        public string Tooltip { set => tooltip = value; }
+    }
+
+    public class H2IntervalData : H1IntervalData
+    {
+        public float vdvX, vdvY, vdvZ;
+        public float minX, minY, minZ, minSum;
+        public float maxX, maxY, maxZ, maxSum;
+        public float RawX, RawY, RawZ, RawSum;
+        public bool UnderrangeX, UnderrangeY, UnderrangeZ;        
+        public List<H2ObaBin> FullOba;
+        public List<H2ObaBin> ThirdOba;
+
+        public override void ToJson( StringBuilder sb, HvmUnits units, ReferenceLevel dbRef, IntMethod integration )
+        {
+            json.AddPair( sb, "startTime", "2018-04-02T13:40:24.272-07:00" );
+            json.AddPair( sb, "durationMsec", 60318 );
+            json.AddPair( sb, "vdvX", 8.379279 );
+            json.AddPair( sb, "vdvY", 12.091343 );
+            json.AddPair( sb, "vdvZ", 7.721364 );
+            json.AddPair( sb, "minX", 0.00049953045 );
+            json.AddPair( sb, "minY", 0.00027711005 );
+            json.AddPair( sb, "minZ", 0.00026852904 );
+            json.AddPair( sb, "minSum", 0.0007785604 );
+            json.AddPair( sb, "maxX", 0.5817593 );
+            json.AddPair( sb, "maxY", 0.4132451 );
+            json.AddPair( sb, "maxZ", 0.22570461 );
+            json.AddPair( sb, "maxSum", 0.58866394 );
+            json.AddPair( sb, "tax", 0.12833555 );
+            json.AddPair( sb, "tay", 0.09986894 );
+            json.AddPair( sb, "taz", 0.067869525 );
+            json.AddPair( sb, "taSum", 0.15444937 );
+            json.AddPair( sb, "ta5x", 0.099191615 );
+            json.AddPair( sb, "ta5y", 0.07514522 );
+            json.AddPair( sb, "ta5z", 0.048930553 );
+            json.AddPair( sb, "ta5Sum", 0.11822991 );
+            json.AddPair( sb, "a8WholeBody", 0.21704516 );
+            json.AddPair( sb, "crestFactorX", 4.532715 );
+            json.AddPair( sb, "crestFactorY", 4.1375685 );
+            json.AddPair( sb, "crestFactorZ", 3.3258688 );
+            json.AddPair( sb, "crestFactorSum", 3.8119898 );
+
+            json.AddPair( sb, "commonData", 1 );
+            json.AddPair( sb, "userData", 2 );
+            json.AddPair( sb, "mdMmv", "d472ba30" );
+            json.AddPair( sb, "locationCode", 0 );
+            json.AddPair( sb, "rawVoltageX", 39762 );
+            json.AddPair( sb, "rawVoltageY", 38306 );
+            json.AddPair( sb, "rawVoltageZ", 38075 );
+            json.AddPair( sb, "rawVoltageSum", 38714 );
+            json.AddPair( sb, "underrangeX", false );
+            json.AddPair( sb, "underrangeY", false );
+            json.AddPair( sb, "underrangeZ", false );
+
+            sb.Append( ",\"H2Oba\":" );
+            Len( sb );
+            sb.Append( '[' );
+            AddOba( sb, FullOba? [ 0 ] );
+            sb.Append( ',' );
+            AddOba( sb, FullOba?[1]);
+            sb.Append( ']' );
+        }
+
+        void AddOba( StringBuilder sb, H2ObaBin obaBin )
+        {
+        }
+    }
+}

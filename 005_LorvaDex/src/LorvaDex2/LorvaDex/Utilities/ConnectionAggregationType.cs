@@ -1,0 +1,23 @@
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    /// <summary>
+    /// Different connection aggregation types
+    /// </summary>
+    public enum ConnectionAggregationType
+    {
+        /// <summary>
+        /// Found a connection
+        /// </summary>
+        FoundConnection,
+
+        /// <summary>
+        /// Lost a connection
+        /// </summary>
+        LostConnection,
+
+        /// <summary>
+        /// Continuously declared connection
+        /// </summary>
+        ChangeConnection
+    }; // End enum ConnectionAggregationType
+}

@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    public class ConditionalTask
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public ConditionalTask()
+        {
+        }
+    }
+}

@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Reactive;
+using System.Reactive.Linq;
+using System.Reactive.Disposables;
+using System.Threading;
+
+using BrireTo.SDK.LorvaDex.Interface;
+
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    public class LDDataStore : ILDDataStore
+    {
+        private bool _isDisposed = false;
+
+        private FileSystemWatcher _watcher;
+        private Mutex _storeMutex;
+        private string _fullPath;
+
+        private IDisposable _watcherSub;
+
+        public virtual bool IsDisposed
+        {
+            get => _isDisposed;
+            set => _isDisposed = value;
+        }
+
+        protected virtual void Dispose(bool disposing)
+        {
+            if (!IsDisposed)
+            {
+                if (disposing)
+                {
+                    CleanUpWatcher();
+                }
+                IsDisposed = true;
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        public string FullPath => Path.GetFullPath(_fullPath);
+
+        public event FileSystemEventHandler Changed;
+
+
+        public LDDataStore(string fullPath)
+        {
+            _fullPath = fullPath;
+        }
+
+        /// <summary>
+        /// File event handlers are autodeleted make sure we clean ourselves up in
+        /// the same way.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void Res_NotifyClose(
+            object sender,
+            FileEventArgs e
+        )
+        {
+            CleanUpWatcher();
+        }
+
+        public void Delete()
+        {
+            if (File.Exists(_fullPath))
+            {
+                File.Delete(_fullPath);
+            }
+        }
+
+        public void MonitorFile()
+        {
+            if (_watcher == null)
+            {
+                _watcher = new FileSystemWatcher(
+                    Path.GetDirectoryName(_fullPath),
+                    Path.GetFileName(_fullPath)
+                );
+                _watcherSub =
+                    Observable.FromEventPattern<FileSystemEventHandler, FileSystemEventArgs>(
+                        h => _watcher.Changed += h,
+                        h => _watcher.Changed -= h
+                    ).Select(evt => evt.EventArgs)
+                    .Subscribe(e =>
+                    {
+                        Changed?.Invoke(this, e);
+                    });
+          
+
+                _watcher.EnableRaisingEvents = true;
+            }
+        }
+
+        private void CleanUpWatcher()
+        {
+            if (_watcher != null)
+            {
+                _watcher.EnableRaisingEvents = false;
+            }
+
+            if (_watcherSub != null)
+            {
+                _watcherSub.Dispose();
+            }
+
+            if (_watcher != null)
+            {
+                _watcher.Dispose();
+                _watcher = null;
+            }
+        }
+    }
+}

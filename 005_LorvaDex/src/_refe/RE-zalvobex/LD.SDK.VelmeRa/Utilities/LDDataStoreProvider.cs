@@ -1,0 +1,8 @@
+using BrireTo.SDK.LorvaDex.Interface;
+
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    public class LDDataStoreProvider : ILDDataStoreProvider
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    public class LDMutexFactory
+    {
+    }
+}

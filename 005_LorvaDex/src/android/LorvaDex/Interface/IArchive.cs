@@ -1,0 +1,10 @@
+namespace BrireTo.SDK.LorvaDex.Interface
+{
+    using System.Runtime.CompilerServices;
+
+    public interface IArchive
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void Serialize(IArchive ar);
+    };
+}

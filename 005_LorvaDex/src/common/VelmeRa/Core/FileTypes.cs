@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Legacy;
+using static BrireTo.SDK.LorvaDex.Legacy.MeterType;
+using static BrireTo.SDK.LorvaDex.Core.UpdateType;
+using static BrireTo.SDK.LorvaDex.Core.UpdateFileType;
+using LDStrings.GlobalResources;
+
+namespace BrireTo.SDK.LorvaDex.Core {
+    public static class FileTypes {
+        private static Dictionary<(MeterType meterType, UpdateType updateType), UpdateFileType> _updateFileType
+            = new Dictionary<(MeterType meterType, UpdateType updateType), UpdateFileType>()
+            {
+                [(LxT, Firmware)] = appFile,
+                [(Hvm, Firmware)] = appFile,
+                [(Spartan83xx, Firmware)] = bootFile,
+                [(Gm, Firmware)] = appFile,
+                [(LxT, Settings)] = settFile,
+                [(Hvm, Settings)] = vmsFile,
+
+                [(LxT, TimeDate)] = tmpFile,
+                [(Hvm, TimeDate)] = tmpFile,
+                [(Gm, TimeDate)] = tmpFile,
+
+            };
+
+        private static Dictionary<UpdateFileType, (string displayFilter, string actualFilter)> _filter =
+            new Dictionary<UpdateFileType, (string displayFilter, string actualFilter)>() {
+                [bootFile] = (SettingsGR.AllFilesFilterDescription, null),
+                [appFile] = (SettingsGR.Ld831FirmwareFilterDescription, SettingsGR.Fw831Filter),
+                [settFile] = (SettingsGR.Ld831SettingsFilterDescription, SettingsGR.Set831Filter),
+            };
+
+        public static UpdateFileType GetUpdateFileTypeForFile(string filepath) {
+            var ret = _updateFileType.TryGetValue((LxT, filepath.LdPathIdentifierToUpdateType()), out var file) ? file : unknownFile;
+            return ret;
+        }
+
+        public static void Announce(string text) {
+            System.Diagnostics.Debug.WriteLine(text);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using BrireTo.SDK.LorvaDex.Legacy;
+
+namespace BrireTo.SDK.LorvaDex.Core {
+    public class HvmConvert : LDConvert {
+
+    }
+
+}

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using System.Web;
+using System.IO.Compression;
+using System.IO;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace BrireTo.SDK.LorvaDex.Utilities
+{
+    /// <summary>
+    /// Zip Utility class
+    /// </summary>
+    public static class ZipUtil
+    {
+        /// <summary>
+        ///     Decompress all the files contained within the provided archive
+        /// </summary>
+        /// <param name="filePath">
+        ///     The file path to archive
+        /// </param>
+        public static async Task<IList<string>> ExtractArchiveAsync(string filePath)
+        {
+            return await ExtractArchiveAsync(filePath, Path.GetDirectoryName(filePath)).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        ///     Decompress all the files contained within the provided archive
+        /// </summary>
+        /// <param name="filePath">
+        ///     The file path to archive
+        /// </param>
+        /// <param name="extractPath">
+        ///     The path where decompressed file(s) will be placed
+        /// </param>
+        public static async Task<IList<string>> ExtractArchiveAsync(string filePath, string extractPath)
+        {
+            return await DecompressArchiveAsync(filePath, extractPath).ConfigureAwait(false);
+        }
+
+        private static async Task<IList<string>> DecompressArchiveAsync(string filePath, string extractPath)
+        {
+            IList<string> result = new List<string>();
+
+            await Task.Run(() =>
+            {
+                using (FileStream fileStreamIn = new FileStream(filePath, FileMode.Open))
+                {
+                    using (GZipStream zipInStream = new GZipStream(fileStreamIn, CompressionMode.Decompress))
+                    {
+                        string fileName = Path.GetFileNameWithoutExtension(filePath);
+                        string tempPath = Path.Combine(extractPath, fileName);
+
+                        using (FileStream fileStreamOut = new FileStream(tempPath, FileMode.Create))
+                        {
+                            zipInStream.CopyTo(fileStreamOut);
+                            fileStreamOut.Close();
+                            result.Add(tempPath);
+                        }
+                        zipInStream.Close();
+                    }
+                    fileStreamIn.Close();
+                }
+            });
+
+            return result;
+        }
+    }
+}

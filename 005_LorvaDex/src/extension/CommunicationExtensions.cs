@@ -1,0 +1,6 @@
+namespace BrireTo.SDK.LorvaDex.Extension
+{
+    public static class CommunicationExtensions
+    {
+    }
+}

@@ -1,0 +1,136 @@
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.LorvaDex.MVVM;
+using BrireTo.SDK.VelveDor.Base;
+using BrireTo.SDK.VelveDor.Interface;
+using Newtonsoft.Json.Linq;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+
+namespace BrireTo.SDK.VelveDor.Utilities
+{
+    public class UpdateMeter : ReactiveObservableBase
+    {
+        public virtual Task Initialization { get; }
+
+        private readonly Task _initialization;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public UpdateMeter(IMeterViewModel mvm, UpdateType utype)
+        {
+            _initialization = Task.CompletedTask;
+        }
+
+        #region Input Data
+
+        public IMeterViewModel UpdateViewModel
+        {
+            set
+            {
+                SetAndNotify(ref _updateViewModel, value);
+            }
+        }
+        private IMeterViewModel _updateViewModel;
+
+        public UpdateProgressStage UpdateStage
+        {
+            set
+            {
+                SetAndNotify(ref _updateStage, value);
+            }
+        }
+        private UpdateProgressStage _updateStage;
+
+        public UpdateType UpdateType
+        {
+            set
+            {
+                SetAndNotify(ref _updateType, value);
+            }
+        }
+        private UpdateType _updateType;
+
+        public string ModelKey
+        {
+            set
+            {
+                SetAndNotify(ref _modelKey, value);
+            }
+        }
+        private string _modelKey;
+
+        public MeterType MeterType
+        {
+            set
+            {
+                SetAndNotify(ref _meterType, value);
+            }
+        }
+        private MeterType _meterType;
+
+        public string SerialNumber
+        {
+            set
+            {
+                SetAndNotify(ref _serialNumber, value);
+            }
+        }
+        private string _serialNumber;
+
+        public string Host
+        {
+            set
+            {
+                SetAndNotify(ref _host, value);
+            }
+        }
+        private string _host;
+
+        public int Port
+        {
+            set
+            {
+                SetAndNotify(ref _port, value);
+            }
+        }
+        private int _port;
+
+        public string OldVersion
+        {
+            set
+            {
+                SetAndNotify(ref _oldVersion, value);
+            }
+        }
+        private string _oldVersion;
+
+        public string NewVersion
+        {
+            set
+            {
+                SetAndNotify(ref _newVersion, value);
+            }
+        }
+        private string _newVersion;
+
+        #endregion
+
+        public bool IsDisposed
+        {
+            set
+            {
+                SetAndNotify(ref _isDisposed, value);
+            }
+        }
+        private bool _isDisposed;
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            if (!_isDisposed)
+            {
+                IsDisposed = true;
+            }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrireTo.SDK.VelveDor
+{
+	public static class ViewModelFactory
+	{
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Runtime.CompilerServices;
+using BrireTo.SDK.ObviRa.Control;
+using BrireTo.SDK.TelvoTec;
+
+namespace BrireTo.SDK.ObviRa.Base
+{
+    public class SpartanFileListItem
+    {
+        string fileName;
+        int fileIndex;
+        int downloadPercent;
+        uint fileSize;
+        uint startTime;
+        string fileType;
+        string dateModified;
+        bool hasChild;
+        bool isFile;
+        bool onMeter;
+        string filterPath;
+        string permission;
+        public string Name { [MethodImpl(MethodImplOptions.NoInlining)] set => fileName = value; }
+        public int Index { [MethodImpl(MethodImplOptions.NoInlining)] set => fileIndex = value; }
+        public int DownloadPercent { [MethodImpl(MethodImplOptions.NoInlining)] set => downloadPercent = value; }
+        public uint Size { [MethodImpl(MethodImplOptions.NoInlining)] set => fileSize = value; }
+        public uint StartTime { [MethodImpl(MethodImplOptions.NoInlining)] set => startTime = value; }
+        public string Type { [MethodImpl(MethodImplOptions.NoInlining)] set => fileType = value; }
+        public string DateModified { [MethodImpl(MethodImplOptions.NoInlining)] set => dateModified = value; }
+        public bool HasChild { [MethodImpl(MethodImplOptions.NoInlining)] set => hasChild = value; }
+        public bool IsFile { [MethodImpl(MethodImplOptions.NoInlining)] set => isFile = value; }
+        public bool OnMeter { [MethodImpl(MethodImplOptions.NoInlining)] set => onMeter = value; }
+        public string FilterPath { [MethodImpl(MethodImplOptions.NoInlining)] set => filterPath = value; }
+        public string Permission { [MethodImpl(MethodImplOptions.NoInlining)] set => permission = value; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public SpartanFileListItem(string name, int index, uint fileSize, uint startTime)
+        {
+            fileName = name;
+            fileIndex = index;
+            downloadPercent = Constants.SpartanMemory.kSpartanMemoryItemDownloadUndefinedPercent;
+            this.fileSize = fileSize;
+            this.startTime = startTime;
+            fileType = "unknown";
+            hasChild = false;
+            isFile = false;
+        }
+    }
+}
