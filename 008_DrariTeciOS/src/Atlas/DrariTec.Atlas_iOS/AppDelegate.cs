@@ -20,6 +20,14 @@ namespace DrariTec.iOS
     public class AppDelegate : FormsApplicationDelegate
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
+        public override bool FinishedLaunching(UIApplication app, NSDictionary options)
+        {
+            InitThaiCalendarCrashFix();
+            global::Xamarin.Forms.Forms.Init();
+            return base.FinishedLaunching(app, options);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
         static void InitThaiCalendarCrashFix()
         {
             try
