@@ -88,7 +88,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
                     ar.ReadPosUint(_thThirdOctaveOba, _numOBA13Vals);
                 }
 
-                ar.ReadFloat(_duration);
+                _duration = ar.ReadFloat();
                 if (_duration < 0.1f)
                 {
                     _duration = 1.0f;

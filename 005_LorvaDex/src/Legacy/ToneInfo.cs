@@ -1,9 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using BrireTo.SDK.LorvaDex.Archive;
-using BrireTo.SDK.LorvaDex.Enumeration;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.LorvaDex.Statics;
 
 namespace BrireTo.SDK.LorvaDex.Legacy
 {

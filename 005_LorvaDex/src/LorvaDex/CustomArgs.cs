@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using BrireTo.SDK.LorvaDex.Json;
 
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
@@ -32,7 +31,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         public override void Write(byte[] array, int offset, int count)
         {
             base.Write(array, offset, count);
-            NotifyWrite?.Invoke(Name, offset, count);
+            NotifyWrite?.Invoke(this, new FileWriteEventArgs(Name, offset, count));
         }
 
         public override void Close()
@@ -41,7 +40,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             {
                 IsClosed = true;
                 base.Close();
-                NotifyClose?.Invoke(Name);
+                NotifyClose?.Invoke(this, new FileEventArgs(Name));
             }
         }
 
@@ -50,7 +49,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             if (!IsClosed)
             {
                 IsClosed = true;
-                NotifyClose?.Invoke(Name);
+                NotifyClose?.Invoke(this, new FileEventArgs(Name));
             }
         }
     }

@@ -1,4 +1,3 @@
-using BrireTo.SDK.LorvaDex.Helpers;
 using BrireTo.SDK.LorvaDex.Interface;
 using System;
 using System.Collections.Generic;
@@ -62,7 +61,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
-                _player.Volume = value;
+                _player.Volume = (float)value;
                 _volume = value;
             }
         }

@@ -1,8 +1,5 @@
 using Newtonsoft.Json;
-using BrireTo.SDK.LorvaDex.Model;
-using BrireTo.SDK.LorvaDex.Feature;
 using BrireTo.SDK.LorvaDex.Legacy;
-using BrireTo.SDK.LorvaDex.Helpers;
 using BrireTo.SDK.LorvaDex.Interface;
 using System.Runtime.CompilerServices;
 

@@ -15,6 +15,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 
         public Stream this[int index]
         {
+            get { return _streams[index]; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { throw new NotSupportedException("writing streams not implemented yet"); }
         }
@@ -52,6 +53,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 
         public override long Position
         {
+            get { return _position; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {

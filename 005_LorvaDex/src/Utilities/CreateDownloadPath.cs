@@ -1,7 +1,4 @@
 using System.Text.RegularExpressions;
-using BrireTo.SDK.LorvaDex.Model;
-using BrireTo.SDK.LorvaDex.Helpers;
-using BrireTo.SDK.LorvaDex.Feature;
 using System.Runtime.CompilerServices;
 using BrireTo.SDK.LorvaDex.Interface;
 

@@ -22,12 +22,14 @@ namespace BrireTo.SDK.LorvaDex.MetaData
 
         public int Id
         {
+            get { return _id; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { _id = value; }
         }
 
         public EditBandAction Action
         {
+            get { return _action; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { _action = value; }
         }
@@ -40,12 +42,14 @@ namespace BrireTo.SDK.LorvaDex.MetaData
 
         public int Begin
         {
+            get { return _begin; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { _begin = value; }
         }
 
         public int End
         {
+            get { return _end; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { _end = value; }
         }
@@ -64,6 +68,7 @@ namespace BrireTo.SDK.LorvaDex.MetaData
 
         public float Offset
         {
+            get { return _offset; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { _offset = value; }
         }
@@ -95,7 +100,11 @@ namespace BrireTo.SDK.LorvaDex.MetaData
         [MethodImpl(MethodImplOptions.NoInlining)]
         public EditBandInfo(int id, EditBandAction action, int begin, int end, float offset)
         {
-            
+            _id = id;
+            _action = action;
+            _begin = begin;
+            _end = end;
+            _offset = offset;
         }
 
         #endregion

@@ -1,4 +1,3 @@
-using LDStrings;
 
 namespace BrireTo.SDK.LorvaDex.Core
 {

@@ -4,6 +4,7 @@ namespace BrireTo.SDK.LorvaDex.Core
     {
         Offset,
         Exclude,
-        Remove
+        Remove,
+        UNKNOWN
     }
 }

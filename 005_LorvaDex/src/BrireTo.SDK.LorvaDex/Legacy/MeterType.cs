@@ -25,5 +25,19 @@ namespace BrireTo.SDK.LorvaDex.Legacy
       M821 = 10,
       [DisplayString("721")] [ConnectionString("721")]
       M721 = 11,
+      Hvm = 12,
+      Spartan83xx = 13,
+      Gm = 14,
+      Demo = 15,
+      BluetoothBridge = 16,
+      MP285 = 17,
+      MP290 = 18,
+      MW310 = 19,
+      MW360 = 20,
+      Noise = 21,
+      Dosimeter = 22,
+      Admin = 23,
+      None = Unknown,
+      Unspecified = Unknown,
    }
 }

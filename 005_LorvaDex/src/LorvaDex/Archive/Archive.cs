@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.InteropServices;
 using BrireTo.SDK.LorvaDex.Interface;
 
 namespace BrireTo.SDK.LorvaDex.Archive {
@@ -159,6 +160,95 @@ namespace BrireTo.SDK.LorvaDex.Archive {
         #endregion read methods
 
         #region Archive Ops
+        public bool IsLoading => op == ArchiveOp.Load;
+
+        public bool IsStoring() => op == ArchiveOp.Store;
+
+        public ArchiveOp Direction => op;
+
+        /// <summary>
+        /// Stores a class name or schema tag, or on load reads it and checks that it matches.
+        /// </summary>
+        public void Check(string name) {
+            if (IsStoring()) {
+                Write(name);
+            } else {
+                Read(out string s);
+                if (s != name) throw new FormatException($"Archive: expected '{name}', found '{s}'");
+            }
+        }
+
+        public void Check(int schema) {
+            if (IsStoring()) {
+                Write(schema);
+            } else {
+                Read(out int n);
+                if (n != schema) throw new FormatException($"Archive: expected schema {schema}, found {n}");
+            }
+        }
+
+        /// <summary>
+        /// Reads the value on load, writes it on store: primitives through Read/Write,
+        /// enums as their underlying type, other structs as their marshalled bytes.
+        /// </summary>
+        public void Serialize<T>(ref T value) {
+            if (IsLoading) value = (T)ReadValue(typeof(T));
+            else WriteValue(value);
+        }
+
+        private object ReadValue(Type t) {
+            if (t.IsEnum) return Enum.ToObject(t, ReadValue(Enum.GetUnderlyingType(t)));
+            switch (Type.GetTypeCode(t)) {
+                case TypeCode.Boolean: { Read(out bool v); return v; }
+                case TypeCode.Char: { Read(out char v); return v; }
+                case TypeCode.Byte: { Read(out byte v); return v; }
+                case TypeCode.SByte: { Read(out byte v); return (sbyte)v; }
+                case TypeCode.Int16: { Read(out short v); return v; }
+                case TypeCode.UInt16: { Read(out ushort v); return v; }
+                case TypeCode.Int32: { Read(out int v); return v; }
+                case TypeCode.UInt32: { Read(out uint v); return v; }
+                case TypeCode.Int64: { Read(out long v); return v; }
+                case TypeCode.UInt64: { Read(out ulong v); return v; }
+                case TypeCode.Single: { Read(out float v); return v; }
+                case TypeCode.Double: { Read(out double v); return v; }
+                case TypeCode.Decimal: { Read(out decimal v); return v; }
+                case TypeCode.DateTime: { Read(out DateTime v); return v; }
+                case TypeCode.String: { Read(out string v); return v; }
+            }
+            var bytes = reader.ReadBytes(Marshal.SizeOf(t));
+            if (bytes.Length < Marshal.SizeOf(t)) throw new EndOfStreamException();
+            var handle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+            try { return Marshal.PtrToStructure(handle.AddrOfPinnedObject(), t); }
+            finally { handle.Free(); }
+        }
+
+        private void WriteValue(object value) {
+            switch (value) {
+                case Enum e: WriteValue(Convert.ChangeType(e, Enum.GetUnderlyingType(e.GetType()))); return;
+                case bool v: Write(v); return;
+                case char v: Write(v); return;
+                case byte v: Write(v); return;
+                case sbyte v: Write((byte)v); return;
+                case short v: Write(v); return;
+                case ushort v: Write(v); return;
+                case int v: Write(v); return;
+                case uint v: Write(v); return;
+                case long v: Write(v); return;
+                case ulong v: Write(v); return;
+                case float v: Write(v); return;
+                case double v: Write(v); return;
+                case decimal v: Write(v); return;
+                case DateTime v: Write(v); return;
+                case string v: Write(v); return;
+                case null: Write(""); return;
+            }
+            var bytes = new byte[Marshal.SizeOf(value.GetType())];
+            var handle = GCHandle.Alloc(bytes, GCHandleType.Pinned);
+            try { Marshal.StructureToPtr(value, handle.AddrOfPinnedObject(), false); }
+            finally { handle.Free(); }
+            writer.Write(bytes);
+        }
+
         public virtual void Serialize(IArchive ar) {
             if (op == ArchiveOp.Load) {
                 string s;

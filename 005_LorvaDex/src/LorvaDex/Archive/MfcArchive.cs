@@ -45,7 +45,72 @@ namespace BrireTo.SDK.LorvaDex.Archive {
             Read(out prop);
             ct.Time = prop;
         }
+
+        public int ReadInt() { Read(out int n); return n; }
+        public uint ReadUint() { Read(out uint n); return n; }
+        public long ReadLong() { Read(out long n); return n; }
+        public bool ReadBool() { Read(out bool b); return b; }
+        public float ReadFloat() { Read(out float f); return f; }
+
+        // The ReadPos forms check that the stream still holds the bytes before reading them.
+        public int ReadPosInt() { EnsureAvailable(4); return ReadInt(); }
+        public uint ReadPosUint() { EnsureAvailable(4); return ReadUint(); }
+        public long ReadPosLong() { EnsureAvailable(8); return ReadLong(); }
+        public void ReadPosUint(float[] values, int count) {
+            EnsureAvailable((long)count * 4);
+            for (int i = 0; i < count; i++) Read(out values[i]);
+        }
+        public void ReadPosUint(float[,] values, int count) {
+            EnsureAvailable((long)count * values.GetLength(1) * 4);
+            for (int i = 0; i < count; i++)
+                for (int j = 0; j < values.GetLength(1); j++) Read(out values[i, j]);
+        }
         #endregion read methods
+
+        #region Write methods
+        public bool StoreFile => IsStoring();
+
+        public override void Write(decimal d) {
+            base.Write((long)(d * 10000));
+        }
+        public override void Write(bool b) {
+            base.Write((short)(b ? 1 : 0));
+        }
+        public override void Write(DateTime dt) {
+            base.Write(dt.Ticks);
+        }
+        public override void Write(string s) {
+            s = s ?? "";
+            byte[] utf8 = Encoding.UTF8.GetBytes(s);
+            if (utf8.Length < StringLength.Extend) {
+                base.Write((byte)utf8.Length);
+                foreach (var b in utf8) base.Write(b);
+                return;
+            }
+            base.Write((byte)StringLength.Extend);
+            if (s.Length < 0xFFFF) {
+                base.Write((ushort)s.Length);
+            } else {
+                base.Write((ushort)0xFFFF);
+                base.Write((uint)s.Length);
+            }
+            foreach (var c in s) base.Write((ushort)c);
+        }
+        // These writes return the number of bytes they stored.
+        public new int Write(int n) { base.Write(n); return 4; }
+        public new int Write(uint n) { base.Write(n); return 4; }
+        public new int Write(long n) { base.Write(n); return 8; }
+        public new int Write(float f) { base.Write(f); return 4; }
+        public int Write(float[] values, int count) {
+            for (int i = 0; i < count; i++) Write(values[i]);
+            return count * 4;
+        }
+        public int Write(float[,] values, int count, int columns) {
+            for (int i = 0; i < count; i++)
+                for (int j = 0; j < columns; j++) Write(values[i, j]);
+            return count * columns * 4;
+        }
+        #endregion write methods
 
         #region Archive Ops
         public override void Read(out string s) {

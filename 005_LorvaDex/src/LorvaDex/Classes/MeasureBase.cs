@@ -113,9 +113,11 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
 		public int Bandwidth
 		{
+			get => _bandwidth;
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
+				_bandwidth = value;
 			}
 		}
 

@@ -22,7 +22,7 @@ namespace BrireTo.SDK.LorvaDex.Core
         /// <summary>
         /// Numeric id of the project
         /// </summary>
-        public int Id { set { _id = value; } }
+        public int Id { get { return _id; } set { _id = value; } }
 
         /// <summary>
         /// Numeric id of the parent for location and project so that we can build hierarchy

@@ -1,4 +1,3 @@
-using BrireTo.SDK.LorvaDex.Hvm;
 using System;
 using System.Globalization;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using GalaSoft.MvvmLight.Helpers;
 
 namespace BrireTo.SDK.LorvaDex.Legacy
 {

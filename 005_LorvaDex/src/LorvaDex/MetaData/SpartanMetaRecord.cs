@@ -58,7 +58,7 @@ namespace BrireTo.SDK.LorvaDex.MetaData
         /// </summary>
         private static void FixEditBands(EditBandMetaBlock editBandBlock)
         {
-            EditBandMetaBlock.CorrectEditBands(editBandBlock.editBandStructureArray);
+            EditBandMetaBlock.CorrectEditBands(editBandBlock.EditBands);
         }
 
         #region Private Methods

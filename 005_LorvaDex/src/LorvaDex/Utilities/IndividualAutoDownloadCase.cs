@@ -21,5 +21,10 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 
         [MethodImpl(MethodImplOptions.NoInlining)] 
         public IndividualAutoDownloadCase(KnownMeterEntry entry) : base(entry) { }
+
+        public bool Equals(IndividualAutoDownloadCase other)
+        {
+            return other != null && Equals(Entry, other.Entry) && _downloadEvent == other._downloadEvent && _deleteStaleFiles == other._deleteStaleFiles;
+        }
     }
 }

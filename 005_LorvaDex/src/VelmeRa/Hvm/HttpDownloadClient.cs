@@ -35,6 +35,12 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         }
 
+        /// <summary>Reserves room for the metric values that follow.</summary>
+        protected static void Len(StringBuilder sb)
+        {
+            sb.EnsureCapacity(sb.Length + 2 * MetricsWidth * 16);
+        }
+
 
     }
 

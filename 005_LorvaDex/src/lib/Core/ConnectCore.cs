@@ -25,6 +25,10 @@ namespace BrireTo.SDK.LorvaDex.Core
 
     public class TcpDevice: LDDeviceNode
     {
+        public TcpDevice(string sn, MeterType type) : base(sn, type)
+        {
+        }
+
         // would love to refactor this so password is in superclass, but
         // wpf on android doesn't support properties in superclass? super weird, no error
         // just can't see it
@@ -149,6 +153,10 @@ namespace BrireTo.SDK.LorvaDex.Core
 
     public class UsbDevice: LDDeviceNode
     {
+        public UsbDevice(string sn, MeterType type) : base(sn, type)
+        {
+        }
+
         // would love to refactor this so password is in superclass, but
         // wpf on android doesn't support properties in superclass? super weird, no error
         // just can't see it

@@ -897,7 +897,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
     {
         Hanning = 0,
         FlatTop,
-        Rectangle
+        Rectangle,
+        RectangleFE
     }
 
     /// <summary>
@@ -932,6 +933,16 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public string str;             /// string that represents the enumeration
         public float filterFreq;        /// Frequency
         public float filterBand;        /// Band Width
+        public string label;           /// label without spaces
+
+        public FilterFreqInfo_t(float freq, string str, string label)
+        {
+            id = default;
+            this.str = str;
+            filterFreq = freq;
+            filterBand = 0;
+            this.label = label;
+        }
     }
 
     [Serializable]
@@ -1059,12 +1070,26 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public int id;
         public string str;
         public float val;
+
+        public GenericLookupFloat_t(float val, string str)
+        {
+            id = 0;
+            this.str = str;
+            this.val = val;
+        }
     }
     public struct GenericLookup_t
     {
         public int id;
         public string str;
         public int val;
+
+        public GenericLookup_t(int val, string str)
+        {
+            id = val;
+            this.str = str;
+            this.val = val;
+        }
     }
 
     public enum GpsMode
@@ -1253,6 +1278,17 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public Frequency hiOctave;
         public Frequency loThird;
         public Frequency hiThird;
+        public float upperLimit;
+        public float lowerLimit;
+
+        public IsoGrades_t(int grade, float upperLimit, float lowerLimit, string str)
+        {
+            this = default;
+            id = (Rt60MeasurementGrade)grade;
+            this.str = str;
+            this.upperLimit = upperLimit;
+            this.lowerLimit = lowerLimit;
+        }
     }
 
     public enum LDAxis

@@ -34,7 +34,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SetMaxBins()
         {
-            Rt60Bandwidth bandWidth = (Rt60Bandwidth)Settings.rt;
+            Rt60Bandwidth bandWidth = (Rt60Bandwidth)Bandwidth;
             SetMaxBins(bandWidth);
         }
 
@@ -128,7 +128,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             ar.Check(typeof(MeasureRt60).Name);
             switch (ar.Direction)
             {
-                case MfcDirection.Load:
+                case ArchiveOp.Load:
                     {
                         ar.Serialize(ref Rt60);
                         ar.Serialize(ref pos);

@@ -35,7 +35,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             ar.Check(typeof(MeasureRta).Name);
             switch (ar.Direction)
             {
-                case MfcDirection.Load:
+                case ArchiveOp.Load:
                 {
                     ar.Serialize(ref _rtaHeader);
                     ar.Serialize(ref flags);

@@ -44,7 +44,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             ar.Check(nameof(Partition));
             switch (ar.Direction)
             {
-                case MfcDirection.Load:
+                case ArchiveOp.Load:
                 {
                     ar.Serialize(ref name);
                     ar.Serialize(ref id);

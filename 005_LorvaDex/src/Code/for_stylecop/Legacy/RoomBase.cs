@@ -40,7 +40,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             ar.Check("Rxroom " + Id);
             switch (ar.Direction)
             {
-                case MfcDirection.Load:
+                case ArchiveOp.Load:
                     ar.Serialize(ref name);
                     ar.Serialize(ref id);
                     ar.Serialize(ref type);

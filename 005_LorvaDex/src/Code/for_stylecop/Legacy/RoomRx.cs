@@ -36,7 +36,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             base.Serialize(ar);
             switch (ar.Direction)
             {
-                case MfcDirection.Load:
+                case ArchiveOp.Load:
                     T2.Serialize(ar);
                     B2.Serialize(ar);
                     L2.Serialize(ar);

@@ -26,7 +26,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             base.Serialize(ar);
             switch (ar.Direction)
             {
-                case MfcDirection.Load:
+                case ArchiveOp.Load:
                     L1.Serialize(ar);
                     break;
             }

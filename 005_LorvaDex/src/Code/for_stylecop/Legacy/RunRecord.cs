@@ -82,7 +82,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             ar.Check(nameof(RunRecord));
             switch (ar.Direction)
             {
-                case MfcDirection.Load:
+                case ArchiveOp.Load:
                     ar.Serialize(ref recordDate);
                     ar.Serialize(ref type);
                     ar.Serialize(ref cause);

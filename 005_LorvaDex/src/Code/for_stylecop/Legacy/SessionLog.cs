@@ -126,7 +126,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         {
             switch (ar.Direction)
             {
-                case MfcDirection.Load:
+                case ArchiveOp.Load:
                 break;
             }
         }

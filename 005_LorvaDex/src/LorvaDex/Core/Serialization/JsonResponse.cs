@@ -17,6 +17,26 @@ namespace BrireTo.SDK.LorvaDex.Core
         /// </summary>
         public JObject Json { set { _json = value; } }
 
+        /// <summary>
+        /// The status of the reply
+        /// </summary>
+        public QueryResponse Result => this;
+
+        /// <summary>
+        /// The reply as a JSON object
+        /// </summary>
+        public JObject ResponseAsJson() => _json;
+
+        /// <summary>
+        /// Parses a JSON header that came with the reply (NUL padding is ignored)
+        /// </summary>
+        public JObject ResponseAsJson(string text) => JObject.Parse(text.TrimEnd('\0', ' '));
+
+        /// <summary>
+        /// The binary data of the reply
+        /// </summary>
+        public byte[] ResponseAsBytes() => _responseRaw;
+
         public void FromRawResponse(RawResponse raw)
         {
             _json = JObject.Parse(Encoding.Default.GetString(raw._responseRaw));

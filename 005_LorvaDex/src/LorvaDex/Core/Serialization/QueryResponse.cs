@@ -17,17 +17,17 @@ namespace BrireTo.SDK.LorvaDex.Core
         /// <summary>
         /// Indicates whether the service call completed normally
         /// </summary>
-        public bool Success { set { _success = value; } }
+        public bool Success { get { return _success; } set { _success = value; } }
 
         /// <summary>
         /// Error enum indicating what happened
         /// </summary>
-        public LDError Error { set { _error = value; } }
+        public LDError Error { get { return _error; } set { _error = value; } }
 
         /// <summary>
         /// Error message detailing what happened
         /// </summary>
-        public string ErrorMsg { set { _errorMsg = value; } }
+        public string ErrorMsg { get { return _errorMsg; } set { _errorMsg = value; } }
 
         public QueryResponse()
         { }

@@ -7,15 +7,11 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Core.Exceptions;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Utilities;
-using BrireTo.SDK.LorvaDex.ViewModels;
-using LDStrings;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ReactiveUI;
-using ResourceLib = BrireTo.SDK.LorvaDex.Utilities.ResourceLib;
 
 namespace BrireTo.SDK.LorvaDex.Interface
 {

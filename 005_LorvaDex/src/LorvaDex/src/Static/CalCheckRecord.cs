@@ -2,7 +2,6 @@ using System;
 using BrireTo.SDK.LorvaDex;
 using System.Text;
 using Newtonsoft.Json;
-using BrireTo.SDK.StringUtilitiesStd;
 
 namespace BrireTo.SDK.LorvaDex.Legacy
 {

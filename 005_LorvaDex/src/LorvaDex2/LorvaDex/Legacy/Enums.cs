@@ -755,6 +755,10 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         A,
         C,
         Z,
+        G,
+        WEIGHTDBA = A,
+        WEIGHTDBC = C,
+        WEIGHTDBG = G,
     }
 
     /// <summary>

@@ -468,7 +468,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public THOptionType type;
         public UnitType unitType;
         public string label;
-        public Int32 length;
+        public Int32 Cnt;
         public Int32 order;
     }
     #endregion

@@ -18,6 +18,11 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         /// <summary>
         /// Continuously declared connection
         /// </summary>
-        ChangeConnection
+        ChangeConnection,
+
+        /// <summary>
+        /// No aggregation change
+        /// </summary>
+        NULL
     }; // End enum ConnectionAggregationType
 }

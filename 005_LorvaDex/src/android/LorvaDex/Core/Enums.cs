@@ -94,7 +94,9 @@ namespace BrireTo.SDK.LorvaDex.Core
         Options,
         IntEt,
         RebootOnly,
-        Count
+        Count,
+        Settings,
+        TimeDate
     }
 
     public enum UpdateFileType // should be uint32_t for C implementation
@@ -114,7 +116,14 @@ namespace BrireTo.SDK.LorvaDex.Core
         Hvm200Options,
         Hvm100Firmware,
         IntEtFirmware,
-        Count
+        Count,
+        // kinds of update file, by what they hold
+        unknownFile = Unknown,
+        appFile = Count + 1,
+        bootFile,
+        settFile,
+        vmsFile,
+        tmpFile
     }
 
     public enum UpdateProgressStage

@@ -36,6 +36,18 @@ namespace BrireTo.SDK.LorvaDex.Core {
             return ret;
         }
 
+        /// <summary>
+        /// What kind of update a file is for, by its extension (.fw firmware, .set or .vms settings, .tmp time and date).
+        /// </summary>
+        public static UpdateType LdPathIdentifierToUpdateType(this string filepath) {
+            switch (System.IO.Path.GetExtension(filepath ?? "").ToLowerInvariant()) {
+                case ".fw": case ".ldfw": return Firmware;
+                case ".set": case ".vms": return UpdateType.Settings;
+                case ".tmp": return TimeDate;
+                default: return UpdateType.Count;
+            }
+        }
+
         public static void Announce(string text) {
             System.Diagnostics.Debug.WriteLine(text);
         }

@@ -75,6 +75,14 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             }
         }
 
+        public Stream GetWriteStream()
+        {
+            var dir = Path.GetDirectoryName(FullPath);
+            if (!string.IsNullOrEmpty(dir))
+                Directory.CreateDirectory(dir);
+            return new FileStream(_fullPath, FileMode.Create, FileAccess.Write, FileShare.Read);
+        }
+
         public void MonitorFile()
         {
             if (_watcher == null)

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using BrireTo.SDK.LorvaDex.Legacy;
+
+namespace BrireTo.SDK.LorvaDex.Interface
+{
+    /// <summary>A record read from a meter's data file (SLM, HVM or Spartan).</summary>
+    public interface ILDRecord
+    {
+        /// <summary>Per meter type, the displayable metrics of a record by key.</summary>
+        static Dictionary<MeterType, Dictionary<string, Func<ILDRecord, float>>> DisplayableMetricMap { get; }
+            = new Dictionary<MeterType, Dictionary<string, Func<ILDRecord, float>>>();
+
+        uint StartTime { get; }
+        uint RunTime { get; }
+        string DataFileName { set; }
+        string Model { set; }
+        string SerialNumber { set; }
+        string FwVersion { set; }
+        string User { set; }
+        string Location { set; }
+        string JobDescription { set; }
+        string Note { set; }
+        string FilePath { set; }
+        int UserRow { set; }
+        int LocationRow { set; }
+        int JobDescriptionRow { set; }
+        int NoteRow { set; }
+    }
+
+    /// <summary>Marks an ILDRecord property as the metric a meter type displays under a key.</summary>
+    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Method, AllowMultiple = true)]
+    public class ILDRecordMetricInfoAttribute : Attribute
+    {
+        public ILDRecordMetricInfoAttribute(MeterType meterType, string metricKey)
+        {
+            MeterType = meterType;
+            MetricKey = metricKey;
+        }
+
+        public MeterType MeterType { get; }
+        public string MetricKey { get; }
+    }
+}

@@ -1,0 +1,41 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Legacy;
+using Newtonsoft.Json.Linq;
+
+namespace BrireTo.SDK.LorvaDex.Interface
+{
+    /// <summary>A connection to one meter.</summary>
+    public interface IWelnoVo : IDisposable, IAsyncInitialization
+    {
+        int Id { get; set; }
+        ConnectionType ConnectionType { get; set; }
+        DeviceType DeviceType { get; set; }
+        MeterType MeterType { get; set; }
+        string SerialNumber { get; set; }
+        string FirmwareVersion { get; set; }
+        string Host { get; set; }
+        ushort Port { get; set; }
+        string BaseUrl { get; set; }
+        bool IsSecure { get; set; }
+        bool IsConnected { get; set; }
+        bool IsDisposed { get; set; }
+        string ModelKey { get; }
+        string ConnKey { get; }
+        JObject ConnectJsonObject { get; set; }
+        LDCookie SessionCookie { get; set; }
+        TimeSpan Timeout { get; set; }
+
+        JsonResponse Connect();
+        Task<JsonResponse> ConnectAsync();
+        Task<JsonResponse> ConnectAsync(string query, CancellationToken ct);
+
+        /// <summary>Sends a request to the meter's path and returns its reply.</summary>
+        Task<JsonResponse> GetResponseAsync(string method, string path);
+
+        /// <summary>Sends a request whose binary reply is copied into buffer.</summary>
+        Task<JsonResponse> GetResponseAsync<T>(string method, string path, T buffer);
+    }
+}

@@ -1,0 +1,19 @@
+namespace BrireTo.SDK.LorvaDex.Interface
+{
+    // The parts of a meter model that IMeterModel gathers.
+
+    /// <summary>A meter.</summary>
+    public interface IMeter
+    {
+    }
+
+    /// <summary>The properties a meter model reads from its meter.</summary>
+    public interface IMeterProperties
+    {
+    }
+
+    /// <summary>Logging in to a meter that asks for it.</summary>
+    public interface IAuthentication
+    {
+    }
+}

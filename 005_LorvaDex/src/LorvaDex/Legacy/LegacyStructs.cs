@@ -1,0 +1,139 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    /// <summary>Header of a tagged property block.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct BlockHeader_t
+    {
+        public uint tag;
+        public uint length;
+    }
+
+    /// <summary>Measurement properties without the file information header.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct BareMeasPropFile_t
+    {
+        public PropertyHeaderBlock_t PropHeader;
+        public MeasControls_t MeasControls;
+    }
+
+    /// <summary>Calibration data of one microphone: the levels and scales before and after a run.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct CalData2_t
+    {
+        public int Valid;
+        public uint CalDate;
+        public int PreCalLevel;
+        public float PreCalScale;
+        public int PostCalLevel;
+        public float PostCalScale;
+        public float CalibratorLevel;
+        public PreampType Preamp;
+    }
+
+    /// <summary>Older single calibration record.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct CalHistory_t
+    {
+        public uint CalDate;
+        public int CalLevel;
+        public float CalScale;
+        public float CalOffset;
+    }
+
+    /// <summary>Calibration history: the calibration data per microphone.</summary>
+    [Serializable]
+    public struct CalHistory2_t
+    {
+        public int Count;
+        public CalData2_t[] Entries;
+    }
+
+    /// <summary>One calibration check.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct CalCheck_t
+    {
+        public uint CheckDate;
+        public float Level;
+        public float Deviation;
+        public CalCheckResult Result;
+    }
+
+    /// <summary>History of calibration checks.</summary>
+    [Serializable]
+    public struct CalCheckHistory_t
+    {
+        public int Count;
+        public CalCheck_t[] Entries;
+    }
+
+    /// <summary>Octave spectra of a record: one spectrum per position.</summary>
+    [Serializable]
+    public struct SpectraInfo_t
+    {
+        public int NumBands;
+        public float[][] Spectra;
+    }
+
+    /// <summary>The Ln percentiles of a record.</summary>
+    [Serializable]
+    public struct SlmLnInfo_t
+    {
+        public float[] LnPercent;
+        public float[] LnValues;
+    }
+
+    /// <summary>Run mode of a session log entry.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct SessionMode_t
+    {
+        public sbyte RoomType;
+        public sbyte RunType;
+    }
+
+    /// <summary>One entry of a meter's session log.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct SessionLog_t
+    {
+        public SessionMode_t Mode;
+        public short Store;
+        public int VoiceDataIndex;
+        public int AudioDataIndex;
+    }
+
+    /// <summary>Header of an RTA record.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct RtaRecord_t
+    {
+        public int bandwidth;
+        public int numBands;
+        public uint startTime;
+        public float duration;
+    }
+}
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    /// <summary>The store a session log entry points at: its time history record index,
+    /// and the meter's running store counters.</summary>
+    public struct Store
+    {
+        public static int StoreCount;
+        public static int StoreTypeIndex;
+        public static int StoreAcIndex;
+
+        public int RecordIndex;
+
+        public static explicit operator Store(short recordIndex) => new Store { RecordIndex = recordIndex };
+    }
+}
