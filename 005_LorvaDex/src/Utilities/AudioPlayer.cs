@@ -11,8 +11,15 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         private TimeSpan _position;
         private TimeSpan _total;
 
+        public TimeUpdateEventArgs(TimeSpan position, TimeSpan total)
+        {
+            _position = position;
+            _total = total;
+        }
+
         public TimeSpan Position
         {
+            get { return _position; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -25,6 +32,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 
         public TimeSpan Total
         {
+            get { return _total; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {

@@ -37,10 +37,10 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             }
         }
         private string _noteText;
-        public string noteText { set { _noteText = value; } }
+        public string noteText { get { return _noteText; } set { _noteText = value; } }
 
         private AnnotationTypes _type;
-        public AnnotationTypes type { set { _type = value; } }
+        public AnnotationTypes type { get { return _type; } set { _type = value; } }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Append(string text)
@@ -101,6 +101,17 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public TEDSAxisData Y_axis { set { _Y_axis = value; } }
         public TEDSAxisData Z_axis { set { _Z_axis = value; } }
 
+        // Stored in a record as a mask of the axes that carry TEDS data (bit 0 X, bit 1 Y, bit 2 Z).
+        public static explicit operator int(TEDSData teds) =>
+            teds == null ? 0 : (teds._X_axis != null ? 1 : 0) | (teds._Y_axis != null ? 2 : 0) | (teds._Z_axis != null ? 4 : 0);
+
+        public static explicit operator TEDSData(int axes) => new TEDSData
+        {
+            _X_axis = (axes & 1) != 0 ? new TEDSAxisData() : null,
+            _Y_axis = (axes & 2) != 0 ? new TEDSAxisData() : null,
+            _Z_axis = (axes & 4) != 0 ? new TEDSAxisData() : null,
+        };
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ToJson(StringBuilder sb)
         {
@@ -151,6 +162,29 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             sb.Append("\"SerialNumber\":"); sb.Append("\""); sb.Append(_SerialNumber); sb.AppendLine("\",");
             sb.Append("\"Sensitivity\":"); sb.Append(_Sensitivity.ToString("0.000000E+00",System.Globalization.CultureInfo.InvariantCulture)); sb.AppendLine(","); // V/(m/s^2)
             sb.AppendLine("}");
+        }
+    }
+}
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    /// <summary>How a record stores a meter annotation: its time, type and text.</summary>
+    public static class MeterAnnotationArchive
+    {
+        public static void Write(this Archive.MfcArchive ar, MeterAnnotation note)
+        {
+            note = note ?? new MeterAnnotation();
+            ar.Write(note.originalTimeStamp);
+            ar.Write((int)note.type);
+            ar.Write(note.noteText ?? "");
+        }
+
+        public static void Read(this Archive.MfcArchive ar, out MeterAnnotation note)
+        {
+            ar.Read(out DateTime time);
+            ar.Read(out int type);
+            ar.Read(out string text);
+            note = new MeterAnnotation(time, (AnnotationTypes)type) { noteText = text };
         }
     }
 }

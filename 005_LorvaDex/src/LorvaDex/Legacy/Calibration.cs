@@ -60,7 +60,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public string SerialNumber { set { _serialNumber = value; } }
 
         [XmlElement("CalDate")]
-        public uint CalibrationDate { set { _calibrationDate = value; } }
+        public uint CalibrationDate { get { return _calibrationDate; } set { _calibrationDate = value; } }
 
         [XmlElement("CalScale")]
         public float CalibrationScale { set { _calibrationScale = value; } }

@@ -137,3 +137,49 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public static explicit operator Store(short recordIndex) => new Store { RecordIndex = recordIndex };
     }
 }
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    /// <summary>System settings of a meter, stored with a record.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct SystemSettings_t
+    {
+        public set_Enum PowerSource;
+        public set_Int TimeZone;
+        public set_Enum BaudRate;
+    }
+
+    /// <summary>Counters the meter keeps about itself, stored with a record.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct SystemMetrics_t
+    {
+        public uint PowerOnCount;
+        public uint RunTimeSeconds;
+        public uint StoreCount;
+    }
+}
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    /// <summary>A point in time as the meter stores it: seconds since 1970 (UTC).</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct TimeValue_t
+    {
+        public long time;
+
+        public long GetTime() => time;
+
+        public void SetTime(long value) => time = value;
+    }
+
+    /// <summary>A time of day, or a duration, in seconds.</summary>
+    [Serializable]
+    [StructLayout(LayoutKind.Sequential)]
+    public struct TimeOfDay_t
+    {
+        public uint total_seconds;
+    }
+}

@@ -184,3 +184,27 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
     }
 }
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    /// <summary>RT60 result of one band: its decay time, the decay limits it was fitted over, and its quality.</summary>
+    [Serializable]
+    public struct Rt60Data_t
+    {
+        public float Val;
+        public float StandardDeviation;
+        public float LowerLimit;
+        public float UpperLimit;
+        public float Linear_25Decay;
+        public float Linear_35Decay;
+        public float Linear_25;
+        public float Linear_35;
+        public float Linear_AP;
+        public RT60_QI_t QualityIndicator;
+
+        public Rt60Data_t(Rt60Data_t src)
+        {
+            this = src;
+        }
+    }
+}

@@ -30,8 +30,8 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen {
         public double RunTime { set; get; }
         public double PauseTime { set; get; }
 
-        public double PreCalTime => _preCal.value;
-        public double PostCalTime => _postCal.value;
+        public double PreCalTime => _preCal.CalibrationDate;
+        public double PostCalTime => _postCal.CalibrationDate;
 
         public double CalDeviation => Math.Abs(PostCalTime - PreCalTime);
         #region Has a

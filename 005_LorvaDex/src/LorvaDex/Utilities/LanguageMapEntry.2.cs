@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml.Linq;
 
@@ -5,6 +7,9 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 {
     public partial class LanguageMapEntry
     {
+        /// <summary>When the file of each language was written, as loaded.</summary>
+        public Dictionary<string, DateTime> LastWriteTimes { get; } = new Dictionary<string, DateTime>();
+
         /// <summary>
         /// Loads a language pack in resx form: each data element's value overrides the translation of its name.
         /// </summary>

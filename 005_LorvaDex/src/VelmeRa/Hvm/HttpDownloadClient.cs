@@ -30,6 +30,16 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public bool OverloadY = false;
         public bool OverloadZ = false;
 
+        public H1IntervalData()
+        {
+        }
+
+        /// <summary>A sample as the chart info holds it: its fields by name.</summary>
+        public H1IntervalData(JToken sample)
+        {
+            JsonSerializer.CreateDefault().Populate(sample.CreateReader(), this);
+        }
+
         public virtual void ToJson(StringBuilder sb, HvmUnits units, ReferenceLevel dbRef, IntMethod integration)
         {
 

@@ -7,7 +7,6 @@ using BrireTo.SDK.LorvaDex.Archive;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.MetaData;
-using BrireTo.SDK.LorvaDex.StateMachine;
 using BrireTo.SDK.LorvaDex.Utilities;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;

@@ -4,12 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using BrireTo.SDK.LorvaDex.Archive;
-using BrireTo.SDK.LorvaDex.Containers;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.LorvaDex.Utility;
 using Newtonsoft.Json.Linq;
-using static BrireTo.SDK.LorvaDex.Interface.Constants.HvmConstants;
+using static BrireTo.SDK.LorvaDex.Legacy.HvmConstants;
 
 namespace BrireTo.SDK.LorvaDex.Legacy
 {
@@ -256,7 +254,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         {
             if (this._hvmSampleData == null || this._hvmSampleData.Count == 0) return;
             if (end > this._hvmSampleData.Count) end = this._hvmSampleData.Count;
-            this.RunTimeSeconds = (int) (this._hvmSampleData[end - 1].MeasTime - this._hvmSampleData[start].MeasTime)
+            this.RunTimeSeconds = (int) (this._hvmSampleData[end - 1].TimeStamp - this._hvmSampleData[start].TimeStamp)
                 .TotalSeconds;
             GetOutputStreamTop(output);
             GetOutputStreamBandData(output);
@@ -770,1174 +768,1456 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool DisplayLimitLine
         {
+            get { return _displayLimitLine; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _displayLimitLine = value;
             }
         }
 
         public double LimitLineValue
         {
+            get { return _limitLineValue; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _limitLineValue = value;
             }
         }
 
         public HvmType DeviceType
         {
+            get { return _deviceType; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _deviceType = value;
             }
         }
 
         public string DataFileName
         {
+            get { return _dataFileName; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _dataFileName = value;
             }
         }
 
         public string Model
         {
+            get { return _model; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _model = value;
             }
         }
 
         public string SerialNumber
         {
+            get { return _serialNumber; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _serialNumber = value;
             }
         }
 
         public string FwVersion
         {
+            get { return _fwVersion; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _fwVersion = value;
             }
         }
 
         public string User
         {
+            get { return _user; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _user = value;
             }
         }
 
         public string Location
         {
+            get { return _location; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _location = value;
             }
         }
 
         public string JobDescription
         {
+            get { return _jobDescription; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _jobDescription = value;
             }
         }
 
         public string Note
         {
+            get { return _note; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _note = value;
             }
         }
 
         public bool GeneralNoteHasData
         {
+            get { return _generalNoteHasData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _generalNoteHasData = value;
             }
         }
 
         public TEDSData TedsData
         {
+            get { return _tedsData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _tedsData = value;
             }
         }
 
         public OperatingMode Mode
         {
+            get { return _mode; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _mode = value;
             }
         }
 
         public IntervalTimeEnum IntervalTime
         {
+            get { return _intervalTime; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _intervalTime = value;
             }
         }
 
         public AxisGain Gain_X
         {
+            get { return _gainX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _gainX = value;
             }
         }
 
         public AxisGain Gain_Y
         {
+            get { return _gainY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _gainY = value;
             }
         }
 
         public AxisGain Gain_Z
         {
+            get { return _gainZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _gainZ = value;
             }
         }
 
         public int Duration
         {
+            get { return _duration; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _duration = value;
             }
         }
 
         public SensorType Accelerometer
         {
+            get { return _accelerometer; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _accelerometer = value;
             }
         }
 
         public HvmUnits SelectedUnits
         {
+            get { return _selectedUnits; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _selectedUnits = value;
             }
         }
 
         public string SelectedUnitsString
         {
+            get { return _selectedUnitsString; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _selectedUnitsString = value;
             }
         }
 
         public ReferenceLevel dBReference
         {
+            get { return _dbReference; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _dbReference = value;
             }
         }
 
         public IntMethod Integration
         {
+            get { return _integration; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _integration = value;
             }
         }
 
         public float Sum_X
         {
+            get { return _sumX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _sumX = value;
             }
         }
 
         public float Sum_Y
         {
+            get { return _sumY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _sumY = value;
             }
         }
 
         public float Sum_Z
         {
+            get { return _sumZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _sumZ = value;
             }
         }
 
         public Weighting Weight_X
         {
+            get { return _weightX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _weightX = value;
             }
         }
 
         public Weighting Weight_Y
         {
+            get { return _weightY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _weightY = value;
             }
         }
 
         public Weighting Weight_Z
         {
+            get { return _weightZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _weightZ = value;
             }
         }
 
         public AcDcOut AcDcOut_X
         {
+            get { return _acDcOutX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _acDcOutX = value;
             }
         }
 
         public AcDcOut AcDcOut_Y
         {
+            get { return _acDcOutY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _acDcOutY = value;
             }
         }
 
         public AcDcOut AcDcOut_Z
         {
+            get { return _acDcOutZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _acDcOutZ = value;
             }
         }
 
         public AutoStoreMode AutoStoreData
         {
+            get { return _autoStoreData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _autoStoreData = value;
             }
         }
 
         public StorePeakEn StorePeak
         {
+            get { return _storePeak; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _storePeak = value;
             }
         }
 
         public string FileName
         {
+            get { return _fileName; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _fileName = value;
             }
         }
 
         public string FilePath
         {
+            get { return _filePath; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _filePath = value;
             }
         }
 
         public double Sensitivity_X
         {
+            get { return _sensitivityX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _sensitivityX = value;
             }
         }
 
         public double Sensitivity_Y
         {
+            get { return _sensitivityY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _sensitivityY = value;
             }
         }
 
         public double Sensitivity_Z
         {
+            get { return _sensitivityZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _sensitivityZ = value;
             }
         }
 
         public ExposureRef ExposureReference
         {
+            get { return _exposureReference; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _exposureReference = value;
             }
         }
 
         public double ExposureAction
         {
+            get { return _exposureAction; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _exposureAction = value;
             }
         }
 
         public double ExposureLimit
         {
+            get { return _exposureLimit; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _exposureLimit = value;
             }
         }
 
         public List<EditBandData> EditBands
         {
+            get { return _editBands; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _editBands = value;
             }
         }
 
         public List<H1IntervalData> HVMSampleData
         {
+            get { return _hvmSampleData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _hvmSampleData = value;
             }
         }
 
         public List<DateTime> TimeStamp
         {
+            get { return _timeStamp; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _timeStamp = value;
             }
         }
 
         public List<DateTime> Overloads
         {
+            get { return _overloads; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _overloads = value;
             }
         }
 
         public int TimeHistoryIndex
         {
+            get { return _timeHistoryIndex; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _timeHistoryIndex = value;
             }
         }
 
         public int NumberOfWraps
         {
+            get { return _numberOfWraps; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _numberOfWraps = value;
             }
         }
 
         public DateTime MeasStartTime
         {
+            get { return _measStartTime; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _measStartTime = value;
             }
         }
 
         [DisplayString("AminX"), DisplayableMetric]
         public float OvAminX
         {
+            get { return _ovAminX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAminX = value;
             }
         }
 
         [DisplayString("AminY"), DisplayableMetric]
         public float OvAminY
         {
+            get { return _ovAminY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAminY = value;
             }
         }
 
         [DisplayString("AminZ"), DisplayableMetric]
         public float OvAminZ
         {
+            get { return _ovAminZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAminZ = value;
             }
         }
 
         [DisplayString("AminΣ"), DisplayableMetric]
         public float OvAminSum
         {
+            get { return _ovAminSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAminSum = value;
             }
         }
 
         public int OvAminRow
         {
+            get { return _ovAminRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAminRow = value;
             }
         }
 
         [DisplayString("AmaxX"), DisplayableMetric]
         public float OvAmaxX
         {
+            get { return _ovAmaxX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmaxX = value;
             }
         }
 
         [DisplayString("AmaxY"), DisplayableMetric]
         public float OvAmaxY
         {
+            get { return _ovAmaxY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmaxY = value;
             }
         }
 
         [DisplayString("AmaxZ"), DisplayableMetric]
         public float OvAmaxZ
         {
+            get { return _ovAmaxZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmaxZ = value;
             }
         }
 
         [DisplayString("AmaxΣ"), DisplayableMetric]
         public float OvAmaxSum
         {
+            get { return _ovAmaxSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmaxSum = value;
             }
         }
 
         public int OvAmaxRow
         {
+            get { return _ovAmaxRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmaxRow = value;
             }
         }
 
         [DisplayString("AmpX"), DisplayableMetric]
         public float OvAmpX
         {
+            get { return _ovAmpX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmpX = value;
             }
         }
 
         [DisplayString("AmpY"), DisplayableMetric]
         public float OvAmpY
         {
+            get { return _ovAmpY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmpY = value;
             }
         }
 
         [DisplayString("AmpZ"), DisplayableMetric]
         public float OvAmpZ
         {
+            get { return _ovAmpZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmpZ = value;
             }
         }
 
         [DisplayString("AmpΣ"), DisplayableMetric]
         public float OvAmpSum
         {
+            get { return _ovAmpSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmpSum = value;
             }
         }
 
         public int OvAmpRow
         {
+            get { return _ovAmpRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAmpRow = value;
             }
         }
 
         [DisplayString("AeqX"), DisplayableMetric]
         public float OvAeqX
         {
+            get { return _ovAeqX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAeqX = value;
             }
         }
 
         [DisplayString("AeqY"), DisplayableMetric]
         public float OvAeqY
         {
+            get { return _ovAeqY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAeqY = value;
             }
         }
 
         [DisplayString("AeqZ"), DisplayableMetric]
         public float OvAeqZ
         {
+            get { return _ovAeqZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAeqZ = value;
             }
         }
 
         [DisplayString("AeqΣ"), DisplayableMetric]
         public float OvAeqSum
         {
+            get { return _ovAeqSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAeqSum = value;
             }
         }
 
         public int OvAeqRow
         {
+            get { return _ovAeqRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovAeqRow = value;
             }
         }
 
         [DisplayString("VDVX"), DisplayableMetric(OperatingMode.WholeBody)]
         public float OvVdvX
         {
+            get { return _ovVdvX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovVdvX = value;
             }
         }
 
         [DisplayString("VDVY"), DisplayableMetric(OperatingMode.WholeBody)]
         public float OvVdvY
         {
+            get { return _ovVdvY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovVdvY = value;
             }
         }
 
         [DisplayString("VDVZ"), DisplayableMetric(OperatingMode.WholeBody)]
         public float OvVdvZ
         {
+            get { return _ovVdvZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovVdvZ = value;
             }
         }
 
         [DisplayString("VDVΣ"), DisplayableMetric(OperatingMode.WholeBody)]
         public float OvVdvSum
         {
+            get { return _ovVdvSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovVdvSum = value;
             }
         }
 
         public int OvVdvRow
         {
+            get { return _ovVdvRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovVdvRow = value;
             }
         }
 
         public float AeqkX
         {
+            get { return _aeqkX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _aeqkX = value;
             }
         }
 
         public float AeqkY
         {
+            get { return _aeqkY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _aeqkY = value;
             }
         }
 
         public float AeqkZ
         {
+            get { return _aeqkZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _aeqkZ = value;
             }
         }
 
         public int AeqkRow
         {
+            get { return _aeqkRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _aeqkRow = value;
             }
         }
 
         [DisplayString("A(1)X"), DisplayableMetric(OperatingMode.HandArm)]
         public float A1X
         {
+            get { return _a1X; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a1X = value;
             }
         }
 
         [DisplayString("A(1)Y"), DisplayableMetric(OperatingMode.HandArm)]
         public float A1Y
         {
+            get { return _a1Y; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a1Y = value;
             }
         }
 
         [DisplayString("A(1)Z"), DisplayableMetric(OperatingMode.HandArm)]
         public float A1Z
         {
+            get { return _a1Z; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a1Z = value;
             }
         }
 
         [DisplayString("A(1)Σ"), DisplayableMetric(OperatingMode.HandArm)]
         public float A1Sum
         {
+            get { return _a1Sum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a1Sum = value;
             }
         }
 
         public int A1Row
         {
+            get { return _a1Row; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a1Row = value;
             }
         }
 
         [DisplayString("A(2)X"), DisplayableMetric(OperatingMode.HandArm)]
         public float A2X
         {
+            get { return _a2X; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a2X = value;
             }
         }
 
         [DisplayString("A(2)Y"), DisplayableMetric(OperatingMode.HandArm)]
         public float A2Y
         {
+            get { return _a2Y; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a2Y = value;
             }
         }
 
         [DisplayString("A(2)Z"), DisplayableMetric(OperatingMode.HandArm)]
         public float A2Z
         {
+            get { return _a2Z; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a2Z = value;
             }
         }
 
         [DisplayString("A(2)Σ"), DisplayableMetric(OperatingMode.HandArm)]
         public float A2Sum
         {
+            get { return _a2Sum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a2Sum = value;
             }
         }
 
         public int A2Row
         {
+            get { return _a2Row; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a2Row = value;
             }
         }
 
         [DisplayString("A(4)X"), DisplayableMetric(OperatingMode.HandArm)]
         public float A4X
         {
+            get { return _a4X; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a4X = value;
             }
         }
 
         [DisplayString("A(4)Y"), DisplayableMetric(OperatingMode.HandArm)]
         public float A4Y
         {
+            get { return _a4Y; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a4Y = value;
             }
         }
 
         [DisplayString("A(4)Z"), DisplayableMetric(OperatingMode.HandArm)]
         public float A4Z
         {
+            get { return _a4Z; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a4Z = value;
             }
         }
 
         [DisplayString("A(4)Σ"), DisplayableMetric(OperatingMode.HandArm)]
         public float A4Sum
         {
+            get { return _a4Sum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a4Sum = value;
             }
         }
 
         public int A4Row
         {
+            get { return _a4Row; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a4Row = value;
             }
         }
 
         [DisplayString("A(8)X"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8X
         {
+            get { return _a8X; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8X = value;
             }
         }
 
         [DisplayString("A(8)Y"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8Y
         {
+            get { return _a8Y; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8Y = value;
             }
         }
 
         [DisplayString("A(8)Z"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8Z
         {
+            get { return _a8Z; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8Z = value;
             }
         }
 
         [DisplayString("A(8)Σ"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8Sum
         {
+            get { return _a8Sum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8Sum = value;
             }
         }
 
         public int A8Row
         {
+            get { return _a8Row; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8Row = value;
             }
         }
 
         [DisplayString("A8ActX"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ActX
         {
+            get { return _a8ActX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ActX = value;
             }
         }
 
         [DisplayString("A8ActY"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ActY
         {
+            get { return _a8ActY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ActY = value;
             }
         }
 
         [DisplayString("A8ActZ"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ActZ
         {
+            get { return _a8ActZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ActZ = value;
             }
         }
 
         [DisplayString("A8ActΣ"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ActSum
         {
+            get { return _a8ActSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ActSum = value;
             }
         }
 
         public int A8ActRow
         {
+            get { return _a8ActRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ActRow = value;
             }
         }
 
         [DisplayString("A8ExpX"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ExpX
         {
+            get { return _a8ExpX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ExpX = value;
             }
         }
 
         [DisplayString("A8ExpY"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ExpY
         {
+            get { return _a8ExpY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ExpY = value;
             }
         }
 
         [DisplayString("A8ExpZ"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ExpZ
         {
+            get { return _a8ExpZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ExpZ = value;
             }
         }
 
         [DisplayString("A8ExpΣ"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ExpSum
         {
+            get { return _a8ExpSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ExpSum = value;
             }
         }
 
         public int A8ExpRow
         {
+            get { return _a8ExpRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _a8ExpRow = value;
             }
         }
 
         [DisplayString("PE"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float PE_Sum
         {
+            get { return _peSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _peSum = value;
             }
         }
 
         public float WholeBodyA8
         {
+            get { return _wholeBodyA8; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _wholeBodyA8 = value;
             }
         }
 
         public float OvCFmpX
         {
+            get { return _ovCFmpX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovCFmpX = value;
             }
         }
 
         public float OvCFmpY
         {
+            get { return _ovCFmpY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovCFmpY = value;
             }
         }
 
         public float OvCFmpZ
         {
+            get { return _ovCFmpZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovCFmpZ = value;
             }
         }
 
         public float OvCFmpSum
         {
+            get { return _ovCFmpSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _ovCFmpSum = value;
             }
         }
 
         public int OverUnder
         {
+            get { return _overUnder; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _overUnder = value;
             }
         }
 
         public int OverUnderTimeX
         {
+            get { return _overUnderTimeX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _overUnderTimeX = value;
             }
         }
 
         public int OverUnderTimeY
         {
+            get { return _overUnderTimeY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _overUnderTimeY = value;
             }
         }
 
         public int OverUnderTimeZ
         {
+            get { return _overUnderTimeZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _overUnderTimeZ = value;
             }
         }
 
         public int OverUnderOccurancesX
         {
+            get { return _overUnderOccurancesX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _overUnderOccurancesX = value;
             }
         }
 
         public int OverUnderOccurancesY
         {
+            get { return _overUnderOccurancesY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _overUnderOccurancesY = value;
             }
         }
 
         public int OverUnderOccurancesZ
         {
+            get { return _overUnderOccurancesZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _overUnderOccurancesZ = value;
             }
         }
 
         public int RunTimeSeconds
         {
+            get { return _runTimeSeconds; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _runTimeSeconds = value;
             }
         }
 
         public bool RunInterrupted
         {
+            get { return _runInterrupted; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _runInterrupted = value;
             }
         }
 
         public bool MissingSummary
         {
+            get { return _missingSummary; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _missingSummary = value;
             }
         }
 
         public int FileID
         {
+            get { return _fileId; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _fileId = value;
             }
         }
 
         public string FileRegNum
         {
+            get { return _fileRegNum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _fileRegNum = value;
             }
         }
 
         public int NumberOfTimeSlots
         {
+            get { return _numberOfTimeSlots; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _numberOfTimeSlots = value;
             }
         }
 
         public int UserRow
         {
+            get { return _userRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _userRow = value;
             }
         }
 
         public int JobDescriptionRow
         {
+            get { return _jobDescriptionRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _jobDescriptionRow = value;
             }
         }
 
         public int LocationRow
         {
+            get { return _locationRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _locationRow = value;
             }
         }
 
         public int NoteRow
         {
+            get { return _noteRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _noteRow = value;
             }
         }
 
         public string SensorTedsData
         {
+            get { return _sensorTedsData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _sensorTedsData = value;
             }
         }
 
         public string MeasProps
         {
+            get { return _measProps; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _measProps = value;
             }
         }
 
         public string CalCheck
         {
+            get { return _calCheck; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _calCheck = value;
             }
         }
 
         public MeterAnnotation OverallNote
         {
+            get { return _overallNote; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _overallNote = value;
             }
         }
 
         public bool FullOba
         {
+            get { return _fullOba; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _fullOba = value;
             }
         }
 
         public bool ThirdOba
         {
+            get { return _thirdOba; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _thirdOba = value;
             }
         }
 
         public string Header0
         {
+            get { return _header0; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _header0 = value;
             }
         }
 
         public string Header1
         {
+            get { return _header1; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _header1 = value;
             }
         }
 
         public string Header2
         {
+            get { return _header2; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _header2 = value;
             }
         }
 
@@ -1983,57 +2263,71 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool StoreRawData
         {
+            get { return _storeRawData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _storeRawData = value;
             }
         }
 
         public int BaudRate
         {
+            get { return _baudRate; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _baudRate = value;
             }
         }
 
         public double CalLevel
         {
+            get { return _calLevel; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _calLevel = value;
             }
         }
 
         public bool HistoryValue
         {
+            get { return _historyValue; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _historyValue = value;
             }
         }
 
         public bool PrintHistory
         {
+            get { return _printHistory; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _printHistory = value;
             }
         }
 
         public CalCheckRecord CalCheckBefore
         {
+            get { return _calCheckBefore; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _calCheckBefore = value;
             }
         }
 
         public CalCheckRecord CalCheckAfter
         {
+            get { return _calCheckAfter; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _calCheckAfter = value;
             }
         }
 
@@ -2043,25 +2337,31 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool IsModified
         {
+            get { return _isModified; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _isModified = value;
             }
         }
 
         public bool IsReadOnlyFile
         {
+            get { return _isReadOnlyFile; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _isReadOnlyFile = value;
             }
         }
 
         public IMetaDataRecord MetaRec
         {
+            get { return _metaRec; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _metaRec = value;
             }
         }
 
@@ -2075,9 +2375,11 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public long LastModifiedTime
         {
+            get { return _lastModifiedTime; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
+                _lastModifiedTime = value;
             }
         }
 

@@ -1364,6 +1364,12 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public float min;
         public uint tmax;
         public uint tmin;
+
+        public float PeakLevel => max;
+        public float MaxLevel => max;
+        public float MinLevel => min;
+        public uint MaxIndex => tmax;
+        public uint MinIndex => tmin;
     }
 
     [Serializable]

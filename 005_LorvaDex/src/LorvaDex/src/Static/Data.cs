@@ -7,16 +7,16 @@ namespace BrireTo.SDK.LorvaDex.Legacy
     public class EditBandData
     {
         double start;
-        public double Start { set => start = value; }
+        public double Start { get => start; set => start = value; }
 
         double width;
-        public double Width { set => width = value; }
+        public double Width { get => width; set => width = value; }
 
         int editBadType;
-        public int EditBadType { set => editBadType = value; }
+        public int EditBadType { get => editBadType; set => editBadType = value; }
 
         double offset;
-        public double Offset { set => offset = value; }
+        public double Offset { get => offset; set => offset = value; }
 
         string tooltip;
         public string Tooltip { set => tooltip = value; }

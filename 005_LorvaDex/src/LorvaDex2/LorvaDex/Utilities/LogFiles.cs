@@ -174,6 +174,13 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         /// <summary>
         /// log type MeterComm.
         /// </summary>
-        MeterComm = 22
+        MeterComm = 22,
+        Exceptions = 23,
+        Connections = ConnectionsLog,
+        AudioSegExport = AudioExportLog,
+        FileExport = FileExportLog,
+        CommandLine = CommandLineLog,
+        MarineMammals = Marinemammals,
+        LDBLE = Ble
     } // End enum LogType
 }

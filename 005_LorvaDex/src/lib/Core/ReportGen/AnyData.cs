@@ -10,6 +10,7 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen
 
         public AnyDataRow Leq
         {
+            get { return _Leq; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
@@ -19,6 +20,7 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen
 
         public AnyDataRow LSmax
         {
+            get { return _LSmax; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
@@ -28,6 +30,7 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen
 
         public AnyDataRow LFmax
         {
+            get { return _LFmax; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
@@ -37,6 +40,7 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen
 
         public AnyDataRow LImax
         {
+            get { return _LImax; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
@@ -46,6 +50,7 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen
 
         public AnyDataRow LSmin
         {
+            get { return _LSmin; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
@@ -55,6 +60,7 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen
 
         public AnyDataRow LFmin
         {
+            get { return _LFmin; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
@@ -64,6 +70,7 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen
 
         public AnyDataRow LImin
         {
+            get { return _LImin; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {
@@ -73,6 +80,7 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen
 
         public AnyDataRow Lpeak
         {
+            get { return _Lpeak; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             private set
             {

@@ -37,7 +37,22 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 
         void ParseLocalFile(string file, string lang)
         {
+            if (_languageMap == null)
+                _languageMap = new Dictionary<string, LanguageMapEntry>();
+            if (!_languageMap.TryGetValue(lang, out var entry))
+                _languageMap[lang] = entry = new LanguageMapEntry();
+            entry.ParseLocalFile(file);
+            entry.LastWriteTimes[lang] = File.GetLastWriteTimeUtc(file);
+        }
 
+        /// <summary>
+        /// The text of a string in a language, or null when no locale file of that language holds it.
+        /// </summary>
+        public string GetString(string lang, string key)
+        {
+            UpdateIfNeeded();
+            return _languageMap != null && _languageMap.TryGetValue(lang, out var entry)
+                && entry.Translations.TryGetValue(key, out var text) ? text : null;
         }
     }
 }

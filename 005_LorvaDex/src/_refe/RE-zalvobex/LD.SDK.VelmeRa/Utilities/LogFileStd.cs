@@ -203,6 +203,31 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 
         private static void BaseWriteLog(LogType logType, Func<string> entry)
         {
+            if (_logFilePath == null && !_writeAllLoggingToConsole)
+                return;
+
+            object gate;
+            lock (LOG_DATE_TIME_STAMP_FORMAT)
+            {
+                if (_mutexes == null)
+                    _mutexes = new Dictionary<LogType, object>();
+                if (!_mutexes.TryGetValue(logType, out gate))
+                    _mutexes[logType] = gate = new object();
+            }
+
+            var line = _procPrefix + " " + entry();
+            if (_writeAllLoggingToConsole)
+                Console.WriteLine(line);
+            if (_logFilePath == null)
+                return;
+
+            // one file per log type and day, beside the configured log file
+            var dir = new FileInfo(_logFilePath).Directory;
+            lock (gate)
+            {
+                dir.Create();
+                File.AppendAllText(Path.Combine(dir.FullName, $"{logType}-{DateTime.UtcNow:yyyy-MM-dd}.log"), line + Environment.NewLine);
+            }
         }
     }
 }

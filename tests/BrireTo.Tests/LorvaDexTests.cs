@@ -1,0 +1,229 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using BrireTo.SDK.LorvaDex.Archive;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.LorvaDex.Utilities;
+using Xunit;
+
+namespace BrireTo.Tests
+{
+    public class LorvaDexTests
+    {
+        // An MFC archive as CArchive stores it: a short CString, a BOOL as a 16-bit word,
+        // a CURRENCY as a 64-bit count of ten-thousandths, and a long CString (0xFF, word length, UTF-16).
+        [Fact]
+        public void MfcArchiveReadsWhatMfcStores()
+        {
+            var ms = new MemoryStream();
+            var w = new BinaryWriter(ms);
+            w.Write((byte)3); w.Write(Encoding.ASCII.GetBytes("LxT"));
+            w.Write((short)1);
+            w.Write(125000L);
+            var longText = new string('x', 300);
+            w.Write((byte)0xFF); w.Write((ushort)longText.Length); foreach (var c in longText) w.Write((ushort)c);
+            ms.Position = 0;
+
+            var ar = new MfcArchive(ms, ArchiveOp.Load);
+            ar.Read(out string model);
+            ar.Read(out bool flag);
+            ar.Read(out decimal money);
+            ar.Read(out string text);
+
+            Assert.Equal("LxT", model);
+            Assert.True(flag);
+            Assert.Equal(12.5m, money);
+            Assert.Equal(longText, text);
+            Assert.Throws<EndOfStreamException>(() => ar.ReadPosInt());
+        }
+
+        // What the archive stores it reads back the same, through Serialize(ref) and the class checks
+        // that the Serialize(IArchive) bodies use.
+        [Fact]
+        public void ArchiveStoresWhatItLoads()
+        {
+            var ms = new MemoryStream();
+            var store = new MfcArchive(ms, ArchiveOp.Store);
+            var rec = new RunRecord { RecordDate = 637000000000000000, Type = ActionCause.Store, Cause = ActionCause.Timer, Count = 3, Data = 1.5f };
+            rec.Serialize((IArchive)store);
+            store.Write(new DateTime(2024, 5, 6, 7, 8, 9));
+            store.Write(-2.25m);
+            ms.Position = 0;
+
+            var load = new MfcArchive(ms, ArchiveOp.Load);
+            var back = new RunRecord();
+            back.Serialize((IArchive)load);
+            load.Read(out DateTime when);
+            load.Read(out decimal amount);
+
+            Assert.Equal((rec.RecordDate, rec.Type, rec.Cause, rec.Count, rec.Data), (back.RecordDate, back.Type, back.Cause, back.Count, back.Data));
+            Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), when);
+            Assert.Equal(-2.25m, amount);
+
+            ms.Position = 0;
+            var wrongClass = new MfcArchive(ms, ArchiveOp.Load);
+            Assert.Throws<FormatException>(() => wrongClass.Check("SessionLog"));
+        }
+
+        [Fact]
+        public void HvmRecordFileReadsIntoRecordAndExportsText()
+        {
+            var rec = new HvmRecord
+            {
+                Model = "HVM200", SerialNumber = "H1234", FwVersion = "1.2", User = "Ann", Note = "site A",
+                Mode = OperatingMode.Vibration, Gain_X = AxisGain.Gain20dB, OvAmaxX = 1.25f, A8Sum = 0.5f,
+                MeasStartTime = new DateTime(2024, 1, 2, 3, 4, 5), LastModifiedTime = 99,
+                OverallNote = new MeterAnnotation(new DateTime(2024, 1, 2, 3, 5, 0)) { noteText = "tap" },
+                HVMSampleData = new List<H1IntervalData>
+                {
+                    new H1IntervalData { TimeStamp = new DateTime(2024, 1, 2, 3, 4, 5), RmsX = 0.5f, PeakX = 2f },
+                    new H1IntervalData { TimeStamp = new DateTime(2024, 1, 2, 3, 4, 35), RmsX = 0.25f, PeakX = 1f },
+                },
+            };
+            var file = new MemoryStream();
+            rec.Serialize(new MfcArchive(file, ArchiveOp.Store));
+            file.Position = 0;
+
+            var read = new HvmRecord();
+            read.Serialize(new MfcArchive(file, ArchiveOp.Load));
+
+            Assert.Equal("HVM200", read.Model);
+            Assert.Equal("H1234", read.SerialNumber);
+            Assert.Equal(AxisGain.Gain20dB, read.Gain_X);
+            Assert.Equal(1.25f, read.OvAmaxX);
+            Assert.Equal(new DateTime(2024, 1, 2, 3, 4, 5), read.MeasStartTime);
+            Assert.Equal("tap", read.OverallNote.noteText);
+            Assert.Equal(file.Length, file.Position);
+
+            var text = new MemoryStream();
+            using (var w = new StreamWriter(text))
+                rec.SaveToStream(w);
+            var lines = Encoding.UTF8.GetString(text.ToArray()).Split('\n').Select(l => l.TrimEnd('\r')).ToList();
+            Assert.Contains("Serial Number,H1234", lines);
+            Assert.Contains("Amax,1.25,0,0,0,0", lines);
+            Assert.Contains("2024-01-02 03:04:35,0.25,0,0,0,1,0,0,0,False,False,False", lines);
+            Assert.Contains("Run Time (s),30", lines);
+        }
+    
+        // A 44-byte PCM header written, read back, and the samples piped into a second file.
+        [Fact]
+        public void WaveAudioWritesReadsAndPipesPcm()
+        {
+            var samples = new byte[] { 1, 2, 3, 4, 5, 6 };
+            var src = new MemoryStream();
+            var w = new BinaryWriter(src);
+            WaveAudio.WriteHeader(w, 8000, 1, 16, samples.Length);
+            w.Write(samples);
+            Assert.Equal(WaveAudio.SizeOfEntireHeader + samples.Length, src.Length);
+
+            src.Position = 0;
+            var r = new BinaryReader(src);
+            WaveAudio.ReadHeader(r, out int rate, out int channels, out int bits, out int size);
+            Assert.Equal((8000, 1, 16, 6), (rate, channels, bits, size));
+
+            var dest = new MemoryStream();
+            WaveAudio.PipeData(r, new BinaryWriter(dest), size);
+            Assert.Equal(samples, dest.ToArray());
+
+            var bad = new MemoryStream(Encoding.ASCII.GetBytes("RIFX0000WAVE"));
+            Assert.Throws<FormatException>(() => WaveAudio.ReadHeader(new BinaryReader(bad), out rate, out channels, out bits, out size));
+        }
+
+        private class FakeWavePlayer : ILDWavePlayer
+        {
+            public List<string> Calls = new List<string>();
+            public float Volume { set => Calls.Add("volume " + value); }
+            public TimeSpan CurrentTime { set => Calls.Add("seek " + value.TotalSeconds); }
+            public TimeSpan TotalTime => TimeSpan.FromSeconds(10);
+            public PlaybackState PlaybackState { get; set; } = PlaybackState.Ready;
+            public event EventHandler<EventArgs> PlayerStopped;
+            public void PlayerPlay() { Calls.Add("play"); PlaybackState = PlaybackState.Playing; }
+            public void PlayerPause() { Calls.Add("pause"); PlaybackState = PlaybackState.Paused; }
+            public void PlayerStop() { Calls.Add("stop"); PlaybackState = PlaybackState.Stopped; PlayerStopped?.Invoke(this, EventArgs.Empty); }
+        }
+
+        private class TestAudioPlayer : AudioPlayer
+        {
+            public List<string> States = new List<string>();
+            protected override void Paused() => States.Add("paused");
+            protected override void Stopped() => States.Add("stopped");
+            protected override void Started() { States.Add("started"); UpdateTimes(new TimeUpdateEventArgs(TimeSpan.Zero, Length)); }
+            public override bool Load(byte[] buffer) => Load(new MemoryStream(buffer));
+            public override bool Load(Stream source) { _player = new FakeWavePlayer(); return true; }
+            public FakeWavePlayer Wave => (FakeWavePlayer)_player;
+        }
+
+        [Fact]
+        public void AudioPlayerPlaysThroughWavePlayerAndReportsTimes()
+        {
+            var player = new TestAudioPlayer();
+            player.Load(new byte[0]);
+            TimeUpdateEventArgs times = null;
+            int ended = 0;
+            player.TimesUpdated += (s, e) => times = e;
+            player.PlaybackEnded += (s, e) => ended++;
+
+            player.Play();
+            player.Pause();
+            player.Resume();
+            player.Stop();
+            player.Stop();
+
+            Assert.Equal(new[] { "play", "pause", "play", "stop" }, player.Wave.Calls);
+            Assert.Equal(new[] { "started", "paused", "started", "stopped" }, player.States);
+            Assert.Equal(TimeSpan.FromSeconds(10), times.Total);
+            Assert.Equal(1, ended);
+        }
+    
+        [Fact]
+        public void LogFileStdWritesLinesToItsTypeLogBesideTheLogFile()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "ldlog-" + Guid.NewGuid().ToString("N"));
+            LogFileStd.FilePath = Path.Combine(dir, "app.log");
+            try
+            {
+                LogFileStd.WriteLog("meter connected", LogType.GeneralLog);
+                LogFileStd.WriteConnectionsLog(() => "tcp up");
+                BrireTo.SDK.LorvaDex.Logging.Log.WriteLine("from the app");
+
+                var general = File.ReadAllLines(Directory.GetFiles(dir, "GeneralLog-*.log").Single());
+                Assert.Equal(2, general.Length);
+                Assert.EndsWith("[Critical] -  meter connected", general[0]);
+                Assert.EndsWith("from the app", general[1]);
+                Assert.EndsWith("- tcp up", File.ReadAllText(Directory.GetFiles(dir, LogType.Connections + "-*.log").Single()).TrimEnd());
+            }
+            finally
+            {
+                LogFileStd.FilePath = null;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void LocalizerGivesStringsOfTheLocaleFilesInItsFolder()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ldloc-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "Strings.de.resx.txt"),
+                    "<root><data name=\"GIDS_pause\" xml:space=\"preserve\"><value>Pause (de)</value></data></root>");
+                File.WriteAllText(Path.Combine(dir, "Strings.fr.resx.txt"),
+                    "<root><data name=\"GIDS_pause\"><value>Pause (fr)</value></data></root>");
+
+                var localizer = new Localizer(dir);
+
+                Assert.Equal("Pause (de)", localizer.GetString("de", "GIDS_pause"));
+                Assert.Equal("Pause (fr)", localizer.GetString("fr", "GIDS_pause"));
+                Assert.Null(localizer.GetString("de", "GIDS_play"));
+                Assert.Null(localizer.GetString("it", "GIDS_pause"));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
