@@ -225,5 +225,59 @@ namespace BrireTo.Tests
                 Directory.Delete(dir, true);
             }
         }
+    
+        // A Spartan data file: the manifest, then the overall, session log, notes, time history and sound record sections.
+        [Fact]
+        public void SpartanRecordReadsTheSectionsItsManifestLocates()
+        {
+            var ms = new MemoryStream();
+            var ar = new MfcArchive(ms, ArchiveOp.Store);
+            var w = new BinaryWriter(ms);
+            int manifestSize = System.Runtime.InteropServices.Marshal.SizeOf<BrireTo.SDK.LorvaDex.Core.ManifestBlockSpartan_t>();
+            ms.Position = manifestSize;
+
+            var overall = new BrireTo.SDK.LorvaDex.Core.OverallDataFileSpartan_t();
+            overall.deviceInfo.Model.value = "Spartan 730".PadRight(32, '\0').ToCharArray();
+            overall.deviceInfo.SerialNumber.value = "S0042".PadRight(16, '\0').ToCharArray();
+            var overallAt = (int)ms.Position;
+            ar.Serialize(ref overall);
+
+            var logAt = (int)ms.Position;
+            w.Write(1700000000u); w.Write((ushort)0); w.Write((ushort)3);                 // Run, sound record file 3
+            w.Write(1700000600u); w.Write((ushort)2); w.Write((ushort)2);                 // Pause, by timer
+            var notesAt = (int)ms.Position;
+            ar.Write("calibrated"); ar.Write("windy");
+            var thAt = (int)ms.Position;
+            var block = new BrireTo.SDK.LorvaDex.Core.TimeHistoryBlockOverhead_t { blockTimeStamp = 1700000000, period = 60, metricEnabledFlags = 0x05, numRecords = 2, startStopFlags = 2 };
+            ar.Serialize(ref block);
+            w.Write((ushort)1); w.Write(85.5f); w.Write(101.25f); w.Write(new byte[8]);   // bits 0 and 2: Laeq, LasMax
+            w.Write((ushort)4); w.Write(0u);                                                // stop record
+            var soundAt = (int)ms.Position;
+            w.Write(3); w.Write(new byte[] { 7, 8, 9 });
+            var end = (int)ms.Position;
+
+            var manifest = new BrireTo.SDK.LorvaDex.Core.ManifestBlockSpartan_t();
+            manifest.overallManifestEntry = new BrireTo.SDK.LorvaDex.Core.ManifestEntrySpartan_t { startOffset = overallAt, length = logAt - overallAt, number = 1 };
+            manifest.sessionLogManifestEntry = new BrireTo.SDK.LorvaDex.Core.ManifestEntrySpartan_t { startOffset = logAt, length = 16, number = 2 };
+            manifest.notesManifestEntry = new BrireTo.SDK.LorvaDex.Core.ManifestEntrySpartan_t { startOffset = notesAt, length = thAt - notesAt, number = 2 };
+            manifest.timeHistManifestEntry = new BrireTo.SDK.LorvaDex.Core.ManifestEntrySpartan_t { startOffset = thAt, length = soundAt - thAt, number = 1 };
+            manifest.soundRecordsManifestEntry = new BrireTo.SDK.LorvaDex.Core.ManifestEntrySpartan_t { startOffset = soundAt, length = end - soundAt, number = 1 };
+            ms.Position = 0;
+            ar.Serialize(ref manifest);
+            ms.Position = 0;
+
+            var rec = new SpartanRecord { DataFileName = "S0042_0001.bin" };
+            rec.Serialize(new MfcArchive(ms, ArchiveOp.Load));
+
+            Assert.Equal("Spartan 730", rec.Model);
+            Assert.Equal("S0042", rec.SerialNumber);
+            Assert.Equal(new[] { "calibrated", "windy" }, rec.Notes);
+            Assert.Equal(3, rec.SessionLog[0].Number);
+            Assert.Equal(BrireTo.SDK.LorvaDex.Core.SpartanSLogCause.Timer, rec.SessionLog[1].CauseId);
+            Assert.Equal(2, rec.TimeHistory.Count);
+            Assert.Equal((85.5f, 101.25f, 0f), (rec.TimeHistory[0].Laeq, rec.TimeHistory[0].LasMax, rec.TimeHistory[0].Lceq));
+            Assert.Equal(1700000060u, rec.TimeHistory[1].timestamp);
+            Assert.Equal(new byte[] { 7, 8, 9 }, File.ReadAllBytes(rec.GetAudioFilepath(0)));
+        }
     }
 }

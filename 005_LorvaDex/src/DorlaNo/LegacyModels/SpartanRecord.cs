@@ -62,111 +62,138 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private int _noteRow;
 
         public ManifestBlockSpartan_t FileManifest {
-            set {}
+            get { return _fileManifest; }
+            set { _fileManifest = value; }
         }
 
         public SysSettingsSpartan_t SysSettings {
-            set {}
+            get { return _sysSettings; }
+            set { _sysSettings = value; }
         }
 
         public MeasSettingsSpartan_t MeasSettings {
-            set {}
+            get { return _measSettings; }
+            set { _measSettings = value; }
         }
 
         public OverallDataSpartan_t OverallData {
-            set {}
+            get { return _overallData; }
+            set { _overallData = value; }
         }
 
         public int OverallDataVer {
-            set {}
+            get { return _overallDataVer; }
+            set { _overallDataVer = value; }
         }
 
         public OverallDataSpartan_t ModOverallData {
-            set {}
+            get { return _modOverallData; }
+            set { _modOverallData = value; }
         }
 
         public DailyNoise_t DailyNoise {
-            set {}
+            get { return _dailyNoise; }
+            set { _dailyNoise = value; }
         }
 
         public ObaData48Bins_t ObaData {
-            set {}
+            get { return _obaData; }
+            set { _obaData = value; }
         }
 
         public ExcdDataSpartan_t ExcdData {
-            set {}
+            get { return _excdData; }
+            set { _excdData = value; }
         }
 
         public LnDataSpartan_t LnData {
-            set {}
+            get { return _lnData; }
+            set { _lnData = value; }
         }
 
         public PrePostCalSpartan_v2_t PreCal {
-            set {}
+            get { return _preCal; }
+            set { _preCal = value; }
         }
 
         public PrePostCalSpartan_v2_t PostCal {
-            set {}
+            get { return _postCal; }
+            set { _postCal = value; }
         }
 
         public float[] ProfileData {
-            set {}
+            get { return _profileData; }
+            set { _profileData = value; }
         }
 
         public float[] NFUnderRangeLimitsRms {
-            set {}
+            get { return _nfUnderRangeLimitsRms; }
+            set { _nfUnderRangeLimitsRms = value; }
         }
 
         public float[] NFUnderRangeLimitsPeak {
-            set {}
+            get { return _nfUnderRangeLimitsPeak; }
+            set { _nfUnderRangeLimitsPeak = value; }
         }
 
         public float[] NFUnderNoiseFloor {
-            set {}
+            get { return _nfUnderNoiseFloor; }
+            set { _nfUnderNoiseFloor = value; }
         }
 
         public float[] UnderRangeLimitsOctave {
-            set {}
+            get { return _underRangeLimitsOctave; }
+            set { _underRangeLimitsOctave = value; }
         }
 
         public float[] UnderRangeLimitsThirdOctave {
-            set {}
+            get { return _underRangeLimitsThirdOctave; }
+            set { _underRangeLimitsThirdOctave = value; }
         }
 
         public float[] NoiseFloorOctave {
-            set {}
+            get { return _noiseFloorOctave; }
+            set { _noiseFloorOctave = value; }
         }
 
         public float[] NoiseFloorThirdOctave {
-            set {}
+            get { return _noiseFloorThirdOctave; }
+            set { _noiseFloorThirdOctave = value; }
         }
 
         public float NFOverload {
-            set {}
+            get { return _nfOverload; }
+            set { _nfOverload = value; }
         }
 
         public DeviceInfoSpartan_t DeviceInfo {
-            set {}
+            get { return _deviceInfo; }
+            set { _deviceInfo = value; }
         }
 
         public List<TimeHistoryEntry_t> TimeHistory {
-            set {}
+            get { return _timeHistory; }
+            set { _timeHistory = value; }
         }
 
         public List<SessionLogEntry_t> SessionLog {
-            set {}
+            get { return _sessionLog; }
+            set { _sessionLog = value; }
         }
 
         public List<string> Notes {
-            set {}
+            get { return _notes; }
+            set { _notes = value; }
         }
 
         public List<SpartanSoundRecord> SoundRecords {
-            set {}
+            get { return _soundRecords; }
+            set { _soundRecords = value; }
         }
 
         public IMetaDataRecord MetaRec {
-            set {}
+            get { return _metaRec; }
+            set { _metaRec = value; }
         }
 
         public bool FileHadMetaRecord { get; private set; }
@@ -181,27 +208,33 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public bool HasNotes { get; }
 
         public string LocalDataFileName {
-            set {}
+            get { return _localDataFileName; }
+            set { _localDataFileName = value; }
         }
 
         public string DataFileName {
-            set {}
+            get { return _dataFileName; }
+            set { _dataFileName = value; }
         }
 
         public string Model {
-            set {}
+            get { return _model; }
+            set { _model = value; }
         }
 
         public string SerialNumber {
-            set {}
+            get { return _serialNumber; }
+            set { _serialNumber = value; }
         }
 
         public string FwVersion {
-            set {}
+            get { return _fwVersion; }
+            set { _fwVersion = value; }
         }
 
         public string Manufacturer {
-            set {}
+            get { return _manufacturer; }
+            set { _manufacturer = value; }
         }
 
         public string User {
@@ -209,7 +242,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
 
         public int UserRow {
-            set {}
+            get { return _userRow; }
+            set { _userRow = value; }
         }
 
         public string Location {
@@ -217,7 +251,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
 
         public int LocationRow {
-            set {}
+            get { return _locationRow; }
+            set { _locationRow = value; }
         }
 
         public string JobDescription {
@@ -225,7 +260,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
 
         public int JobDescriptionRow {
-            set {}
+            get { return _jobDescriptionRow; }
+            set { _jobDescriptionRow = value; }
         }
 
         public string Note {
@@ -233,7 +269,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
 
         public int NoteRow {
-            set {}
+            get { return _noteRow; }
+            set { _noteRow = value; }
         }
 
         public int NumberSessionLogEntries { get; }
@@ -267,7 +304,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public int NumThItems { get; }
 
         public string FilePath {
-            set {}
+            get { return _filePath; }
+            set { _filePath = value; }
         }
 
         public long FileSize { get; }
@@ -281,15 +319,18 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public uint RunTime { get; }
 
         public int NumEvents {
-            set {}
+            get { return _numEvents; }
+            set { _numEvents = value; }
         }
 
         public int NumOverloads {
-            set {}
+            get { return _numOverloads; }
+            set { _numOverloads = value; }
         }
 
         public int OverloadDuration {
-            set {}
+            get { return _overloadDuration; }
+            set { _overloadDuration = value; }
         }
 
         private static readonly Dictionary<int, Dictionary<string, Func<ILDRecord, float>>> _metricLookup;
@@ -297,7 +338,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private string _filePath;
 
         public long LastModifiedTime {
-            set {}
+            get { return _lastModifiedTime; }
+            set { _lastModifiedTime = value; }
         }
 
         private int _numEvents;
@@ -307,7 +349,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private bool _usesTimeHistoryPeriodEnum;
 
         public bool UsesTimeHistoryPeriodEnum {
-            set {}
+            get { return _usesTimeHistoryPeriodEnum; }
+            set { _usesTimeHistoryPeriodEnum = value; }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -351,7 +394,90 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public void Serialize(IArchive ar) {}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void Serialize(MfcArchive ar) {}
+        public void Serialize(MfcArchive ar)
+        {
+            // A Spartan data file starts with its manifest; each manifest entry locates a file section.
+            var reader = ar.Reader;
+            ar.Serialize(ref _fileManifest);
+            var m = _fileManifest;
+
+            if (m.overallManifestEntry.length > 0)
+            {
+                reader.BaseStream.Seek(m.overallManifestEntry.startOffset, SeekOrigin.Begin);
+                var overall = default(OverallDataFileSpartan_t);
+                ar.Serialize(ref overall);
+                _deviceInfo = overall.deviceInfo;
+                _sysSettings = overall.systemSettings;
+                _measSettings = overall.measurementSettings;
+                _overallData = overall.overallData;
+                _overallDataVer = overall.overallDataHeader.ver;
+                _obaData = overall.obaData;
+                _excdData = overall.excdData;
+                _lnData = overall.lnData;
+                _dailyNoise = overall.dailyData;
+                _profileData = overall.profileData;
+                _preCal = overall.preCalData;
+                _postCal = overall.postCalData;
+                _model = SpartanText(overall.deviceInfo.Model.value);
+                _serialNumber = SpartanText(overall.deviceInfo.SerialNumber.value);
+                _fwVersion = SpartanText(overall.deviceInfo.FWVersion.value);
+                _manufacturer = SpartanText(overall.deviceInfo.Manufacturer.value);
+            }
+
+            if (m.sessionLogManifestEntry.length > 0)
+            {
+                reader.BaseStream.Seek(m.sessionLogManifestEntry.startOffset, SeekOrigin.Begin);
+                _sessionLog = SessionLogEntry_t.ReadEntries(reader, m.sessionLogManifestEntry.number);
+            }
+
+            if (m.notesManifestEntry.length > 0)
+            {
+                reader.BaseStream.Seek(m.notesManifestEntry.startOffset, SeekOrigin.Begin);
+                _notes = new List<string>();
+                for (int i = 0; i < m.notesManifestEntry.number; i++)
+                {
+                    ar.Read(out string note);
+                    _notes.Add(note);
+                }
+            }
+
+            if (m.timeHistManifestEntry.length > 0)
+            {
+                reader.BaseStream.Seek(m.timeHistManifestEntry.startOffset, SeekOrigin.Begin);
+                _timeHistory = new List<TimeHistoryEntry_t>();
+                for (int i = 0; i < m.timeHistManifestEntry.number; i++)
+                {
+                    var block = default(TimeHistoryBlockOverhead_t);
+                    ar.Serialize(ref block);
+                    _timeHistory.AddRange(TimeHistoryEntry_t.ReadBlock(reader, block));
+                }
+            }
+
+            if (m.soundRecordsManifestEntry.length > 0)
+            {
+                reader.BaseStream.Seek(m.soundRecordsManifestEntry.startOffset, SeekOrigin.Begin);
+                _soundRecords = new List<SpartanSoundRecord>();
+                for (int i = 0; i < m.soundRecordsManifestEntry.number; i++)
+                    _soundRecords.Add(new SpartanSoundRecord(new MemoryStream(reader.ReadBytes(reader.ReadInt32()))));
+            }
+        }
+
+        private static string SpartanText(char[] chars) => chars == null ? "" : new string(chars).TrimEnd('\0');
+
+        /// <summary>
+        /// The path of a WAV file holding sound record index of this record, written beside the system's temporary files.
+        /// </summary>
+        public string GetAudioFilepath(int index)
+        {
+            var path = Path.Combine(Path.GetTempPath(), $"{Path.GetFileNameWithoutExtension(_dataFileName ?? "spartan")}-{index}.wav");
+            using (var file = File.Create(path))
+            {
+                var data = _soundRecords[index].DataStream;
+                data.Position = 0;
+                data.CopyTo(file);
+            }
+            return path;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void Dispose(bool disposing) {}
@@ -398,10 +524,11 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private Stream _dataStream;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public SpartanSoundRecord(Stream data) {}
+        public SpartanSoundRecord(Stream data) { _dataStream = data; }
 
         public Stream DataStream {
-            set {}
+            get { return _dataStream; }
+            set { _dataStream = value; }
         }
     }
 }

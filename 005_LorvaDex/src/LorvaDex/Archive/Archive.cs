@@ -17,6 +17,9 @@ namespace BrireTo.SDK.LorvaDex.Archive {
             }
         }
         public BinaryReader Reader {
+            get {
+                return reader;
+            }
             set {
                 reader = value;
             }
