@@ -279,5 +279,42 @@ namespace BrireTo.Tests
             Assert.Equal(1700000060u, rec.TimeHistory[1].timestamp);
             Assert.Equal(new byte[] { 7, 8, 9 }, File.ReadAllBytes(rec.GetAudioFilepath(0)));
         }
+    
+        // An SLM record with its results, Ln table, spectra, session log, RT60 partition and time history,
+        // read back through the archive; the report definitions are built from the record read.
+        [Fact]
+        public void SlmRecordReadsItsBlocksAndFeedsTheReportRows()
+        {
+            var th = new TimeHistoryRecord { RecordNum = 0, TimeStamp = 1700000000, Duration = 1f };
+            th.AllocArrays(TimeHistoryOptions.NUM_TH_COLUMNS, 11, 33);
+            th.THFloatVals[0] = 70f;
+            var rec = new SlmRecord
+            {
+                Model = "831C", SerialNumber = "10234", LAeq = 71.5f,
+                Results = new SlmResults_t { LAeq = 71.5f, LDnNight = 65f },
+                MeterKeyResults = new MeterKeyResults_t { OverloadCount = 2, OverloadDuration = 1.5f },
+                StartExceedances = new StartExceedances_t { Peak1Lvl = 135f, Peak1Count = 4 },
+                LnInfo = new SlmLnInfo_t { LnPercent = new[] { 10f, 90f }, LnValues = new[] { 75f, 60f } },
+                ThirdOctaveSpectra = new SpectraInfo_t { Spectra = new[] { new[] { 1f, 2f, 3f } } },
+                THMngr = new TimeHistoryManager { THRecs = new List<TimeHistoryRecord> { th }, NumTHRecords = 1 },
+            };
+            var file = new MemoryStream();
+            rec.Serialize(new MfcArchive(file, ArchiveOp.Store));
+            file.Position = 0;
+
+            var read = new SlmRecord();
+            read.Serialize(new MfcArchive(file, ArchiveOp.Load));
+
+            Assert.Equal(file.Length, file.Position);
+            Assert.Equal("831C", read.Model);
+            Assert.Equal(71.5, new BrireTo.SDK.LorvaDex.Core.ReportGen.MetricsDefinition(read).LAeq);
+            Assert.Equal(65, new BrireTo.SDK.LorvaDex.Core.ReportGen.CommunityNoiseDefinition(read).LDN);
+            var overloads = new BrireTo.SDK.LorvaDex.Core.ReportGen.OverloadsDefinition(read);
+            Assert.Equal((2, 1.5, false), (overloads.Count, overloads.Duration, overloads.HasOBA));
+            Assert.Equal((135, 4), (new BrireTo.SDK.LorvaDex.Core.ReportGen.ExceedancesDefinition(read).Peak1Lvl,
+                new BrireTo.SDK.LorvaDex.Core.ReportGen.ExceedancesDefinition(read).Peak1Count));
+            Assert.Equal((1, 70f), (read.THMngr.THRecs.Count, read.THMngr.THRecs[0].THFloatVals[0]));
+            Assert.Equal(70f, read.THMngr.GetEventTHData(0).EventTimeHistoryMeasure.Myvalue.Leq, 3);
+        }
     }
 }

@@ -24,23 +24,42 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private bool _durFracEnable;
         private int _durFracIndex;
 
-        public int NumTHRecords {set {} }
-        public uint THFlags1 {set {} }
-        public uint THFlags2 {set {} }
-        public uint THFlags3 {set {} }
-        public int RecLen {set {} }
-        public int THStructVer {set {} }
-        public long THDataOffset {set {} }
-        public int NumFloatVals {set {} }
-        public int NumOba11Vals { set {} }
-        public int NumOba13Vals { set {} }
-        public int MiscStartIndex { set {} }
-        public bool DurFracEnable { set {} }
-        public int DurFracIndex { set {} }
+        public int NumTHRecords { get { return _numTHRecs; } set { _numTHRecs = value; } }
+        public uint THFlags1 { get { return _thFlags1; } set { _thFlags1 = value; } }
+        public uint THFlags2 { get { return _thFlags2; } set { _thFlags2 = value; } }
+        public uint THFlags3 { get { return _thFlags3; } set { _thFlags3 = value; } }
+        public int RecLen { get { return _recLen; } set { _recLen = value; } }
+        public int THStructVer { get { return _thStructVer; } set { _thStructVer = value; } }
+        public long THDataOffset { get { return _thDataOffset; } set { _thDataOffset = value; } }
+        public int NumFloatVals { get { return _numFloatVals; } set { _numFloatVals = value; } }
+        public int NumOba11Vals { get { return _numOBA11Vals; } set { _numOBA11Vals = value; } }
+        public int NumOba13Vals { get { return _numOBA13Vals; } set { _numOBA13Vals = value; } }
+        public int MiscStartIndex { get { return _miscStartIndex; } set { _miscStartIndex = value; } }
+        public bool DurFracEnable { get { return _durFracEnable; } set { _durFracEnable = value; } }
+        public int DurFracIndex { get { return _durFracIndex; } set { _durFracIndex = value; } }
 
         public int NumTimeHistoryItems { get; private set; }
 
-        public IList<TimeHistoryRecord> THRecs { set {} }
+        public IList<TimeHistoryRecord> THRecs { get { return _thRecs; } set { _thRecs = value; } }
+
+        /// <summary>
+        /// The time history of event eventIndex: the energy average of the first value of its records.
+        /// </summary>
+        public EventTHData GetEventTHData(int eventIndex)
+        {
+            double energy = 0;
+            int count = 0;
+            foreach (var rec in _thRecs ?? new List<TimeHistoryRecord>())
+            {
+                if (rec.RecordNum != eventIndex || rec.THFloatVals == null || rec.THFloatVals.Length == 0)
+                    continue;
+                energy += Math.Pow(10, rec.THFloatVals[0] / 10.0);
+                count++;
+            }
+            var data = new EventTHData();
+            data.EventTimeHistoryMeasure.Myvalue.Leq = count == 0 ? 0 : (float)(10 * Math.Log10(energy / count));
+            return data;
+        }
 
         public void SetNumVals()
         {
@@ -79,6 +98,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             {
                 var retVal = ar.Write((uint) 0xFEFF0000);
 
+                retVal = ar.Write((uint) 1); // archive version
                 retVal = ar.Write((uint) 104);
                 retVal = ar.Write(_numTHRecs);
                 retVal = ar.Write(_thFlags1);
@@ -86,6 +106,15 @@ namespace BrireTo.SDK.LorvaDex.Legacy
                 retVal = ar.Write(_thFlags3);
                 retVal = ar.Write(0); // recLen
                 retVal = ar.Write(_thDataOffset);
+                retVal = ar.Write(_numFloatVals);
+                retVal = ar.Write(_numOBA11Vals);
+                retVal = ar.Write(_numOBA13Vals);
+                retVal = ar.Write(_miscStartIndex);
+                ar.Write(_durFracEnable);
+                if (_durFracEnable)
+                {
+                    retVal = ar.Write(_durFracIndex);
+                }
 
                 _thFlags1 = 0xFFFFFFFF;
                 _thFlags2 = 0xFFFFFFFF;

@@ -20,6 +20,20 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
 
         public const int NUM_TH_COLUMNS = 0x010E;
+
+        // One column per option; the octave band columns hold a value per band.
+        static TimeHistoryOptions()
+        {
+            _thOptions = new stTHOptionInfo_t[NUM_TH_COLUMNS];
+            for (int i = 0; i < NUM_TH_COLUMNS; i++)
+            {
+                _thOptions[i].id = (THOptionId) i;
+                _thOptions[i].Cnt = 1;
+                _thOptions[i].order = i;
+            }
+            _thOptions[(int) THOptionId.THSpl11OctaveOba].Cnt = 11;
+            _thOptions[(int) THOptionId.THSpl13OctaveOba].Cnt = 33;
+        }
         private static IPersistenceManager _cache;
 
     }

@@ -16,17 +16,20 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private float[,] _thThirdOctaveOba;
         private float _duration;
 
-        public uint Action { set {} }
-        public uint Flag { set {} }
-        public int RecordNum { set {} }
-        public long TimeStamp { set {} }
-        public float[] THFloatVals { set {} }
-        public float[,] THFullOctaveOba { set {} }
-        public float[,] THThirdOctaveOba { set {} }
-        public float Duration { set {} }
+        public uint Action { get { return _action; } set { _action = value; } }
+        public uint Flag { get { return _flag; } set { _flag = value; } }
+        public int RecordNum { get { return _recordNum; } set { _recordNum = value; } }
+        public long TimeStamp { get { return _timeStamp; } set { _timeStamp = value; } }
+        public float[] THFloatVals { get { return _thFloatVals; } set { _thFloatVals = value; } }
+        public float[,] THFullOctaveOba { get { return _thFullOctaveOba; } set { _thFullOctaveOba = value; } }
+        public float[,] THThirdOctaveOba { get { return _thThirdOctaveOba; } set { _thThirdOctaveOba = value; } }
+        public float Duration { get { return _duration; } set { _duration = value; } }
 
         public void AllocArrays(int numFloats, int numFullOctave, int numThirdOctave)
         {
+            _thFloatVals = new float[numFloats];
+            _thFullOctaveOba = new float[numFullOctave, TimeHistoryOptions.THOptions[(int) THOptionId.THSpl11OctaveOba].Cnt];
+            _thThirdOctaveOba = new float[numThirdOctave, TimeHistoryOptions.THOptions[(int) THOptionId.THSpl13OctaveOba].Cnt];
         }
 
         public void Serialize(IArchive ar)

@@ -86,6 +86,14 @@ namespace BrireTo.SDK.LorvaDex.MetaData
 
         #endregion
 
+        /// <summary>The measurement points of an RT60 record and the result placed at each.</summary>
+        public MeasurePoint[] MeasurePoints { get; set; } = new MeasurePoint[0];
+
+        public void Dispose()
+        {
+            MeasurePoints = new MeasurePoint[0];
+        }
+
         #region Constructors
 
         [MethodImpl(MethodImplOptions.NoInlining)]

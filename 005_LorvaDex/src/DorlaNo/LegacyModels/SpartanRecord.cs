@@ -462,6 +462,11 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             }
         }
 
+        float ILDRecord.Leq => LAeq;
+        float ILDRecord.Max => LAFmax;
+        float ILDRecord.Peak => LZpk;
+        float ILDRecord.SEA => float.NaN;
+
         private static string SpartanText(char[] chars) => chars == null ? "" : new string(chars).TrimEnd('\0');
 
         /// <summary>

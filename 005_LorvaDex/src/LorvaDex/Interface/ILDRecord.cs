@@ -13,6 +13,11 @@ namespace BrireTo.SDK.LorvaDex.Interface
 
         uint StartTime { get; }
         uint RunTime { get; }
+        float Leq { get; }
+        float Max { get; }
+        float Peak { get; }
+        /// <summary>Sound exposure; NaN for a record that measures no sound.</summary>
+        float SEA { get; }
         string DataFileName { set; }
         string Model { set; }
         string SerialNumber { set; }

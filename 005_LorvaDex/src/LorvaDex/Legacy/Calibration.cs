@@ -63,7 +63,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public uint CalibrationDate { get { return _calibrationDate; } set { _calibrationDate = value; } }
 
         [XmlElement("CalScale")]
-        public float CalibrationScale { set { _calibrationScale = value; } }
+        public float CalibrationScale { get { return _calibrationScale; } set { _calibrationScale = value; } }
 
         [XmlElement("CalLevel")]
         public float CalibrationLevel { set { _calibrationLevel = value; } }

@@ -456,6 +456,11 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             }
         }
 
+        /// <summary>The event's time history: average and peak series, each with its points per frequency.</summary>
+        public System.Collections.Generic.List<EventTHSeries> TimeHistoryAverage { get; set; }
+
+        public System.Collections.Generic.List<EventTHSeries> TimeHistoryPeak { get; set; }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public EventInfo()
         {

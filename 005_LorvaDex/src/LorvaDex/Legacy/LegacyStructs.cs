@@ -21,19 +21,25 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public MeasControls_t MeasControls;
     }
 
-    /// <summary>Calibration data of one microphone: the levels and scales before and after a run.</summary>
+    /// <summary>Calibration data of one microphone: the levels, scales and times before and after a run.</summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
     public struct CalData2_t
     {
         public int Valid;
-        public uint CalDate;
         public int PreCalLevel;
         public float PreCalScale;
+        public uint PreCalTimestamp;
         public int PostCalLevel;
         public float PostCalScale;
-        public float CalibratorLevel;
-        public PreampType Preamp;
+        public uint PostCalTimestamp;
+
+        /// <summary>No calibration yet: not valid, with a neutral scale.</summary>
+        public void Init()
+        {
+            this = default;
+            PreCalScale = PostCalScale = 1f;
+        }
     }
 
     /// <summary>Older single calibration record.</summary>
@@ -55,23 +61,25 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public CalData2_t[] Entries;
     }
 
-    /// <summary>One calibration check.</summary>
+    /// <summary>One calibration check read by the meter.</summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
     public struct CalCheck_t
     {
-        public uint CheckDate;
-        public float Level;
-        public float Deviation;
-        public CalCheckResult Result;
+        public uint Timestamp;
+        public int CalibrationValid;
+        public int CalibrationChannel;
+        public float CalibrationLevel;
+        public float CalibrationSensitivity;
+        public float Frequency;
     }
 
-    /// <summary>History of calibration checks.</summary>
+    /// <summary>History of calibration checks: the first NumReads entries of Data are valid.</summary>
     [Serializable]
     public struct CalCheckHistory_t
     {
-        public int Count;
-        public CalCheck_t[] Entries;
+        public int NumReads;
+        public CalCheck_t[] Data;
     }
 
     /// <summary>Octave spectra of a record: one spectrum per position.</summary>
@@ -80,14 +88,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
     {
         public int NumBands;
         public float[][] Spectra;
-    }
-
-    /// <summary>The Ln percentiles of a record.</summary>
-    [Serializable]
-    public struct SlmLnInfo_t
-    {
-        public float[] LnPercent;
-        public float[] LnValues;
     }
 
     /// <summary>Run mode of a session log entry.</summary>

@@ -89,11 +89,15 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public int maxCount;
     }
 
+    /// <summary>Where a decay is fitted: the kind of data file (its row of the continuous limit tables),
+    /// the index of the -25 or -35 dB point, and whether it is a T20 fit.</summary>
     [Serializable]
     public struct Rt60DataLimits_t
     {
-        public int start;
-        public int end;
+        public int DataFileNumber;
+        public int T25OrT35;
+        public int t20_files;
+        public int NoiseSensitivity;
     }
 
     [Serializable]
@@ -206,5 +210,78 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         {
             this = src;
         }
+    }
+}
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    /// <summary>Quality indicator flags of an RT60 result.</summary>
+    [Flags]
+    public enum RT60_QI
+    {
+        OK = 0,
+        NOISE = 0x01,
+        STATIC = 0x02,
+        ZERO_SPREAD = 0x04,
+        AS_SPREAD = 0x08,
+        NoQI = 0x10,
+        N = 0x20,
+    }
+
+    /// <summary>How a decay time is fitted.</summary>
+    public enum RT60Methods
+    {
+        T20_EDT_SHOOT = 0,
+        T30_EDT_TLOO,
+        EDT,
+        T10,
+    }
+
+    /// <summary>RT60 bands; RT60_1KZ is the 1 kHz band that static is judged against.</summary>
+    public enum RT60Types
+    {
+        RT60_500HZ = 0,
+        RT60_1KZ,
+        RT60_2KZ,
+    }
+
+    /// <summary>Slope of a fitted decay range.</summary>
+    public struct Rt60Slope_t { public float slope; }
+
+    /// <summary>T30 fit of a band: its slope from -5 to -25 dB.</summary>
+    public struct Rt60QiT30_t { public Rt60Slope_t T25; }
+
+    /// <summary>Overall quality of a band's fits.</summary>
+    public struct Rt60QiOverall_t { public Rt60QiT30_t T30; }
+
+    /// <summary>The results of a set of bands.</summary>
+    [Serializable]
+    public class Rt60Results_t
+    {
+        public Rt60Data_t[] Data = new Rt60Data_t[R60.RT_MAX_BIN_THRD];
+    }
+
+    /// <summary>The sample indices where each kind of data file's decay is continuous from -25 and to -35 dB.</summary>
+    public static class CalcContinuousLimits
+    {
+        public static readonly int[] ContinuousLimits_25 = { 25, 50, 100 };
+        public static readonly int[] ContinuousLimits_35 = { 35, 70, 140 };
+    }
+
+    /// <summary>The RT60 measurement results kept in a session log, one per source/receiver position and channel.</summary>
+    [Serializable]
+    public class MeasRt60
+    {
+        public enum ResultOriginalPosition
+        {
+            ZERO_ONE_CHANNEL_ONE = 0,
+            ONE_ZERO_CHANNEL_ONE,
+            ONE_ZERO_CHANNEL_TWO,
+            ZERO_ONE_CHANNEL_TWO,
+            TWO_ONE_CHANNEL_ONE,
+            TWO_ONE_CHANNEL_TWO,
+        }
+
+        public MeasureRt60[] Results = new MeasureRt60[6];
     }
 }

@@ -431,7 +431,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public TimeHistoryManager THMngr
         {
-            private get => _thManager;
+            get => _thManager;
             set => _thManager = value;
         }
 
@@ -1148,13 +1148,13 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             if (Mode == InstrumentMode.Nf)
             {
                 if (preCal.Gain >= 90)
-                    preCal.Scale *= 10f;
+                    preCal.CalibrationScale *= 10f;
 
                 else if (preCal.Gain >= 70)
-                    preCal.Scale *= 5f;
+                    preCal.CalibrationScale *= 5f;
 
                 else if (preCal.Gain >= 50)
-                    preCal.Scale *= 2f;
+                    preCal.CalibrationScale *= 2f;
             }
         }
 
@@ -1957,7 +1957,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             var allEventTimeHistory = new List<float>();
 
             var oba = rec.Mode == InstrumentMode.Rta && rec.RtaBandwidth == Rt60Bandwidth.THIRD_OCTAVE;
-            var maxTimeHistoryPointPerInterval = rec.SamplePeriod == TimeHistoryPeriod.P100MSEC ? 300 : 600;
+            var maxTimeHistoryPointPerInterval = rec.SamplePeriod == TimeHistoryPeriod.P100ms ? 300 : 600;
             var psf = 0.0f;
             var avgTimeHistoryPointPerFreq = 0.0f;
             if (!oba)

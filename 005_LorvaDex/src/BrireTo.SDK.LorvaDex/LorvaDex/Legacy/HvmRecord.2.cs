@@ -12,6 +12,11 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
+        float Interface.ILDRecord.Leq => _ovAeqSum;
+        float Interface.ILDRecord.Max => _ovAmaxSum;
+        float Interface.ILDRecord.Peak => _ovAmpSum;
+        float Interface.ILDRecord.SEA => float.NaN;
+
         private static void Line(StreamWriter output, string label, params object[] values)
         {
             output.WriteLine(string.Join(",", new[] { label }.Concat(values.Select(v =>

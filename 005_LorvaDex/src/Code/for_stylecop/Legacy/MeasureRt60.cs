@@ -17,6 +17,10 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private bool qualityIndicatorsSet;
         private bool byTimeAverageInitialized;
 
+        public Rt60Data_t[] Data = new Rt60Data_t[R60.RT_MAX_BIN_THRD];
+        public Rt60Results_t Overall = new Rt60Results_t();
+        public int ValidBands;
+
         public Rt60ByTime_t Rt60ByTime { get => _rt60ByTime; set => _rt60ByTime = value; }
 
         public Rt60CalcLines_t Rt60CalcLines { get => _rt60CalcLines; set => _rt60CalcLines = value; }

@@ -27,6 +27,10 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public RoomTx Tx { get => _tx; set => _tx = value; }
 
+        public float[] EventData1 { get; set; }
+
+        public float[] EventData2 { get; set; }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Serialize(Interface.IArchive ar)
         {

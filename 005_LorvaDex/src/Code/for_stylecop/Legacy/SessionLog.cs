@@ -20,6 +20,16 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         private int audioDataIndex;
 
+        public MeasRt60 MeasRt60 { get; set; } = new MeasRt60();
+
+        public MicCalibration CalMic1PreAge { get; set; }
+
+        public MicCalibration CalMic1PostAge { get; set; }
+
+        public int PreGain { get; set; }
+
+        public int PostGain { get; set; }
+
         public bool DoAudio { get => doAudio; set => doAudio = value; }
 
         public int VoiceDataIndex { get => voiceDataIndex; set => voiceDataIndex = value; }
