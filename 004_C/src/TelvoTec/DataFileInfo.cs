@@ -9,10 +9,10 @@ namespace BrireTo.SDK.TelvoTec
         private int _badRecordCount;
         private IList<IDataRecordInfo> _recordList;
 
-        public long DataStart { set { _dataStart = value; } }
+        public long DataStart { get { return _dataStart; } set { _dataStart = value; } }
 
-        public int BadRecordCount { set { _badRecordCount = value; } }
+        public int BadRecordCount { get { return _badRecordCount; } set { _badRecordCount = value; } }
 
-        public IList<IDataRecordInfo> RecordList { set { _recordList = value; } }
+        public IList<IDataRecordInfo> RecordList { get { return _recordList; } set { _recordList = value; } }
     }
 }

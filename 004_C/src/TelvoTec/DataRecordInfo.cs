@@ -18,15 +18,15 @@ namespace BrireTo.SDK.TelvoTec
             private set { _name = value; }
         }
 
-        public int Index { set { _index = value; } }
+        public int Index { get { return _index; } set { _index = value; } }
 
-        public long StartPos { set { _startPos = value; } }
+        public long StartPos { get { return _startPos; } set { _startPos = value; } }
 
-        public long EndPos { set { _endPos = value; } }
+        public long EndPos { get { return _endPos; } set { _endPos = value; } }
 
-        public int Length { set { _length = value; } }
+        public int Length { get { return _length; } set { _length = value; } }
 
-        public ILDRecord Record { set { _record = value; } }
+        public ILDRecord Record { get { return _record; } set { _record = value; } }
 
         public DataRecordInfo(ILDRecord record)
         {

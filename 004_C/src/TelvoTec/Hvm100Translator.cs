@@ -1,11 +1,33 @@
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Helper;
 using System;
+using System.Collections.Generic;
 
 namespace BrireTo.SDK.TelvoTec
 {
     public class Hvm100Translator : HvmTranslator
     {
+        public Hvm100Translator() : this(null)
+        {
+        }
+
+        public Hvm100Translator(string tabName) : base("HVM100", tabName)
+        {
+        }
+
+        protected override void OnRecordRead(HvmRecord rec)
+        {
+            GetCrestFactorForWholeBody(rec);
+        }
+
+        // The later records' overall metrics merge into the first record's.
+        protected override List<HvmRecord> MergeRecords(List<HvmRecord> records)
+        {
+            for (int i = 1; i < records.Count; i++)
+                MergeOverallMetrics(records[i], records[0]);
+            return new List<HvmRecord> { records[0] };
+        }
+
         private void GetCrestFactorForWholeBody(HvmRecord rec)
         {
             //

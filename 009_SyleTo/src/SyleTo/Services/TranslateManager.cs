@@ -1,8 +1,9 @@
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.LorvaDex.Models;
 using BrireTo.SDK.LorvaDex.Services;
 using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.TelvoTec;
+using BrireTo.SDK.TelvoTec.Base;
 using BrireTo.SDK.TelvoTec.Interface;
 using BrireTo.SDK.TelvoTec.Services;
 using BrireTo.SDK.SyleTo.Interface;
@@ -28,6 +29,17 @@ namespace BrireTo.SDK.SyleTo
         }
 
         #endregion
+
+        /// <summary>The manager the program shares.</summary>
+        public static TranslateManager Instance { get; } = new TranslateManager();
+
+        /// <summary>Messages shown while a file is written to a meter's SD2 flash: {0} the meter type, {1} the file size.</summary>
+        public static IReadOnlyDictionary<string, string> SpecialTranslation { get; } = new Dictionary<string, string>
+        {
+            ["19e41a90"] = "Writing the calibration file to the {0} SD2 flash ({1})...",
+            ["bedd21fd"] = "Writing the file to the {0} SD2 flash ({1})...",
+        };
+
         public event EventHandler<ProgressEventArgs> OnTranslateProgress;
         protected virtual void RaiseTranslateProgressEvent(object sender, ProgressEventArgs e)
         {
@@ -63,6 +75,12 @@ namespace BrireTo.SDK.SyleTo
             IList<ILDRecord> records = new ObservableCollection<ILDRecord>();
             switch (type)
             {
+                case TranslateType.Hvm100:
+                    translator = new Hvm100Translator(_tabName);
+                    break;
+                case TranslateType.Hvm200:
+                    translator = new Hvm200Translator(_tabName);
+                    break;
 
                 case TranslateType._ACE____:
                     translator = new ACEPlusStdaloneCnvrtr(_tabName);
@@ -110,6 +128,7 @@ namespace BrireTo.SDK.SyleTo
 
             if (translator != null)
             {
+                translator.TranslateProgress += RaiseTranslateProgressEvent;
 
                 sr = translator.TranslateBinaryData(fileName,
                                                 propsOnly,

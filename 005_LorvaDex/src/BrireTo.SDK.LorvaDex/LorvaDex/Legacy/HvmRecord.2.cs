@@ -154,3 +154,23 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
     }
 }
+
+namespace BrireTo.SDK.LorvaDex.Legacy
+{
+    public partial class HvmRecord
+    {
+        /// <summary>The overall metrics the HVM translators read and merge.</summary>
+        public HvmOverallMetrics MetricsOverall { get; } = new HvmOverallMetrics();
+    }
+
+    /// <summary>Overall metrics of an HVM record: per-axis peaks, RMS and VDV, and the whole-body values derived from them.</summary>
+    public class HvmOverallMetrics
+    {
+        public float PeakX, PeakY, PeakZ, Peak;
+        public DateTime PeakXTime, PeakYTime, PeakZTime, PeakTime;
+        public float GRMSx, GRMSy, GRMSz, GRMSWholeBody, RMSForWholeBody;
+        public float VDVx, VDVy, VDVz, VDVWholeBody, VDVForWholeBody;
+        public float CrestFactor, CrestFactorMaxForWholeBody;
+        public float EqA8WholeBody, DayA8;
+    }
+}

@@ -34,19 +34,19 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public override void ToJson( StringBuilder sb, HvmUnits units, ReferenceLevel dbRef, IntMethod integration )
         {
-            json.AddPair( sb, "startTime", "2018-04-02T13:40:24.272-07:00" );
+            json.AddPair( sb, "startTime", TimeStamp.ToString("o") );
             json.AddPair( sb, "durationMsec", 60318 );
-            json.AddPair( sb, "vdvX", 8.379279 );
-            json.AddPair( sb, "vdvY", 12.091343 );
-            json.AddPair( sb, "vdvZ", 7.721364 );
-            json.AddPair( sb, "minX", 0.00049953045 );
-            json.AddPair( sb, "minY", 0.00027711005 );
-            json.AddPair( sb, "minZ", 0.00026852904 );
-            json.AddPair( sb, "minSum", 0.0007785604 );
-            json.AddPair( sb, "maxX", 0.5817593 );
-            json.AddPair( sb, "maxY", 0.4132451 );
-            json.AddPair( sb, "maxZ", 0.22570461 );
-            json.AddPair( sb, "maxSum", 0.58866394 );
+            json.AddPair( sb, "vdvX", vdvX );
+            json.AddPair( sb, "vdvY", vdvY );
+            json.AddPair( sb, "vdvZ", vdvZ );
+            json.AddPair( sb, "minX", minX );
+            json.AddPair( sb, "minY", minY );
+            json.AddPair( sb, "minZ", minZ );
+            json.AddPair( sb, "minSum", minSum );
+            json.AddPair( sb, "maxX", maxX );
+            json.AddPair( sb, "maxY", maxY );
+            json.AddPair( sb, "maxZ", maxZ );
+            json.AddPair( sb, "maxSum", maxSum );
             json.AddPair( sb, "tax", 0.12833555 );
             json.AddPair( sb, "tay", 0.09986894 );
             json.AddPair( sb, "taz", 0.067869525 );
@@ -65,13 +65,13 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             json.AddPair( sb, "userData", 2 );
             json.AddPair( sb, "mdMmv", "d472ba30" );
             json.AddPair( sb, "locationCode", 0 );
-            json.AddPair( sb, "rawVoltageX", 39762 );
-            json.AddPair( sb, "rawVoltageY", 38306 );
-            json.AddPair( sb, "rawVoltageZ", 38075 );
-            json.AddPair( sb, "rawVoltageSum", 38714 );
-            json.AddPair( sb, "underrangeX", false );
-            json.AddPair( sb, "underrangeY", false );
-            json.AddPair( sb, "underrangeZ", false );
+            json.AddPair( sb, "rawVoltageX", RawX );
+            json.AddPair( sb, "rawVoltageY", RawY );
+            json.AddPair( sb, "rawVoltageZ", RawZ );
+            json.AddPair( sb, "rawVoltageSum", RawSum );
+            json.AddPair( sb, "underrangeX", UnderrangeX );
+            json.AddPair( sb, "underrangeY", UnderrangeY );
+            json.AddPair( sb, "underrangeZ", UnderrangeZ );
 
             sb.Append( ",\"H2Oba\":" );
             Len( sb );

@@ -43,7 +43,18 @@ namespace BrireTo.SDK.LorvaDex.Core
         Hvm200,
         Spartan,
         HVM200Raw,
-        Invalid
+        Invalid,
+        // other makers' formats
+        _ACE____,
+        _BOR____,
+        _DP_____,
+        _DAQ____,
+        _RSA____,
+        _SNP____,
+        _TA_____,
+        _TST____,
+        _UNCRTNTY_,
+        _XA_____
     }
 
     [Flags]

@@ -1,0 +1,10 @@
+namespace BrireTo.SDK.LorvaDex.Helper
+{
+    public static class DoubleExtensions
+    {
+        /// <summary>The value as a float.</summary>
+        public static float ToFloat(this double value) => (float)value;
+
+        public static float ToFloat(this float value) => value;
+    }
+}
