@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
-    public class BleAdvDataEventArgs : EventArgs
+    public partial class BleAdvDataEventArgs : EventArgs
     {
         private string id;
         public string Id

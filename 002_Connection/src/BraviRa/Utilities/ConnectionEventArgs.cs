@@ -7,12 +7,12 @@ namespace BrireTo.SDK.BraviRa.Utilities
     /// <summary>
     /// Connection event arguments.
     /// </summary>
-    public class ConnectionEventArgs : EventArgs
+    public partial class ConnectionEventArgs : EventArgs
     {
         /// <summary>
         /// The connection.
         /// </summary>
-        private readonly RenlaNor _conn = null;
+        private readonly IWelnoVo _conn = null;
 
         /// <summary>
         /// The state.
@@ -23,7 +23,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// Gets the connection.
         /// </summary>
         /// <value>The connection.</value>
-        public RenlaNor Connection { get => _conn; }
+        public IWelnoVo Connection { get => _conn; }
 
         /// <summary>
         /// Gets the state.
@@ -36,7 +36,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// </summary>
         /// <param name="conn">Connection.</param>
         /// <param name="state">State.</param>
-        public ConnectionEventArgs(RenlaNor conn, ConnectionState state)
+        public ConnectionEventArgs(IWelnoVo conn, ConnectionState state)
             => (_conn, _state) = (conn, state);
     }
 }

@@ -16,7 +16,7 @@ using static BrireTo.SDK.BraviRa.Interface.IConstants;
 
 namespace BrireTo.SDK.BraviRa.Utilities
 {
-    public class DeviceInfoQueryService : IDeviceInfoQueryService
+    public partial class DeviceInfoQueryService : IDeviceInfoQueryService
     {
         private static LogType _logging;
 
@@ -143,7 +143,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
                     }
                 }
 #if DEBUG
-                System.Diagnostics.Debug.WriteLine($"QDI Done: {Connection.Daemon.UsbDeviceId}.) {DeviceConfig.LegacyInfo}");
+                System.Diagnostics.Debug.WriteLine($"QDI Done: {Connection.Daemon?.UsbDeviceId}.) {DeviceConfig.LegacyInfo}");
 #endif
             }, token);
             var result = await DeviceConfig.WaitForLegacyInfo;
@@ -162,7 +162,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
             }
 
 #if DEBUG
-            System.Diagnostics.Debug.WriteLine($"QMT: Start {Connection.Daemon.UsbDeviceId})");
+            System.Diagnostics.Debug.WriteLine($"QMT: Start {Connection.Daemon?.UsbDeviceId})");
 #endif
             MeterType meterType = MeterType.MP290;
             // Get meter type from the first vendor of the legacy info

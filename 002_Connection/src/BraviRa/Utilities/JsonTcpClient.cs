@@ -43,6 +43,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
 
         public LogType Logging
         {
+            get { return _logType; }
             set
             {
                 _logType = value;
@@ -61,6 +62,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
 
         public bool Listening
         {
+            get { return _listening; }
             set
             {
                 _listening = value;
@@ -129,7 +131,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
 
         private void SendResponseToClient(int messageId, JObject response)
         {
-            var responder = _awaitingResponse.ValueOrDefault((uint)messageId);
+            var responder = _awaitingResponse.GetValueOrDefault((uint)messageId);
 
             if (responder != null)
             {

@@ -1,11 +1,9 @@
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Factory;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.BraviRa.Base;
 using BrireTo.SDK.BraviRa.Interface;
-using BrireTo.SDK.BraviRa.Messaging;
 using BrireTo.SDK.BraviRa.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -98,8 +96,7 @@ namespace BrireTo.SDK.BraviRa.Services
         {
             set
             {
-                if (value) _connectionServer.TryResume();
-                else _connectionServer.TryPause();
+                _connectionServer.Listening = value;
             }
         }
         #endregion
@@ -112,9 +109,9 @@ namespace BrireTo.SDK.BraviRa.Services
         {
             _connectionServer = serverConnection;
             _procService = procService;
-            _connectionServer.MessageReceived += ConnectionServer_MessageReceived;
+            _connectionServer.Received += ConnectionServer_MessageReceived;
             _connectionServer.Disconnected += ConnectionServer_Disconnected;
-            _aggregator = new ConnectionAggregator(_connectionServer);
+            _aggregator = new ConnectionAggregator();
             _aggregator.ConnectionChange += _aggregator_ConnectionChange;
         }
 

@@ -2,9 +2,9 @@ using System;
 using System.Threading.Tasks;
 using BrireTo.SDK.BraviRa.Interface;
 using BrireTo.SDK.BraviRa.Models;
-using BrireTo.SDK.LorvaDex.Factory;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.BraviRa.Utilities;
+using BrireTo.SDK.LorvaDex.Utilities;
 
 namespace BrireTo.SDK.BraviRa.Services
 {
@@ -28,11 +28,17 @@ namespace BrireTo.SDK.BraviRa.Services
         }
         #endregion
 
+        /// <summary>The host the daemons serve on</summary>
+        public static string DaemonHost { get; set; } = "127.0.0.1";
+
+        /// <summary>The daemon program (Daemons/{name}/{name}.exe)</summary>
+        public static string EndPointDaemon { get; set; } = "LDDaemon";
+
         #region PUBLIC METHODS
         public async Task<IDaemonConnection> GetFixedPortDaemonConnection(ushort serverPort, bool isDebug, bool showHLD)
         {
-            var daemon = new DaemonConnection(serverPort, "127.0.0.1", isDebug, showHLD);
-            await daemon.Connect();
+            var daemon = new DaemonConnection(new ConnectionParams { ConnectionType = ConnectionType.LOCAL, DeviceType = DeviceType.SoundLevelMeter, MeterType = MeterType.Unknown, Host = DaemonHost, Port = serverPort, TcpHost = DaemonHost, TcpPort = serverPort, Protocol = "http", SerialNumber = string.Empty, EndPointDaemon = EndPointDaemon }, isDebug, showHLD) { UsbDeviceId = serverPort };
+            await daemon.ConnectAsync();
             return daemon;
         }
 

@@ -1,12 +1,12 @@
 #define dev
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Factory;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.BraviRa.Base;
 using BrireTo.SDK.BraviRa.Interface;
 using BrireTo.SDK.BraviRa.Utilities;
+using BrireTo.SDK.BraviRa.Services;
 using Newtonsoft.Json;
 using NeoSmart.AsyncLock;
 using System;
@@ -135,7 +135,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                 var vals = e.DeviceInfo.Split('?');
                 LostDevice(new KnownMeterEntry
                 {
-                    ID = Convert.ToInt32(vals[0]),
+                    Id = Convert.ToInt32(vals[0]),
                     STATE = "DISCONNECTED"   
                 });
             });
@@ -216,14 +216,15 @@ namespace BrireTo.SDK.BraviRa.Monitors
                     }
                     await _deviceManager.AddOrUpdateEntryAsync(id, entry =>
                     {
-                        entry.SN = serial;
+                        entry.SerialNumber = serial;
                         entry.AUTHREQ = authreq;
                         entry.UID = "";
-                        entry.PORT = (ushort)id;
+                        entry.ActivePort = (ushort)id;
                         entry.PARENTID = findings.Item1;
                         entry.DEVICETYPE = dtype;
                         entry.STATE = "";
                     });
+                    _foundDevices[id] = conn;
                     if (_deviceFound != null)
                     {
                         _deviceFound.Invoke(sender, new ConnectionEventArgs
@@ -258,9 +259,9 @@ namespace BrireTo.SDK.BraviRa.Monitors
         {
             using (await _lock.LockAsync())
             {
-                var result = await _deviceManager.RemoveFromSingleSites(entry.PARENTID, entry.SN, entry.DEVICETYPE);
+                var result = await _deviceManager.RemoveFromSingleSites(entry.PARENTID, entry.SerialNumber, entry.DEVICETYPE);
                 if (!result)
-                    result = await _deviceManager.RemoveMeter(entry.SN);
+                    result = await _deviceManager.RemoveMeter(entry.SerialNumber);
                 if (result)
                 {
                     entry.DiedCompletely -= Conn_DiedCompletely;
@@ -273,8 +274,8 @@ namespace BrireTo.SDK.BraviRa.Monitors
                             await ev.Invoke(this, new ConnectionEventArgs
                             {
                                 sender = this,
-                                DeviceInfo = "{\"ID\":" + entry.ID + ",\"KEY\":\"" + entry.KEY + "\",\"DEVTYPE\":\"" + entry.DEVTYPE +
-                                    "\",\"HOST\":\"127.0.0.1\",\"PORT\":0,\"SN\":\"" + entry.SN + "\" }"
+                                DeviceInfo = "{\"ID\":" + entry.Id + ",\"KEY\":\"" + entry.KEY + "\",\"DEVTYPE\":\"" + entry.DEVTYPE +
+                                    "\",\"HOST\":\"" + DaemonFactory.DaemonHost + "\",\"PORT\":0,\"SN\":\"" + entry.SerialNumber + "\" }"
                             });
                         }
                     }
@@ -282,7 +283,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                 else
                 {
 #if dev
-                    System.Diagnostics.Debug.WriteLine("ERROR: COULD NOT REMOVE " + entry.ID);
+                    System.Diagnostics.Debug.WriteLine("ERROR: COULD NOT REMOVE " + entry.Id);
 #endif
                 }
             }

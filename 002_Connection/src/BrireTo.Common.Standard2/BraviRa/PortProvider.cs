@@ -7,7 +7,7 @@ using BrireTo.SDK.BraviRa.Interface;
 
 namespace BrireTo.SDK.BraviRa.Services
 {
-    public class PortProvider : IPortProvider
+    public partial class PortProvider : IPortProvider
     {
         private SortedSet<int> _usedPorts;
         private List<int> _checkedOut;
@@ -23,6 +23,8 @@ namespace BrireTo.SDK.BraviRa.Services
 
         public void ReturnPort(ushort port)
         {
+            _checkedOut.Remove(port);
+            _lastReturnedPort = port;
         }
     }
 }

@@ -6,6 +6,7 @@ using System.Net.Http;
 using System.Reactive;
 using System.Reactive.Concurrency;
 using System.Reactive.Disposables;
+using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Runtime.CompilerServices;
@@ -128,7 +129,7 @@ namespace BrireTo.SDK.BraviRa.Base
                 })
                 .Where(_ => ModelKeyToggle | ConnKeyToggle)
                 .DistinctUntilChanged()
-                .ObserveOn(RxApp.MainThreadScheduler)
+                .ObserveOn(CurrentThreadScheduler.Instance)
                 .Do(_ =>
                    {
                        ModelKeyToggle = false;
@@ -295,9 +296,9 @@ namespace BrireTo.SDK.BraviRa.Base
         public event AsyncEventHandler<HandleRequestFailureEventArgs> HandleFailure
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            add => _handleFailure.Register(value);
+            add => _handleFailure += value;
             [MethodImpl(MethodImplOptions.NoInlining)]
-            remove => _handleFailure.Unregister(value);
+            remove => _handleFailure -= value;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

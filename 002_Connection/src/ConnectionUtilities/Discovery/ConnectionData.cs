@@ -20,5 +20,5 @@ namespace BrireTo.SDK.BraviRa.Utilities
         public const string RESUME_AUTO_DOWLOADS = "resumeAutodownload";
     }
 
-    public enum ConnectionState { Found, Lost }
+    public enum ConnectionState { Uninitialized, Found, Lost }
 }

@@ -37,6 +37,13 @@ namespace BrireTo.SDK.LorvaDex.Legacy
       Noise = 21,
       Dosimeter = 22,
       Admin = 23,
+      eEM1205L = 24,
+      eEM1205L2 = 25,
+      eNL220L2 = 26,
+      eNL220L3 = 27,
+      amiReader = 28,
+      seSingle = 29,
+      seSensus = 30,
       None = Unknown,
       Unspecified = Unknown,
    }

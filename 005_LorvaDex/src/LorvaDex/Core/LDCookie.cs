@@ -7,7 +7,7 @@ namespace BrireTo.SDK.LorvaDex.Core
     /// <summary>
     /// Class for storing and retrieving Cookies
     /// </summary>
-    public class LDCookie
+    public partial class LDCookie
     {
         static Regex _nameValue = new Regex(@"\s*(.*?)=(.*?);", RegexOptions.Compiled | RegexOptions.IgnoreCase);
         static Regex _maxAge = new Regex(@"max-age=(\d+);", RegexOptions.Compiled | RegexOptions.IgnoreCase);
@@ -87,6 +87,7 @@ namespace BrireTo.SDK.LorvaDex.Core
         /// </summary>
         public string Name
         {
+            get { return _cookieName; }
             set { _cookieName = value; }
         }
 
@@ -95,6 +96,7 @@ namespace BrireTo.SDK.LorvaDex.Core
         /// </summary>
         public string Value
         {
+            get { return _cookieValue; }
             set { _cookieValue = value; }
         }
 

@@ -55,7 +55,8 @@ namespace BrireTo.SDK.LorvaDex.Extension
 
                 try
                 {
-                    new Thread(writeStreamThread).Start();
+                    var writer = new Thread(writeStreamThread);
+                    writer.Start();
                     for (int i = 0; i < blockCount; ++i)
                     {
                         int tempBlockIndex = i;
@@ -113,6 +114,7 @@ namespace BrireTo.SDK.LorvaDex.Extension
                         await writeFilePacket();
                     }
                     tcs.TrySetResult(true);
+                    writer.Join();
                 }
                 catch
                 {

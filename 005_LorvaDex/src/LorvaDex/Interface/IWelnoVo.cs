@@ -37,5 +37,17 @@ namespace BrireTo.SDK.LorvaDex.Interface
 
         /// <summary>Sends a request whose binary reply is copied into buffer.</summary>
         Task<JsonResponse> GetResponseAsync<T>(string method, string path, T buffer);
+
+        int ProductId { get; }
+        bool IsSslCapable { get; set; }
+        Security Security { get; set; }
+        object NetworkStatusInfo { get; set; }
+
+        /// <summary>Posts the JSON body to the meter's interface func and returns its reply.</summary>
+        Task<JsonResponse> MakeJsonRequest(string func, JObject body);
+        Task Communication();
+        void Disconnect();
+        void SetEndpointInfo(string serialNumber, KnownMeterEntry entry, string adapterName);
+        void ConnectionStatusUpdate(EventHandler<Utilities.ConnectionAggregationEventArgs> handler);
     }
 }

@@ -4,14 +4,14 @@ using BrireTo.SDK.LorvaDex.Interface;
 
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
-    public class ConnectionAggregationEventArgs : EventArgs
+    public partial class ConnectionAggregationEventArgs : EventArgs
     {
         private int _id;
 
         private IWelnoVo _owelnoVo;
         private IWelnoVo _newConnection;
 
-        public int Id { [MethodImpl(MethodImplOptions.NoInlining)] set => _id = value; }
+        public int Id { get => _id; [MethodImpl(MethodImplOptions.NoInlining)] set => _id = value; }
 
         public IWelnoVo OwelnoVo { [MethodImpl(MethodImplOptions.NoInlining)] set => _owelnoVo = value; }
         public IWelnoVo NewConnection { [MethodImpl(MethodImplOptions.NoInlining)] set => _newConnection = value; }

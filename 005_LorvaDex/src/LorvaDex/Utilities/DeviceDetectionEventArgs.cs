@@ -5,7 +5,7 @@ using BrireTo.SDK.LorvaDex.Legacy;
 
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
-    public class DeviceDetectionEventArgs : EventArgs
+    public partial class DeviceDetectionEventArgs : EventArgs
     {
         private MeterType _type;
         private string _serialNumber;

@@ -5,7 +5,7 @@ using System.Threading;
 
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
-    public class HandleRequestFailureEventArgs : EventArgs
+    public partial class HandleRequestFailureEventArgs : EventArgs
     {
         private string _query;
         private byte[] _payload;

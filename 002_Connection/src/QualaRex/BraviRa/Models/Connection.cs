@@ -13,12 +13,10 @@ using BrireTo.SDK.BraviRa.Base;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using NeoSmart.AsyncLocks;
 
 using static BrireTo.SDK.BraviRa.Interface.IConstants;
 
 using HashAlg = BrireTo.SDK.LorvaDex.Utilities.HashAlg;
-using SHA = BrireTo.SDK.LorvaDex.Utilities.SHA;
 
 namespace BrireTo.SDK.BraviRa.Models
 {
@@ -26,7 +24,7 @@ namespace BrireTo.SDK.BraviRa.Models
     /// Connection.
     /// </summary>
     [DataContract]
-    public class Connection : ConnectionBase
+    public partial class Connection : ConnectionBase
     {
         /// <summary>
         /// The initialization.

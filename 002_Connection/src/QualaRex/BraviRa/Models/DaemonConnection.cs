@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using NeoSmart.AsyncLocks;
 
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
@@ -122,6 +121,7 @@ namespace BrireTo.SDK.BraviRa.Models
         [JsonIgnore, IgnoreDataMember]
         public Process Daemon
         {
+            get { return _daemon; }
             set { _daemon = value; }
         }
 
@@ -132,6 +132,7 @@ namespace BrireTo.SDK.BraviRa.Models
         [JsonIgnore, IgnoreDataMember]
         public string ResourcePath
         {
+            get { return _resourcePath; }
             set { _resourcePath = value; }
         }
 
@@ -142,6 +143,7 @@ namespace BrireTo.SDK.BraviRa.Models
         [JsonIgnore, IgnoreDataMember]
         public string ConnectionString
         {
+            get { return _connectionString; }
             set { _connectionString = value; }
         }
 
@@ -152,6 +154,7 @@ namespace BrireTo.SDK.BraviRa.Models
         [JsonIgnore, IgnoreDataMember]
         public int UsbDeviceId
         {
+            get { return _usbDeviceId; }
             set { _usbDeviceId = value; }
         }
 

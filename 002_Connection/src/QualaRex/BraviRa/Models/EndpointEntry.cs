@@ -28,6 +28,7 @@ namespace BrireTo.SDK.BraviRa.Models
         /// <value>The host.</value>
         public string Host
         {
+            get { return _host; }
             set { _host = value; }
         }
 
@@ -37,6 +38,7 @@ namespace BrireTo.SDK.BraviRa.Models
         /// <value>The port.</value>
         public ushort Port
         {
+            get { return _port; }
             set { _port = value; }
         }
 
@@ -46,6 +48,7 @@ namespace BrireTo.SDK.BraviRa.Models
         /// <value><c>true</c> if secure; otherwise, <c>false</c>.</value>
         public bool Secure
         {
+            get { return _secure; }
             set { _secure = value; }
         }
 
@@ -62,7 +65,7 @@ namespace BrireTo.SDK.BraviRa.Models
         /// Initializes a new instance of the <see cref="T:BrireTo.SDK.BraviRa.Models.EndpointEntry"/> class.
         /// </summary>
         /// <param name="conn">Conn.</param>
-        public EndpointEntry(RenlaNor conn)
-            => (_host, _port, _secure) = (conn.Endpnt.Host, conn.Endpnt.Port, conn.Endpnt.Secure);
+        public EndpointEntry(IWelnoVo conn)
+            => (_host, _port, _secure) = (conn.Host, conn.Port, conn.IsSecure);
     }
 }

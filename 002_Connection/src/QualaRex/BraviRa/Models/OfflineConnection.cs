@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using NeoSmart.AsyncLocks;
 
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
@@ -18,7 +17,6 @@ using BrireTo.SDK.BraviRa.Base;
 using static BrireTo.SDK.BraviRa.Interface.IConstants;
 
 using HashAlg = BrireTo.SDK.LorvaDex.Utilities.HashAlg;
-using SHA = BrireTo.SDK.LorvaDex.Utilities.SHA;
 
 namespace BrireTo.SDK.BraviRa.Models
 {
@@ -26,7 +24,7 @@ namespace BrireTo.SDK.BraviRa.Models
     /// Offline connection.
     /// </summary>
     [DataContract]
-    public class OfflineConnection : ConnectionBase
+    public partial class OfflineConnection : ConnectionBase
     {
         /// <summary>
         /// The initialization.

@@ -26,7 +26,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
 	public partial class UdpMonitor : IMonitor, IDisposable
 	{
 		#region Consts
-		const ushort UDP_PORT = 3890;
+		public static ushort UDP_PORT { get; set; } = 3890;
 		#endregion
 
 		#region Attributes
@@ -163,7 +163,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                 if (port == 80 && Uri.CheckHostName(ipAddress) == UriHostNameType.IPv4) ipAddress = $"{ipAddress}:{port}";
                 foreach (KeyValuePair<int, IWelnoVo> de in _deviceManager.KnownConnections)
                 {
-                    if (de.Value.Connection.IPAddress == ipAddress && de.Value.Connection.Port == port)
+                    if (de.Value.Host == ipAddress && de.Value.Port == port)
 					{
 						serialNumber = de.Value.SerialNumber;
 						int id = Utilities.Utils.SerialNumberToId(serialNumber);
@@ -176,13 +176,13 @@ namespace BrireTo.SDK.BraviRa.Monitors
 						_deviceManager.EnsureExists(id, type);
 						_deviceManager.Update(id, IsFixedIp: 0);
 						_deviceManager.Update(id, IsDiscovered: 0);
-                        _deviceManager.KnownConnections[id].SSLCapable = sslCapable;
-                        _deviceManager.KnownConnections[id].AccessType = security;
+                        _deviceManager.KnownConnections[id].IsSslCapable = sslCapable;
+                        _deviceManager.KnownConnections[id].Security = security;
 
 						if (IDExists(id))
 						{
-							_foundDevices[id].Connection.IPAddress = ipAddress;
-							_foundDevices[id].Connection.Port = port;
+							_foundDevices[id].Host = ipAddress;
+							_foundDevices[id].Port = port;
 							return;
 						}
 
@@ -201,12 +201,12 @@ namespace BrireTo.SDK.BraviRa.Monitors
 					type = MeterType.eNL220L3;
 
                 var device = _deviceManager.Create(newID, type);
-                device.SSLCapable = sslCapable;
-                device.AccessType = security;
-                device.Connection.TcpConnection.ConnectTimeout = 15000;
-				device.Connection.IPAddress = ipAddress;
-				device.Connection.Port = port;
-				device.Connection.FWVersion = version;
+                device.IsSslCapable = sslCapable;
+                device.Security = security;
+                device.Timeout = TimeSpan.FromMilliseconds(15000);
+				device.Host = ipAddress;
+				device.Port = port;
+				device.FirmwareVersion = version;
 				_foundDevices[newID] = device;
 
 				//reset PingedDevice data
@@ -235,6 +235,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
 			Refresh();
 
 			Task.Run(Ping);
+			Task.Run(Listen);
 			Trace.Exited();
 		}
 

@@ -67,7 +67,7 @@ namespace BrireTo.SDK.BraviRa.Base
 
 		private void LogConnection(IWelnoVo conn, string description)
 		{
-			DebugLog.Message(description, conn.Device, conn, "");
+			DebugLog.Message(description, conn.DeviceType, conn, "");
 		}
 		/// <summary>
 		/// Removes all discovered contollers with a serial number or product ID not in the keepers list - used for targeted searches

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 
@@ -16,18 +17,29 @@ namespace BrireTo.SDK.BraviRa.Interface
 			{
 				List<IPAddress> availableBroadcastAdresses = new List<IPAddress>();
 
-				IPAddress ipAddress = IPAddress.Parse("255.255.255.255");
+				IPAddress ipAddress = IPAddress.Parse(BroadcastAddress);
 				availableBroadcastAdresses.Add(ipAddress);
 				return availableBroadcastAdresses;
 			}
 		}
+
+		/// <summary>The address the discovery query is broadcast to</summary>
+		public static string BroadcastAddress { get; set; } = "255.255.255.255";
+
+		/// <summary>The adapter the sweep keeps to; null for none</summary>
+		public string ConstrainingInterfaceName { get; set; }
+
+		/// <summary>The first adapter that is up</summary>
+		public string DefaultAdapterName => NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(n => n.OperationalStatus == OperationalStatus.Up && n.NetworkInterfaceType != NetworkInterfaceType.Loopback)?.Name;
+
+		public IEnumerable<IPEndPoint> GetBroadcastIPs() => AvailableBroadcastAddresses.Select(a => new IPEndPoint(a, 0));
 
 		public NetworkStatusInfo()
         {
 			IsNetworkAvailable = NetworkInterface.GetIsNetworkAvailable();
 			AvailableBroadcastAddresses = new List<IPAddress>();
 
-			AvailableBroadcastAddresses.Add(IPAddress.Parse("255.255.255.255"));
+			AvailableBroadcastAddresses.Add(IPAddress.Parse(BroadcastAddress));
         }
     }
 }

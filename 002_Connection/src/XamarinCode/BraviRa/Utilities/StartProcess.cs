@@ -10,7 +10,7 @@ using BrireTo.SDK.BraviRa.JobManagement;
 
 namespace BrireTo.SDK.BraviRa.Utilities
 {
-	public sealed class StartProcess : IStartProcess
+	public sealed partial class StartProcess : IStartProcess
     {
 		Dictionary<Process, StreamWriter> _hldLogs;
 		bool _captureHldOutput;

@@ -306,7 +306,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                 else
                 {
                     KnownMeterEntry match = _deviceManager.KnownMeters[serialNumber];
-                    int id = Convert.ToInt32(match.ID);
+                    int id = Convert.ToInt32(match.Id);
                     BroadcastDeviceFound(endpoint, type, serialNumber, status, sslCapable, security, match, id);
                 }
             }
@@ -315,10 +315,10 @@ namespace BrireTo.SDK.BraviRa.Monitors
                 // Serial number isn't in the KnownMeter list. It's unresolved; flag as such.
                 unresolved = unresolved ?? new KnownMeterEntry()
                 {
-                    SN = serialNumber,
+                    SerialNumber = serialNumber,
                     SSLCAPABLE = sslCapable ? "Y" : "N",
                     ENCR = security.ToString(),
-                    NAME = DeviceParser.ParseShortProdName(status),
+                    Nickname = DeviceParser.ParseShortProdName(status),
                     CERTHASH = DeviceParser.ParseAndromedaCertHash(status),
                 };
 
@@ -326,7 +326,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
 
                 tcp.OpvarsDirty = false;
 
-                unresolved.IPADDR = endpoint.ipAddrStr;
+                unresolved.ActiveHost = endpoint.ipAddrStr;
                 BroadcastDeviceFound(endpoint, type, serialNumber, status, sslCapable, security, unresolved, -1);
             }
         }
@@ -345,6 +345,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                     break;
                 default:
                     id = endpoint.GetHashCode();
+                    device = _deviceManager.Create(id, endpoint, type, serialNumber);
                     break;
             }
 
@@ -399,9 +400,10 @@ namespace BrireTo.SDK.BraviRa.Monitors
         }
 
         /// <inheritdoc />
-        public void StopMonitoring()
+        public Task StopMonitoring()
         {
             _running = false;
+            return Task.CompletedTask;
         }
 
         void DisconnectFromIntEtIfNeeded(EndpointEntry endPoint, JToken status)
@@ -431,7 +433,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                     break;
             }
 
-            connection?.Asynchronous().TArg.Dev.Disconnect();
+            connection?.Disconnect();
         }
 
         protected virtual void Dispose(bool disposing)

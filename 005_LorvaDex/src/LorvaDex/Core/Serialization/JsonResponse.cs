@@ -7,7 +7,7 @@ namespace BrireTo.SDK.LorvaDex.Core
     /// Wrapper for returning JSON that was sent from the service in JObject form. Consumers can then 
     /// take it and do what they wish
     /// </summary>
-    public class JsonResponse : RawResponse
+    public partial class JsonResponse : RawResponse
     {
         JObject _json;
         bool _isDisposed;
@@ -39,7 +39,7 @@ namespace BrireTo.SDK.LorvaDex.Core
 
         public void FromRawResponse(RawResponse raw)
         {
-            _json = JObject.Parse(Encoding.Default.GetString(raw._responseRaw));
+            _json = JObject.Parse(System.Text.Encoding.Default.GetString(raw._responseRaw));
         }
 
         /// <summary>

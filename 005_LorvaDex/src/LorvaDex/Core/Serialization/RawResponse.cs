@@ -6,7 +6,7 @@ namespace BrireTo.SDK.LorvaDex.Core
     /// Container for returning RAW data from a WebService. The result from the REST service is dumped
     /// into the Data member and returned. Consumers can then do what they wish with it.
     /// </summary>
-    public class RawResponse : QueryResponse
+    public partial class RawResponse : QueryResponse
     {
         internal byte[] _responseRaw;
         bool _isDisposed;

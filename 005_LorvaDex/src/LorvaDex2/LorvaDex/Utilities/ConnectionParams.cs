@@ -8,7 +8,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
     /// <summary>
     /// A struct containing the properties of a meter <see cref="Connection"/>.
     /// </summary>
-    public struct ConnectionParams
+    public partial class ConnectionParams
     {
         /// <summary>
         /// Roaming or Stationary (Fixed)

@@ -174,6 +174,10 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         /// <summary>
         /// log type MeterComm.
         /// </summary>
-        MeterComm = 22
+        MeterComm = 22,
+        Error = 0x100,
+        Verbose = 0x200,
+        Raw = 0x400,
+        DEFAULT = Error
     } // End enum LogType
 }

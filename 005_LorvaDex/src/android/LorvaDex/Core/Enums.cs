@@ -26,7 +26,8 @@ namespace BrireTo.SDK.LorvaDex.Core
         Off = 0,
         SslRequired,
         OpenGuest,
-        AuthRequired
+        AuthRequired,
+        None = Off
     };
 
     public enum SecurityParameter : byte

@@ -6,7 +6,7 @@ using ReactiveUI;
 
 namespace BrireTo.SDK.LorvaDex.MVVM
 {
-    public abstract class ReactiveObservableBase : ReactiveObject, IActivatableViewModel, ICleanup, IDisposable
+    public abstract partial class ReactiveObservableBase : ReactiveObject, IActivatableViewModel, ICleanup, IDisposable
     {
         readonly ViewModelActivator activator = new ViewModelActivator();
         IMessenger _messengerInstance;

@@ -16,5 +16,10 @@ namespace BrireTo.SDK.BraviRa.Interface
         Task Close(bool waitForClose = false, bool force = false);
 
         event EventHandler DiedCompletely;
+        event EventHandler<string> FactorySerialReceived;
+
+        Task<LorvaDex.Core.JsonResponse> SetHLDMode(bool hidden);
+        Task<LorvaDex.Core.JsonResponse> Lookup(string password);
+        Task Shutdown();
     }
 }

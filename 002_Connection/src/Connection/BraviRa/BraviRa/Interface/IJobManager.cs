@@ -11,6 +11,8 @@ namespace BrireTo.SDK.BraviRa.Interface
 
         void Close();
 
+        void HandleResults(string output);
+
         void Dispose();
 
         LogType Logging { get; }

@@ -7,5 +7,8 @@ namespace BrireTo.SDK.BraviRa.Interface
     {
         bool IsNetworkAvailable { get; }
         IList<IPAddress> AvailableBroadcastAddresses { get; }
+        IEnumerable<IPEndPoint> GetBroadcastIPs();
+        string ConstrainingInterfaceName { get; }
+        string DefaultAdapterName { get; }
     }
 }

@@ -6,7 +6,7 @@ using BrireTo.SDK.LorvaDex.Utilities;
 
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
-    public class LDBleAdvData
+    public partial class LDBleAdvData
     {
         ushort companyId = 0;
         string address;

@@ -1,0 +1,10 @@
+namespace BrireTo.SDK.BraviRa.Interface
+{
+    /// <summary>
+    /// A meter that reports its battery's statistics.
+    /// </summary>
+    public interface ISupportsBatteryStatistics
+    {
+        void UpdateBatteryStatus();
+    }
+}

@@ -1,0 +1,155 @@
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.BraviRa.Utilities;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace BrireTo.SDK.BraviRa.Services
+{
+    /// <summary>
+    /// Client of the local connection server: commands go out as {"command": name, ...}; the server pushes
+    /// {"message": name, "meters": [...]} when its meters change.
+    /// </summary>
+    public partial class ConnectionService
+    {
+        private readonly BatchObservableCollection<IWelnoVo> _connections = new BatchObservableCollection<IWelnoVo>();
+        private readonly HashSet<int> _selected = new HashSet<int>();
+
+        public BatchObservableCollection<IWelnoVo> Connections => _connections;
+
+        public ConcurrentDictionary<int, KnownMeterEntry> KnownMeters => ConnectionManager.Instance.KnownMeters;
+
+        public ICollection<int> Selected => _selected;
+
+        /// <summary>
+        /// Takes in the server's pushes
+        /// </summary>
+        private Task<JObject> ConnectionServer_MessageReceived(object sender, JObject msg)
+        {
+            if (_ignoreOps)
+                return Task.FromResult<JObject>(null);
+
+            var meters = msg["meters"] as JArray;
+            switch ((string)msg["message"])
+            {
+                case ConnectionServerResponses.METERS_ADDED:
+                    Remember(meters);
+                    ProcessAddedMeters(meters);
+                    break;
+                case ConnectionServerResponses.METERS_REMOVED:
+                    foreach (var entry in meters ?? new JArray())
+                        KnownMeters.TryRemove((int)entry["Id"], out _);
+                    ProcessRemovedMeters(meters);
+                    break;
+                case ConnectionServerResponses.FULL_METER_REPORT:
+                    ProcessFullMeterUpdate(meters);
+                    Remember(meters);
+                    break;
+                case ConnectionServerResponses.DUPLICATE_FOUND:
+                    _duplicateFound?.Invoke(this, new DuplicateResolutionEventArgs { OriginalID = (int)msg["original"], DuplicateID = (int)msg["duplicate"] });
+                    break;
+                case ConnectionServerResponses.PAUSE_AUTO_DOWLOADS:
+                    _updateAutoDownloadStateRequested?.Invoke(this, false);
+                    break;
+                case ConnectionServerResponses.RESUME_AUTO_DOWLOADS:
+                    _updateAutoDownloadStateRequested?.Invoke(this, true);
+                    break;
+                case ConnectionServerResponses.ERROR:
+                    if (_logging.HasFlag(LogType.Error))
+                        Debug.WriteLine($"connection server: {msg["error"]}");
+                    break;
+            }
+            return Task.FromResult<JObject>(null);
+        }
+
+        private void Remember(JArray meters)
+        {
+            foreach (JObject item in meters ?? new JArray())
+            {
+                var entry = KnownMeterEntry.FromJson(item);
+                KnownMeters[entry.Id] = entry;
+            }
+        }
+
+        /// <summary>
+        /// Sends a command to the connection server; its reply
+        /// </summary>
+        public Task<JObject> SendCommand(string command, JObject args = null)
+        {
+            var message = args ?? new JObject();
+            message["command"] = command;
+            return _connectionServer.Send(message);
+        }
+
+        /// <summary>
+        /// Asks the server to push all its meters again
+        /// </summary>
+        public Task<JObject> Resend() => SendCommand(ConnectionServerCommands.RESEND_ITEMS);
+
+        /// <summary>
+        /// Tells the server of a meter at a fixed address
+        /// </summary>
+        public Task<JObject> AddHost(string host, ushort port) => SendCommand(ConnectionServerCommands.ADD_HOST, new JObject { ["host"] = host, ["port"] = port });
+
+        public Task<JObject> RefreshMeters() => SendCommand(ConnectionServerCommands.REFRESH_METERS);
+
+        public Task<JObject> Ping() => SendCommand(ConnectionServerCommands.PING);
+
+        public KnownMeterEntry GetKnownMeterEntryById(int id) => KnownMeters.TryGetValue(id, out var entry) ? entry : null;
+
+        public void ChangeKnownMeterName(int id, string newName)
+        {
+            var entry = GetKnownMeterEntryById(id);
+            if (entry != null)
+                entry.Nickname = newName;
+            _ = SendCommand(ConnectionServerCommands.NICKNAME_ITEM, new JObject { ["id"] = id, ["nickname"] = newName });
+        }
+
+        public void RemoveResolved(KnownMeterEntry entry)
+        {
+            KnownMeters.TryRemove(entry.Id, out _);
+            _ = SendCommand(ConnectionServerCommands.FORGET_ITEM, new JObject { ["id"] = entry.Id });
+        }
+
+        public void RemoveSelected(int id)
+        {
+            _selected.Remove(id);
+        }
+
+        public void ClearSelectedDevices()
+        {
+            _selected.Clear();
+        }
+
+        /// <summary>
+        /// Has the server include the meter again (connect and serve it)
+        /// </summary>
+        public Task StartServices(int id) => SendCommand(ConnectionServerCommands.INCLUDE, new JObject { ["id"] = id });
+
+        public async Task<bool> WaitForAsyncVariable(Func<bool> condition, int timeoutMs)
+        {
+            var until = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!condition())
+            {
+                if (DateTime.Now > until)
+                    return false;
+                await Task.Delay(50).ConfigureAwait(false);
+            }
+            return true;
+        }
+
+        public void DisonnectAll()
+        {
+            foreach (var conn in _connections.ToList())
+                conn.Disconnect();
+            _connections.Clear();
+            _selected.Clear();
+        }
+    }
+}

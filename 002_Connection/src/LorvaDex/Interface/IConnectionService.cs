@@ -1,0 +1,43 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Utilities;
+
+namespace BrireTo.SDK.LorvaDex.Interface
+{
+    /// <summary>
+    /// The program's source of meters and of the connections to them.
+    /// </summary>
+    public interface IConnectionService
+    {
+        event EventHandler<ConnectionAggregationEventArgs> ConnectionChange;
+        event EventHandler<KnownMeterEntry> Resolved;
+        event EventHandler<KnownMeterEntry> Discovered;
+        event EventHandler<DuplicateResolutionEventArgs> DuplicateFound;
+        event EventHandler Disconnected;
+
+        bool Pause { set; }
+        bool Listening { set; }
+
+        /// <summary>The active connection of each meter.</summary>
+        BatchObservableCollection<IWelnoVo> Connections { get; }
+
+        /// <summary>The known meters, by id.</summary>
+        ConcurrentDictionary<int, KnownMeterEntry> KnownMeters { get; }
+
+        /// <summary>The ids of the meters selected.</summary>
+        ICollection<int> Selected { get; }
+
+        KnownMeterEntry GetKnownMeterEntryById(int id);
+        void ChangeKnownMeterName(int id, string newName);
+        void RemoveResolved(KnownMeterEntry entry);
+        void RemoveSelected(int id);
+        void ClearSelectedDevices();
+        Task StartServices(int id);
+        Task<bool> WaitForAsyncVariable(Func<bool> condition, int timeoutMs);
+        void DisonnectAll();
+        void SerializeKnownMeters();
+    }
+}

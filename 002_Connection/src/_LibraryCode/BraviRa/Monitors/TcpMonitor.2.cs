@@ -1,0 +1,16 @@
+using BrireTo.SDK.BraviRa.Models;
+using BrireTo.SDK.LorvaDex.Interface;
+
+namespace BrireTo.SDK.BraviRa.Monitors
+{
+    public partial class TcpMonitor
+    {
+        /// <summary>
+        /// The connection found at the endpoint; null when there is none
+        /// </summary>
+        IWelnoVo GetConnectionFromEndpoint(EndpointEntry endPoint)
+        {
+            return _deviceMap.TryGetValue(endPoint, out int id) && _foundDevices.TryGetValue(id, out IWelnoVo conn) ? conn : null;
+        }
+    }
+}
