@@ -12,7 +12,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// <summary>
         /// The connection.
         /// </summary>
-        private readonly IWelnoVo _conn = null;
+        private IWelnoVo _conn = null;
 
         /// <summary>
         /// The state.
@@ -23,7 +23,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// Gets the connection.
         /// </summary>
         /// <value>The connection.</value>
-        public IWelnoVo Connection { get => _conn; }
+        public IWelnoVo Connection { get => _conn; set => _conn = value; }
 
         /// <summary>
         /// Gets the state.

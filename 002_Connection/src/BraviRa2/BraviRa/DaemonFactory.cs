@@ -37,7 +37,12 @@ namespace BrireTo.SDK.BraviRa.Services
         #region PUBLIC METHODS
         public async Task<IDaemonConnection> GetFixedPortDaemonConnection(ushort serverPort, bool isDebug, bool showHLD)
         {
-            var daemon = new DaemonConnection(new ConnectionParams { ConnectionType = ConnectionType.LOCAL, DeviceType = DeviceType.SoundLevelMeter, MeterType = MeterType.Unknown, Host = DaemonHost, Port = serverPort, TcpHost = DaemonHost, TcpPort = serverPort, Protocol = "http", SerialNumber = string.Empty, EndPointDaemon = EndPointDaemon }, isDebug, showHLD) { UsbDeviceId = serverPort };
+            var daemon = new DaemonConnection(new ConnectionParams
+            {
+                ConnectionType = ConnectionType.LOCAL, DeviceType = DeviceType.SoundLevelMeter, MeterType = MeterType.Unknown,
+                Host = DaemonHost, Port = serverPort, TcpHost = DaemonHost, TcpPort = serverPort, Protocol = "http",
+                SerialNumber = string.Empty, EndPointDaemon = EndPointDaemon,
+            }, isDebug, showHLD) { UsbDeviceId = serverPort };
             await daemon.ConnectAsync();
             return daemon;
         }

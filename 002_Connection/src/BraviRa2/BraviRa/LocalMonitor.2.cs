@@ -9,9 +9,9 @@ namespace BrireTo.SDK.BraviRa.Monitors
     public partial class LocalMonitor
     {
         /// <summary>
-        /// Stops listening to the detector and closes the devices' connections
+        /// Stops listening to the detector, ends the devices' daemons and closes their connections
         /// </summary>
-        public Task StopMonitoring()
+        public async Task StopMonitoring()
         {
             if (_detector != null)
             {
@@ -19,8 +19,9 @@ namespace BrireTo.SDK.BraviRa.Monitors
                 _detector.Detached -= _detector_Detached;
                 _detector.Stop();
             }
+            foreach (var conn in _foundDevices.Values)
+                await conn.Close(true).ConfigureAwait(false);
             Stop();
-            return Task.CompletedTask;
         }
 
         /// <summary>
