@@ -181,6 +181,10 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         FileExport = FileExportLog,
         CommandLine = CommandLineLog,
         MarineMammals = Marinemammals,
-        LDBLE = Ble
+        LDBLE = Ble,
+        Error = 0x100,
+        Verbose = 0x200,
+        Raw = 0x400,
+        DEFAULT = Error
     } // End enum LogType
 }
