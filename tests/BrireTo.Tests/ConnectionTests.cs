@@ -19,7 +19,6 @@ using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Utilities;
 using MeterStandIn;
 using Newtonsoft.Json.Linq;
-using ReactiveUI.Builder;
 using Xunit;
 using LDDataStore = BrireTo.SDK.BraviRa.Utilities.LDDataStore;
 
@@ -31,9 +30,6 @@ namespace BrireTo.Tests
     public class ConnectionTests
     {
         static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
-
-        // ReactiveUI is set up once, as the app does at its start.
-        static ConnectionTests() => RxAppBuilder.CreateReactiveUIBuilder().WithCoreServices().BuildApp();
 
         static Connection ConnectionTo(int port, string serialNumber, ConnectionType type = ConnectionType.Tcp) =>
             new Connection(Params(port, serialNumber, type));

@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Reactive;
 using System.Reactive.Concurrency;
 using System.Reactive.Disposables;
-using System.Reactive.Disposables.Fluent;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Runtime.CompilerServices;
@@ -129,7 +128,7 @@ namespace BrireTo.SDK.BraviRa.Base
                 })
                 .Where(_ => ModelKeyToggle | ConnKeyToggle)
                 .DistinctUntilChanged()
-                .ObserveOn(CurrentThreadScheduler.Instance)
+                .ObserveOn(RxApp.MainThreadScheduler)
                 .Do(_ =>
                    {
                        ModelKeyToggle = false;
