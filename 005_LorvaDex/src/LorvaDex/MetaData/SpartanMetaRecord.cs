@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Utilities;
 
 namespace BrireTo.SDK.LorvaDex.MetaData
 {
