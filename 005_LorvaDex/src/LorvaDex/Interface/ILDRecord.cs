@@ -19,14 +19,14 @@ namespace BrireTo.SDK.LorvaDex.Interface
         /// <summary>Sound exposure; NaN for a record that measures no sound.</summary>
         float SEA { get; }
         string DataFileName { set; }
-        string Model { set; }
-        string SerialNumber { set; }
+        string Model { get; set; }
+        string SerialNumber { get; set; }
         string FwVersion { set; }
         string User { set; }
         string Location { set; }
         string JobDescription { set; }
         string Note { set; }
-        string FilePath { set; }
+        string FilePath { get; set; }
         int UserRow { set; }
         int LocationRow { set; }
         int JobDescriptionRow { set; }

@@ -9,8 +9,6 @@ using Newtonsoft.Json.Linq;
 using SQLite;
 using NeoSmart.AsyncLock;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.LorvaDex.Interface.ReactiveProperty;
-using BrireTo.SDK.LorvaDex.Models;
 using BrireTo.SDK.LDRepositoryStd;
 using BrireTo.SDK.ObviRa.Entities;
 using BrireTo.SDK.SyleTo;
@@ -30,7 +28,15 @@ namespace BrireTo.SDK.ObviRa.Models
 
         #region Constructor
         public FileManagerModel() { }
-        public FileManagerModel(string dbFilePath) { }
+        public FileManagerModel(string dbFilePath)
+        {
+            _dbFilePath = dbFilePath;
+            _db = new SQLiteAsyncConnection(_dbFilePath, DbMode.ReadWrite | DbMode.Create | DbMode.FullMutex);
+            _nodes = new Repository<FileSummary>(_db);
+            _lock = new AsyncLock();
+            _extList = new[] { "*.ldbin", "*.slmdl", "*.hvm100", "*.hvm200" };
+            Initialize().GetAwaiter().GetResult();
+        }
         #endregion Constructor
 
         #region Public Methods
@@ -39,7 +45,7 @@ namespace BrireTo.SDK.ObviRa.Models
             var tables = new[]
             {
                 typeof(FileSummary),
-                typeof(FileProperties)
+                typeof(FileManifest)
             };
 
             await _db.CreateTablesAsync(CreateFlags.None, tables).ConfigureAwait(false);
@@ -50,8 +56,8 @@ namespace BrireTo.SDK.ObviRa.Models
         {
             using (await _lock.LockAsync())
             {
-                var record = (await _nodes.Read(r => r.Path == newRecord.FilePath.Combine()  &&
-                                                     r.ModelDisplayed == newRecord.ModelDisplayed &&
+                var record = (await _nodes.Read(r => r.Path == Path.GetDirectoryName(newRecord.FilePath)  &&
+                                                     r.Model == newRecord.Model &&
                                                      r.SerialNumber == newRecord.SerialNumber)).FirstOrDefault() ??
                              new FileSummary();
                 record.CopyProperties(newRecord);
@@ -132,9 +138,9 @@ namespace BrireTo.SDK.ObviRa.Models
         {
             var files = await _nodes.Read(filter =>
                 ((searchString == null) || (filter.Path.IndexOf(searchString, StringComparison.InvariantCultureIgnoreCase) >= 0)) &&
-                filter.ModelDisplayed.StartsWith(model) &&
+                filter.Model.StartsWith(model) &&
                 ((serialNumber == null) || filter.SerialNumber.StartsWith(serialNumber)) &&
-                ((project == null) || filter.ProjectName.ToLower().StartsWith(project.ToLower())));
+                ((project == null) || filter.Project.ToLower().StartsWith(project.ToLower())));
 
             return JArray.FromObject(files);
         }

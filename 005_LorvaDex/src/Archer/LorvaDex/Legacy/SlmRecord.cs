@@ -34,13 +34,13 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public SystemMetrics_t SystemMetrics { private get; set; }
         public string DataFileName { private get; set; }
         public string Model { get; set; }
-        public string SerialNumber { private get; set; }
+        public string SerialNumber { get; set; }
         public string FwVersion { private get; set; }
         public string User { get; set; }
         public string Location { private get; set; }
         public string JobDescription { private get; set; }
         public string Note { private get; set; }
-        public string FilePath { private get; set; }
+        public string FilePath { get; set; }
         public long FileSize { get; private set; }
         public string Metric1Type { get; private set; }
         public float Metric1Level { get; private set; }

@@ -39,6 +39,40 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             return await DecompressArchiveAsync(filePath, extractPath).ConfigureAwait(false);
         }
 
+        /// <summary>
+        ///     Extracts every file of a zip archive
+        /// </summary>
+        /// <param name="filePath">
+        ///     The file path to the zip archive
+        /// </param>
+        /// <param name="extractPath">
+        ///     The path where the extracted file(s) will be placed
+        /// </param>
+        /// <returns>The paths of the extracted files</returns>
+        public static async Task<IList<string>> UnZipFiles(string filePath, string extractPath)
+        {
+            IList<string> result = new List<string>();
+
+            await Task.Run(() =>
+            {
+                using (ZipArchive archive = ZipFile.OpenRead(filePath))
+                {
+                    foreach (ZipArchiveEntry entry in archive.Entries)
+                    {
+                        if (string.IsNullOrEmpty(entry.Name))
+                            continue;
+
+                        string tempPath = Path.GetFullPath(Path.Combine(extractPath, entry.FullName));
+                        Directory.CreateDirectory(Path.GetDirectoryName(tempPath));
+                        entry.ExtractToFile(tempPath, true);
+                        result.Add(tempPath);
+                    }
+                }
+            });
+
+            return result;
+        }
+
         private static async Task<IList<string>> DecompressArchiveAsync(string filePath, string extractPath)
         {
             IList<string> result = new List<string>();

@@ -1,10 +1,9 @@
-using BrireTo.SDK.ObviRa.Model;
 using BrireTo.SDK.LDRepositoryStd.Interface;
 using SQLite;
 
 namespace BrireTo.SDK.ObviRa.Entities
 {
-    public class FileSummary : IEntity
+    public partial class FileSummary : IEntity
 	{
 		[PrimaryKey]
         [AutoIncrement]
@@ -27,5 +26,8 @@ namespace BrireTo.SDK.ObviRa.Entities
         public string FwVersion { get; set; }
         public long LastModifiedTime { get; set; }
         public string FileType { get; set; }
+        public string Path { get; set; }
+        public string Name { get; set; }
+        public bool SkipSubfolder { get; set; }
     }
 }

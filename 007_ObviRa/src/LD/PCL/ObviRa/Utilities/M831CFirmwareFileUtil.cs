@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using BrireTo.SDK.Utility;
+using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.BraviRa.Model;
 using BrireTo.SDK.ObviRa.Interface;
 using static BrireTo.SDK.Utility.UtilityLogging;
@@ -100,7 +101,7 @@ namespace BrireTo.SDK.ObviRa.Utilities
                 // dont know if there's an MD5 file and a corresponding .fw.
                 // Make a temp list of the files and filter it
                 var tempFiles = new List<string>(files);
-                tempFiles = tempFiles.Where(x => x.Contains(String.Format("4011299D01S{0}.fw", fwVersion))).ToList();
+                tempFiles = tempFiles.Where(x => x.EndsWith(String.Format("4011299D01S{0}.fw", fwVersion))).ToList();
 
                 // Check for .fw
                 if (tempFiles.Count == 0)
