@@ -15,7 +15,7 @@ using Newtonsoft.Json.Linq;
 
 namespace MeterStandIn
 {
-    public class MeterHttp : IDisposable
+    public partial class MeterHttp : IDisposable
     {
         /// <summary>Bytes of file data in one transfer block.</summary>
         public const int BlockSize = 264;
@@ -144,6 +144,7 @@ namespace MeterStandIn
                     status["SN"] = _meter.SerialNumber;
                     status["NAME"] = _meter.Name;
                     status["FILES"] = _meter.Files.Count;
+                    AddModelStatus(status);
                     return status;
                 case "files":
                     var files = Code(0);
@@ -163,7 +164,7 @@ namespace MeterStandIn
                     Task.Delay(100).ContinueWith(_ => ShutdownRequested?.Invoke());
                     return Code(0);
                 default:
-                    return Code(1);
+                    return ModelInterface(name, body) ?? Code(1);
             }
         }
 

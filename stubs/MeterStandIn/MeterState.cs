@@ -21,6 +21,21 @@ namespace MeterStandIn
         /// <summary>The files on the meter's disk, by name.</summary>
         public Dictionary<string, byte[]> Files { get; set; } = new Dictionary<string, byte[]>();
 
+        /// <summary>When each file was made, in milliseconds since 1970 (files without one: when the meter started).</summary>
+        public Dictionary<string, long> FileTimes { get; set; } = new Dictionary<string, long>();
+
+        /// <summary>The measurement's state: Stopped, Running, Paused, StopStored.</summary>
+        public string RunState { get; set; } = "Stopped";
+        public int Battery { get; set; } = 100;
+
+        /// <summary>The meter's clock less this machine's, in seconds.</summary>
+        public long ClockOffset { get; set; }
+
+        /// <summary>The meter's current readings, by name; its settings; the peripherals attached to it.</summary>
+        public Dictionary<string, double> Readings { get; set; } = new Dictionary<string, double>();
+        public Dictionary<string, string> Settings { get; set; } = new Dictionary<string, string>();
+        public List<string> Peripherals { get; set; } = new List<string>();
+
         public static List<MeterState> LoadAll(string path) => JsonConvert.DeserializeObject<List<MeterState>>(File.ReadAllText(path));
 
         public static void SaveAll(string path, IEnumerable<MeterState> meters) => File.WriteAllText(path, JsonConvert.SerializeObject(meters));

@@ -31,7 +31,7 @@ namespace BrireTo.Tests
     {
         static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
 
-        static Connection ConnectionTo(int port, string serialNumber, ConnectionType type = ConnectionType.Tcp) =>
+        internal static Connection ConnectionTo(int port, string serialNumber, ConnectionType type = ConnectionType.Tcp) =>
             new Connection(Params(port, serialNumber, type));
 
         static ConnectionParams Params(int port, string serialNumber, ConnectionType type) => new ConnectionParams
@@ -46,7 +46,7 @@ namespace BrireTo.Tests
             SerialNumber = serialNumber,
         };
 
-        static async Task<T> Within<T>(Task<T> task)
+        internal static async Task<T> Within<T>(Task<T> task)
         {
             Assert.True(await Task.WhenAny(task, Task.Delay(Wait)) == task, "timed out");
             return await task;

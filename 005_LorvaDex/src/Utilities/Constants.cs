@@ -13,6 +13,19 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         /// <summary>Version of this program, stored with the meta data it writes.</summary>
         public static readonly string AppVersion = typeof(Constants).Assembly.GetName().Version.ToString();
 
+        // Spartan file list details: the reply's tag, its keys, the type of a data file.
+        public const string LDPDataFileListDetailsAll_Res = "DFL";
+        public const string kFileNameKey = "fileName";
+        public const string path = "path";
+        public const string FileModificationDateKey = "modified";
+        public const int DATAFILE_TYPE = 1;
+
+        public static class SpartanMemory
+        {
+            /// <summary>Download percent of a file not being downloaded.</summary>
+            public const int kSpartanMemoryItemDownloadUndefinedPercent = -1;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public Constants()
         {

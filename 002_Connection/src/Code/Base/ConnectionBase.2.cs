@@ -35,6 +35,10 @@ namespace BrireTo.SDK.BraviRa.Base
         public int ProductId => Id;
 
         public object NetworkStatusInfo { get => _networkStatusInfo; set => _networkStatusInfo = value; }
+        public int Baud { get => _baud; set => RaiseAndSetIfChanged(ref _baud, value); }
+        public int TxStrategy { get => _txStrategy; set => RaiseAndSetIfChanged(ref _txStrategy, value); }
+        int _baud;
+        int _txStrategy;
 
         protected EndpointEntry _Endpnt => new EndpointEntry(this);
 

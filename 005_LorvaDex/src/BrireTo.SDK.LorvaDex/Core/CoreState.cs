@@ -21,6 +21,7 @@ namespace BrireTo.SDK.LorvaDex.Core
         USBRC0,
         WaitFileRecovery,
         Maintenance,
-        RestorePrev
+        RestorePrev,
+        NonSLMFunction
     }
 }

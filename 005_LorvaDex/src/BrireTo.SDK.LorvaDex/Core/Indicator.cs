@@ -53,6 +53,10 @@ namespace BrireTo.SDK.LorvaDex.Core
         UsingTEDS = 0x10000000U,
         SslRequired = 0x20000000U,
         AuthRequired = 0x40000000U,
-        GuestNoPassword = 0x80000000U
+        GuestNoPassword = 0x80000000U,
+
+        // The HVM200 gives its battery state in the two bits an SLM gives setting changes in.
+        LOW_BATTERY = SettingChange0,
+        CRITICAL_BATTERY = SettingChange1
     }
 }

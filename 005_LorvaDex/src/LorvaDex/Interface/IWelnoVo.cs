@@ -43,6 +43,10 @@ namespace BrireTo.SDK.LorvaDex.Interface
         Security Security { get; set; }
         object NetworkStatusInfo { get; set; }
 
+        /// <summary>The serial line's baud rate and transmit strategy, for a meter on a serial port or modem.</summary>
+        int Baud { get; set; }
+        int TxStrategy { get; set; }
+
         /// <summary>Posts the JSON body to the meter's interface func and returns its reply.</summary>
         Task<JsonResponse> MakeJsonRequest(string func, JObject body);
         Task Communication();

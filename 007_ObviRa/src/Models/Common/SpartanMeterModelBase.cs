@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reactive;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
@@ -10,10 +11,10 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Domain;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.ObviRa.Interface;
 using Newtonsoft.Json.Linq;
+using ReactiveUI;
 
 namespace BrireTo.SDK.ObviRa.Base
 {
@@ -27,7 +28,7 @@ namespace BrireTo.SDK.ObviRa.Base
     /// 
     public abstract partial class SpartanMeterModelBase : MeterModelBase, ISpartanMeterModel, ISupportInfoPanelUpdate
     {
-        Task _initialization;
+        protected Task _initialization;
         public override Task Initialization
         {
             get { return _initialization;  }
@@ -36,6 +37,7 @@ namespace BrireTo.SDK.ObviRa.Base
         JArray _fileList;
         public JArray FileList
         {
+            get => _fileList;
             set
             {
                 _fileList = value;
@@ -347,7 +349,7 @@ namespace BrireTo.SDK.ObviRa.Base
                                                 if (newtime.Date != fileModifiedDate.Date)
                                                 {
                                                     fileDetailsJson.Add(Constants.FileModificationDateKey,
-                                                        startTimeString);
+                                                        epochTime);
                                                     fileModifiedDate = newtime;
                                                 }
 

@@ -6,27 +6,21 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Exception;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.BraviRa.Managers;
 using BrireTo.SDK.BraviRa.Models;
-using BrireTo.SDK.ObviRa.Core;
 using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.SyleTo;
-using BrireTo.SDK.SyleTo.Core;
 using BrireTo.SDK.SyleTo.Interface;
 using Newtonsoft.Json.Linq;
 using ReactiveUI;
 using Splat;
 using BrireToFileType = BrireTo.SDK.LorvaDex.Core.FileSystem.FileType;
 using static BrireTo.SDK.LorvaDex.Core.CommandDefinitions;
-using static BrireTo.SDK.LorvaDex.Core.FileSystem.FileConstants;
-using static BrireTo.SDK.ObviRa.Core.CommandDefinitions;
 
 namespace BrireTo.SDK.ObviRa.Base
 {
     [DataContract]
-    public abstract class HvmMeterModelBase : MeterModelBase, IHvmMeterModel
+    public abstract partial class HvmMeterModelBase : MeterModelBase, IHvmMeterModel
     {
         private Task _initialization;
         private System.Reactive.Disposables.CompositeDisposable _disposables;
@@ -55,7 +49,7 @@ namespace BrireTo.SDK.ObviRa.Base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private async void StartActivatable(System.Reactive.Disposables.CompositeDisposable d)
+        private async void StartActivatable(System.Reactive.Disposables.CompositeDisposable _disposables)
         {
             if (_activatedCount == 0)
             {
@@ -106,6 +100,7 @@ namespace BrireTo.SDK.ObviRa.Base
             {
                 if (!_initialized)
                     await InitializeMeterPropertiesAsync();
+                await SetTimeAsync();
                 _initialized = true;
                 Activator = new ViewModelActivator();
                 this.WhenActivated(StartActivatable);

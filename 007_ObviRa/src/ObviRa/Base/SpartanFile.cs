@@ -1,7 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
-using BrireTo.SDK.ObviRa.Control;
-using BrireTo.SDK.TelvoTec;
+using BrireTo.SDK.LorvaDex.Utilities;
+using Newtonsoft.Json.Linq;
 
 namespace BrireTo.SDK.ObviRa.Base
 {
@@ -44,5 +44,23 @@ namespace BrireTo.SDK.ObviRa.Base
             hasChild = false;
             isFile = false;
         }
+
+        /// <summary>A file of the meter's file list details.</summary>
+        public SpartanFileListItem(JObject details)
+            : this((string)details[ConstantsUpper.FileNameWithoutExtKey], 0, (uint?)details[ConstantsUpper.FileSizeKey] ?? 0, 0)
+        {
+            Details = details;
+            isFile = true;
+            onMeter = true;
+        }
+
+        public JObject Details { get; }
+        public string NameWithExt => fileName;
+
+        /// <summary>The file's time as the meter gives it (milliseconds since 1970), or DateTime's default.</summary>
+        public DateTime CreationDateTime =>
+            Details?[Constants.FileModificationDateKey]?.Type == JTokenType.Integer
+                ? DateTimeOffset.FromUnixTimeMilliseconds((long)Details[Constants.FileModificationDateKey]).DateTime
+                : default(DateTime);
     }
 }

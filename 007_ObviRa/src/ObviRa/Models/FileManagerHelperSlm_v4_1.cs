@@ -1,7 +1,6 @@
 using Newtonsoft.Json.Linq;
 
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.LorvaDex.Models;
 using BrireTo.SDK.ObviRa.Base;
 
 namespace BrireTo.SDK.ObviRa.Models

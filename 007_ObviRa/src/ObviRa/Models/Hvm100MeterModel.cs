@@ -7,8 +7,6 @@ using System.Reactive;
 using System.Reactive.Disposables;
 
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.LorvaDex.Interface.ReactiveProperty;
-using BrireTo.SDK.LorvaDex.Models;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.Interface;
 

@@ -6,14 +6,10 @@ using System.Reactive.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Exception;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.BraviRa.Managers;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.SyleTo;
-using BrireTo.SDK.SyleTo.Core;
-using BrireTo.SDK.SyleTo.Extensions;
 using BrireTo.SDK.SyleTo.Interface;
 using Newtonsoft.Json.Linq;
 using NeoSmart.AsyncLock;
@@ -21,13 +17,11 @@ using ReactiveUI;
 using Splat;
 using BrireToFileType = BrireTo.SDK.LorvaDex.Core.FileSystem.FileType;
 using static BrireTo.SDK.LorvaDex.Core.CommandDefinitions;
-using static BrireTo.SDK.LorvaDex.Core.FileSystem.FileConstants;
-using static BrireTo.SDK.ObviRa.Core.CommandDefinitions;
 
 namespace BrireTo.SDK.ObviRa.Models
 {
     // ReSharper disable once ClassNeverInstantiated.Global
-    public class Mx21MeterModel : M730MeterModel, IMx21MeterModel
+    public partial class Mx21MeterModel : M730MeterModel, IMx21MeterModel
     {
         private Task _initialization;
         private System.Reactive.Disposables.CompositeDisposable _disposables;
@@ -57,7 +51,7 @@ namespace BrireTo.SDK.ObviRa.Models
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private async void StartActivatable(System.Reactive.Disposables.CompositeDisposable d)
+        private async void StartActivatable(System.Reactive.Disposables.CompositeDisposable _disposables)
         {
             if (_activatedCount == 0)
             {

@@ -7,29 +7,22 @@ using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Exception;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.BraviRa.Managers;
 using BrireTo.SDK.BraviRa.Models;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.SyleTo;
-using BrireTo.SDK.SyleTo.Core;
-using BrireTo.SDK.SyleTo.Extensions;
 using BrireTo.SDK.SyleTo.Interface;
 using Newtonsoft.Json.Linq;
 using ReactiveUI;
 using Splat;
 using BrireToFileType = BrireTo.SDK.LorvaDex.Core.FileSystem.FileType;
-using static BrireTo.SDK.LorvaDex.Core.FileSystem.FileConstants;
-using static BrireTo.SDK.ObviRa.Core.CommandDefinitions;
-using static BrireTo.SDK.ObviRa.Core.CommandDefinitions.MxCommands;
 using static System.Threading.LazyInitializer;
 
 namespace BrireTo.SDK.ObviRa.Models
 {
     [DataContract]
-    public class NewMeterModel : MeterModelBase, INewMeterModel
+    public partial class NewMeterModel : MeterModelBase, INewMeterModel
     {
         private Task _initialization;
         private System.Reactive.Disposables.CompositeDisposable _disposables;

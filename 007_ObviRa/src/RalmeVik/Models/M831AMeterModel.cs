@@ -11,7 +11,6 @@ using System.Linq;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using static BrireTo.SDK.LorvaDex.Enums.EnumLD;
 
 namespace BrireTo.SDK.ObviRa.Models
 {

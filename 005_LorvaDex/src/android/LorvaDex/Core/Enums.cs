@@ -299,7 +299,8 @@ namespace BrireTo.SDK.LorvaDex.Core
         USBRC0,
         WaitFileRecovery,
         Maintenance,
-        RestorePrev
+        RestorePrev,
+        Suspended
     }
 
     [Flags]

@@ -17,11 +17,12 @@ namespace BrireTo.SDK.LorvaDex.MVVM
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ReactiveObservableBase()
         {
+            Activator = activator;
         }
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ReactiveObservableBase(IMessenger messenger)
+        public ReactiveObservableBase(IMessenger messenger) : this()
         {
             MessengerInstance = messenger;
         }
@@ -33,7 +34,7 @@ namespace BrireTo.SDK.LorvaDex.MVVM
         /// <summary>
         /// Gets the Activator.
         /// </summary>
-        public ViewModelActivator Activator { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public ViewModelActivator Activator { [MethodImpl(MethodImplOptions.NoInlining)] get; protected set; }
 
 
         /// <summary>
@@ -44,6 +45,7 @@ namespace BrireTo.SDK.LorvaDex.MVVM
         /// </summary>
         protected IMessenger MessengerInstance
         {
+            get => _messengerInstance ?? Messenger.Default;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { _messengerInstance = value; }
         }

@@ -8,18 +8,12 @@ using System.Linq.Expressions;
 using System.Net.Http;
 using System.Reactive.Disposables;
 using System.Threading.Tasks;
-using BrireTo.SDK.LorvaDex.Command;
-using BrireTo.SDK.LorvaDex.Common;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.Interface;
-using BrireTo.SDK.LDStringsStd;
-using BrireTo.SDK.LDTranslator;
-using BrireTo.SDK.LDRepositoryStd.SQLite_files;
 using NeoSmart.AsyncLock;
 using ReactiveUI;
-using LDUtilsWrapperStd;
 using BrireTo.SDK.LorvaDex.Legacy;
 
 #pragma warning disable
@@ -28,7 +22,7 @@ namespace BrireTo.SDK.ObviRa.Models
 {
     public abstract partial class SlmMeterModelBase : MeterModelBase, ISlmMeterModel
     {
-        private Task _initialization;
+        protected Task _initialization;
         public override Task Initialization => _initialization;
 
         private JArray _fileList;

@@ -13,10 +13,9 @@ using System.Reactive.Disposables;
 using System.Runtime.CompilerServices;
 using NeoSmart.AsyncLock;
 using System.Reactive.Linq;
-using BrireTo.SDK.LDRepositoryStd;
 
 namespace BrireTo.SDK.ObviRa.Models {
-    public class LxTMeterModel : SlmMeterModelBase, ILxTMeterModel
+    public partial class LxTMeterModel : SlmMeterModelBase, ILxTMeterModel
     {
         #region Property Fields
 
@@ -91,6 +90,6 @@ namespace BrireTo.SDK.ObviRa.Models {
         }
 
         bool _isDisposed;
-        public override bool IsDisposed { protected set => _isDisposed = value; }
+        public override bool IsDisposed { set => _isDisposed = value; }
     }
 }

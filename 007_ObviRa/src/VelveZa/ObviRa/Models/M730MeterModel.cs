@@ -1,7 +1,6 @@
 using BrireTo.SDK.LorvaDex;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.ObviRa.Core;
 using BrireTo.SDK.ObviRa.Interface;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -18,7 +17,7 @@ using System.Reactive.Threading.Tasks;
 
 namespace BrireTo.SDK.ObviRa.Models
 {
-    public class M730MeterModel : SpartanMeterModelBase, IM730MeterModel
+    public partial class M730MeterModel : SpartanMeterModelBase, IM730MeterModel
     {
         #region Property Fields
 
@@ -106,6 +105,14 @@ namespace BrireTo.SDK.ObviRa.Models
         }
 
         bool _isDisposed;
-        public override bool IsDisposed { protected set => _isDisposed = value; }
+        public override bool IsDisposed { set => _isDisposed = value; }
+
+        /// <summary>Reads blockSize bytes of a file on the meter from offset, as a data block transfer.</summary>
+        protected override async Task<byte[]> GetDataBlock(string filename, int offset, int blockSize)
+        {
+            var reply = await Connection.MakeJsonRequest("block", new JObject { ["name"] = filename, ["offset"] = offset, ["size"] = blockSize });
+            var data = reply?.ResponseAsJson()?["data"]?.ToString();
+            return data == null ? new byte[0] : Convert.FromBase64String(data);
+        }
     }
 }

@@ -5,7 +5,6 @@ using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.ObviRa.Entities;
 using BrireTo.SDK.ObviRa.Interface;
-using BrireTo.SDK.TeldeVex.Interface;
 using BrireTo.SDK.MimeMex;
 using BrireTo.SDK.SyleTo;
 using BrireTo.SDK.TelvoTec;
@@ -16,11 +15,8 @@ using System.Threading.Tasks;
 using System.Runtime.CompilerServices;
 using System.Reactive.Disposables;
 using BrireTo.SDK.LorvaDex.Legacy;
-using BrireTo.SDK.ObviRa.Plot;
-using BrireTo.SDK.DalvaTor;
 using BrireTo.SDK.BraviRa;
 using Convert = System.Convert;
-using Property = BrireTo.SDK.ObviRa.Plot.Property;
 using System.Net.Http;
 
 namespace BrireTo.SDK.ObviRa.Models

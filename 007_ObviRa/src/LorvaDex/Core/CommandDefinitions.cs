@@ -1,0 +1,7 @@
+namespace BrireTo.SDK.LorvaDex.Core
+{
+    public static class CommandDefinitions
+    {
+        public const string SetMeterTimeDateCmdKey = "setTime";
+    }
+}

@@ -1,0 +1,7 @@
+namespace BrireTo.SDK.LorvaDex.Core.FileSystem
+{
+    public enum FileType
+    {
+        Ld
+    }
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
+using BrireTo.SDK.LorvaDex.Interface;
+using Newtonsoft.Json.Linq;
+
+namespace BrireTo.SDK.ObviRa.Base
+{
+    /// <summary>
+    /// A model's requests over its meter connection: each request's JSON reply, or a <see cref="DeviceError"/>
+    /// when the meter does not answer or answers with an error.
+    /// </summary>
+    public class MeterCommunication : IDisposable
+    {
+        readonly Func<string> _name;
+        int _pending;
+
+        public MeterCommunication(IWelnoVo connection, Func<string> name)
+        {
+            Connection = connection;
+            _name = name;
+        }
+
+        public IWelnoVo Connection { get; private set; }
+
+        /// <summary>The requests sent and not yet answered.</summary>
+        public int Pending => _pending;
+
+        public event EventHandler<CommErrorEventArgs> DeviceError;
+
+        /// <summary>Sends func with body; the reply's JSON, or null after raising DeviceError (unless quiet: a try that will be repeated).</summary>
+        public async Task<JObject> RequestAsync(string func, JObject body, RequestPriority priority, bool quiet = false)
+        {
+            var connection = Connection ?? throw new ObjectDisposedException(nameof(MeterCommunication));
+            Interlocked.Increment(ref _pending);
+            try
+            {
+                var reply = await connection.MakeJsonRequest(func, body).ConfigureAwait(false);
+                if (reply != null && reply.Success && reply.ResponseAsJson() != null)
+                    return reply.ResponseAsJson();
+                throw new InvalidOperationException($"{func}: {reply?.ErrorMsg ?? "no reply"}");
+            }
+            catch (Exception ex)
+            {
+                if (!quiet)
+                    DeviceError?.Invoke(this, new CommErrorEventArgs(ex, _name()));
+                return null;
+            }
+            finally
+            {
+                Interlocked.Decrement(ref _pending);
+            }
+        }
+
+        public void Dispose()
+        {
+            Connection = null;
+            DeviceError = null;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Threading.Tasks;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.ObviRa.Interface;
+
+namespace BrireTo.SDK.ObviRa.Models
+{
+    public partial class NewMeterModel
+    {
+        NewMeterModel(IWelnoVo connection) => Connection = connection;
+
+        /// <summary>A model for a meter of a kind the program has no model for, with the meter's identity and status read.</summary>
+        public static async Task<INewMeterModel> CreateModelFromModelReader(IWelnoVo connection)
+        {
+            var model = new NewMeterModel(connection);
+            await model.Initialization.ConfigureAwait(false);
+            return model;
+        }
+    }
+}
