@@ -104,6 +104,7 @@ namespace BrireTo.Tests
             var record = Enumerable.Range(0, 1000).Select(i => (byte)i).ToArray();
             var state = new MeterState { SerialNumber = "S7301", Type = "831A" };
             state.Files["Rec1.ldbin"] = record;
+            state.Files["Empty.ldbin"] = new byte[0];
             using var meter = new MeterHttp(state);
             using var conn = ConnectionTo(meter.Port, state.SerialNumber);
             var model = await Within(M831AMeterModel.CreateModelFromModelReader(conn));
@@ -115,6 +116,10 @@ namespace BrireTo.Tests
             Assert.Equal(new byte[] { 0x89, 0x7F, 0, 0, 0x00, 0x10, 0xFF, 0xFF, 0x68, 0x1E, 0x65, 0x1E }, bytes.Take(12));
             Assert.Equal(1000UL, BitConverter.ToUInt64(bytes, 12));
             Assert.Equal(record, bytes.Skip(20));
+
+            using var empty = new MemoryStream();
+            await Within(model.StartFileDownload("Empty.ldbin", null, 0, empty));
+            Assert.Equal(0, empty.Length);
         }
     }
 }
