@@ -19,7 +19,7 @@ namespace MeterStandIn
             status["RUNSTATE"] = _meter.RunState;
             status["BATTERY"] = _meter.Battery;
             status["CLOCK"] = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + _meter.ClockOffset;
-            status["header"] = new JObject { ["QUEUE"] = 0, ["RUNSTATE"] = _meter.RunState };
+            status["header"] = new JObject { ["QUEUE"] = 0 };
         }
 
         /// <summary>The reply to a model's interface, or null for one the meter does not have.</summary>

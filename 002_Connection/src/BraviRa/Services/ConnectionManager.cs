@@ -9,10 +9,8 @@ namespace BrireTo.SDK.BraviRa.Services
     /// <summary>
     /// The known meters as the connection server reports them.
     /// </summary>
-    public class ConnectionManager
+    public class ConnectionManager : ConnectionManagerBase
     {
-        public static ConnectionManager Instance { get; } = new ConnectionManager();
-
         /// <summary>
         /// The known meters, by id
         /// </summary>

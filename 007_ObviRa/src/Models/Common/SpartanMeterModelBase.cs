@@ -197,6 +197,7 @@ namespace BrireTo.SDK.ObviRa.Base
         bool _isDisposed;
         public override bool IsDisposed
         {
+            get => _isDisposed;
             set => _isDisposed = value;
         }
         protected override void Dispose(bool disposing)

@@ -99,6 +99,7 @@ namespace BrireTo.SDK.ObviRa.Models
         private bool _isDisposed;
         public override bool IsDisposed
         {
+            get => _isDisposed;
             set { this.RaiseAndSetIfChanged(ref _isDisposed, value); }
         }
         protected override void Dispose(bool disposing)

@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Interface;
 using Newtonsoft.Json.Linq;
@@ -13,7 +12,6 @@ namespace BrireTo.SDK.ObviRa.Base
     public class MeterCommunication : IDisposable
     {
         readonly Func<string> _name;
-        int _pending;
 
         public MeterCommunication(IWelnoVo connection, Func<string> name)
         {
@@ -23,16 +21,12 @@ namespace BrireTo.SDK.ObviRa.Base
 
         public IWelnoVo Connection { get; private set; }
 
-        /// <summary>The requests sent and not yet answered.</summary>
-        public int Pending => _pending;
-
         public event EventHandler<CommErrorEventArgs> DeviceError;
 
         /// <summary>Sends func with body; the reply's JSON, or null after raising DeviceError (unless quiet: a try that will be repeated).</summary>
         public async Task<JObject> RequestAsync(string func, JObject body, RequestPriority priority, bool quiet = false)
         {
             var connection = Connection ?? throw new ObjectDisposedException(nameof(MeterCommunication));
-            Interlocked.Increment(ref _pending);
             try
             {
                 var reply = await connection.MakeJsonRequest(func, body).ConfigureAwait(false);
@@ -45,10 +39,6 @@ namespace BrireTo.SDK.ObviRa.Base
                 if (!quiet)
                     DeviceError?.Invoke(this, new CommErrorEventArgs(ex, _name()));
                 return null;
-            }
-            finally
-            {
-                Interlocked.Decrement(ref _pending);
             }
         }
 

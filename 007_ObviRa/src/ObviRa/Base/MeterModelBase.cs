@@ -70,7 +70,6 @@ namespace BrireTo.SDK.ObviRa.Base
         public bool IsInitialized { get => _isInitialized; set => this.RaiseAndSetIfChanged(ref _isInitialized, value); }
         public CommunicationQueue CommunicationQueue { get; } = new CommunicationQueue();
         public Mx2HeaderHelper MeterStatusHeader { get => _meterStatusHeader; set => this.RaiseAndSetIfChanged(ref _meterStatusHeader, value); }
-        public MeterStatusModeType MeterStatusMode { get => _meterStatusMode; private set => this.RaiseAndSetIfChanged(ref _meterStatusMode, value); }
         public virtual string ModelName { get; set; }
         public virtual RunState MeterRunState { get => _meterRunState; set => this.RaiseAndSetIfChanged(ref _meterRunState, value); }
         public virtual RunState MeterRunStateChange1 { get; set; }
@@ -154,31 +153,29 @@ namespace BrireTo.SDK.ObviRa.Base
         {
             var reply = await _connection.RequestAsync("readings", new JObject { ["count"] = count }, priority).ConfigureAwait(false);
             if (reply?["READINGS"] is JObject readings)
-                Readings = readings;
+                _readings = readings;
             return reply;
         }
 
-        public JObject Readings { get; private set; }
+        JObject _readings;
+        JArray _peripherals;
+        string _unitName;
+        JObject _settingsUnits;
 
-        /// <summary>The program's data stores; the host hands them in.</summary>
-        public IDataRepository DataRepository { get => _datarepo; set => _datarepo = value; }
+        /// <summary>The program's data stores; nothing in this project hands them in.</summary>
         protected IDataRepository _datarepo;
-
-        public JArray Peripherals { get; private set; }
-        public string UnitName { get; private set; }
-        public JObject SettingsUnits { get; private set; }
 
         /// <summary>Reads the peripherals attached to the meter, from the index given on.</summary>
         protected async Task UpdateMeterModelPeripheralsAsync(int index = 0) =>
-            Peripherals = (await _connection.RequestAsync("peripherals", new JObject { ["index"] = index }, RequestPriority.Normal).ConfigureAwait(false))?["PERIPHERALS"] as JArray;
+            _peripherals = (await _connection.RequestAsync("peripherals", new JObject { ["index"] = index }, RequestPriority.Normal).ConfigureAwait(false))?["PERIPHERALS"] as JArray;
 
         /// <summary>Reads the name the user gave the meter.</summary>
         protected async Task UpdateMeterUnitName() =>
-            UnitName = (string)(await _connection.RequestAsync("status", null, RequestPriority.Normal).ConfigureAwait(false))?["NAME"];
+            _unitName = (string)(await _connection.RequestAsync("status", null, RequestPriority.Normal).ConfigureAwait(false))?["NAME"];
 
         /// <summary>Reads the units the meter's settings are given in.</summary>
         protected async Task UpdateSettingsUnits() =>
-            SettingsUnits = (await _connection.RequestAsync("settings", null, RequestPriority.Normal).ConfigureAwait(false))?["UNITS"] as JObject;
+            _settingsUnits = (await _connection.RequestAsync("settings", null, RequestPriority.Normal).ConfigureAwait(false))?["UNITS"] as JObject;
 
         /// <summary>Takes a status reply's identity, run state, battery and file count into the model.</summary>
         protected virtual void ApplyStatus(JObject status)
@@ -194,7 +191,7 @@ namespace BrireTo.SDK.ObviRa.Base
                 MeterRunState = runState;
         }
 
-        protected void UpdateMeterStatusMode(MeterStatusModeType mode) => MeterStatusMode = mode;
+        protected void UpdateMeterStatusMode(MeterStatusModeType mode) => _meterStatusMode = mode;
 
         protected virtual void HandleDeviceError(object sender, CommErrorEventArgs error) =>
             LogHost.Default.Error(error.Exception, $"{error.Name}: communication failed");

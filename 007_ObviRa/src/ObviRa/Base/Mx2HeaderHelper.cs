@@ -2,7 +2,7 @@ using Newtonsoft.Json.Linq;
 
 namespace BrireTo.SDK.ObviRa.Base
 {
-    /// <summary>The header of a meter's status reply: its command queue length and run state.</summary>
+    /// <summary>The header of a meter's status reply: its command queue length.</summary>
     public class Mx2HeaderHelper
     {
         Mx2HeaderHelper(JObject header) => Header = header;
@@ -12,6 +12,5 @@ namespace BrireTo.SDK.ObviRa.Base
         public JObject Header { get; }
         public bool IsValid => Header?["QUEUE"] != null;
         public uint CommandQueueLength => IsValid ? (uint)Header["QUEUE"] : 0;
-        public string RunState => (string)Header?["RUNSTATE"];
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
+using BrireTo.SDK.TelvoTec;
 using BrireTo.SDK.LorvaDex.Utilities;
 using Newtonsoft.Json.Linq;
 

@@ -1,6 +1,7 @@
 using Newtonsoft.Json.Linq;
 
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.BraviRa.Services;
 using BrireTo.SDK.ObviRa.Base;
 
 namespace BrireTo.SDK.ObviRa.Models

@@ -1,6 +1,5 @@
 using System.Reactive.Disposables;
 using System.Threading.Tasks;
-using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.Interface;
 using GalaSoft.MvvmLight.Messaging;
@@ -22,24 +21,10 @@ namespace BrireTo.SDK.ObviRa.Models
 
         bool _isActive;
 
-        public Hvm100MeterModel(IWelnoVo connection)
-        {
-            Connection = connection;
-            IsHvm = IsHvm100 = true;
-            _disposables = new CompositeDisposable();
-            _initialization = InitializeHvm100Async();
-        }
-
         public int Standard { get; set; }
         public int Weighting { get; set; }
         public bool IsActive { get => _isActive; set => this.RaiseAndSetIfChanged(ref _isActive, value); }
         protected CompositeDisposable Disposables => _disposables;
-
-        async Task InitializeHvm100Async()
-        {
-            await base.Initialization.ConfigureAwait(false);
-            this.WhenActivated(d => Create(d));
-        }
 
         /// <summary>A notification for this meter reads its status again.</summary>
         void Notifications(NotificationMessage<IHvm100MeterModel> message)

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Reactive.Disposables;
 using System.Threading.Tasks;
+using BrireTo.SDK.BraviRa.Services;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.Interface;
@@ -19,12 +20,6 @@ namespace BrireTo.SDK.ObviRa.Models
             ConnectionManagerBase.Instance.DeviceType = DeviceTypes.SLM;
             InitFileManagerHelper();
             this.WhenActivated(d => OnActivated(d));
-        }
-
-        protected SlmMeterModelBase(IWelnoVo connection) : this()
-        {
-            Connection = connection;
-            _initialization = InitializeMeterPropertiesAsync();
         }
 
         public virtual Task<I831AMeterModel> ComposeAMeterModel(IWelnoVo c, CompositeDisposable d) => Task.FromResult(this as I831AMeterModel);

@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Reactive;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Interface;
 using ReactiveUI;
 
 namespace BrireTo.SDK.ObviRa.Models
 {
     public partial class LxTMeterModel
     {
-        public LxTMeterModel(IWelnoVo connection) : base(connection)
+        public LxTMeterModel()
         {
             IsLxT = true;
             TimeSynchCmd = ReactiveCommand.CreateFromTask(() =>

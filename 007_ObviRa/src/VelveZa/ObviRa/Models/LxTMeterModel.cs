@@ -13,6 +13,7 @@ using System.Reactive.Disposables;
 using System.Runtime.CompilerServices;
 using NeoSmart.AsyncLock;
 using System.Reactive.Linq;
+using BrireTo.SDK.LDRepositoryStd;
 
 namespace BrireTo.SDK.ObviRa.Models {
     public partial class LxTMeterModel : SlmMeterModelBase, ILxTMeterModel

@@ -53,6 +53,14 @@ namespace BrireTo.SDK.ObviRa.Models
 
         async Task SetSettings() => Settings = (await _settingsRequest.ConfigureAwait(false)).ResponseAsJson();
 
+        /// <summary>Reads blockSize bytes of a file on the meter from offset, as a data block transfer.</summary>
+        protected override async Task<byte[]> GetDataBlock(string filename, int offset, int blockSize)
+        {
+            var reply = await Connection.MakeJsonRequest("block", new JObject { ["name"] = filename, ["offset"] = offset, ["size"] = blockSize });
+            var data = reply?.ResponseAsJson()?["data"]?.ToString();
+            return data == null ? new byte[0] : Convert.FromBase64String(data);
+        }
+
         ReactiveCommand<Unit, JsonResponse> MeterCommand(string func) => ReactiveCommand.CreateFromTask(() => CallSdkAsync(func));
     }
 }

@@ -106,13 +106,5 @@ namespace BrireTo.SDK.ObviRa.Models
 
         bool _isDisposed;
         public override bool IsDisposed { set => _isDisposed = value; }
-
-        /// <summary>Reads blockSize bytes of a file on the meter from offset, as a data block transfer.</summary>
-        protected override async Task<byte[]> GetDataBlock(string filename, int offset, int blockSize)
-        {
-            var reply = await Connection.MakeJsonRequest("block", new JObject { ["name"] = filename, ["offset"] = offset, ["size"] = blockSize });
-            var data = reply?.ResponseAsJson()?["data"]?.ToString();
-            return data == null ? new byte[0] : Convert.FromBase64String(data);
-        }
     }
 }

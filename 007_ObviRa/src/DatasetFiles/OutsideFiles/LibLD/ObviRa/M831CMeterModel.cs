@@ -122,6 +122,7 @@ namespace BrireTo.SDK.ObviRa.Models
         bool _isDisposed = false;
         public override bool IsDisposed
         {
+            get => _isDisposed;
             set => _isDisposed = value;
         }
         CompositeDisposable _disposables;
