@@ -91,13 +91,6 @@ namespace MeterStandIn
         {
             switch ((string)request["command"])
             {
-                case "ping":
-                    return new JObject { ["result"] = "pong" };
-                case "resend":
-                case "refreshMeters":
-                    lock (_meters)
-                        Push("full", _meters.ToList());
-                    return new JObject { ["result"] = "ok", ["count"] = _meters.Count };
                 case "addHost":
                     var entry = await Identify((string)request["host"], (int)request["port"]);
                     if (entry == null)

@@ -31,9 +31,6 @@ namespace MeterStandIn
 
         public int Port { get; }
 
-        /// <summary>How many queries the meter answered.</summary>
-        public int Answered { get; private set; }
-
         async Task Serve()
         {
             while (true)
@@ -69,7 +66,6 @@ namespace MeterStandIn
                 };
                 var answer = new[] { Reply }.Concat(Encoding.UTF8.GetBytes(identity.ToString(Formatting.None))).ToArray();
                 await _socket.SendAsync(answer, answer.Length, packet.RemoteEndPoint);
-                Answered++;
             }
         }
 

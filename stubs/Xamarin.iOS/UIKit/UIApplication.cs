@@ -12,8 +12,6 @@ namespace UIKit
     {
         public static UIApplication SharedApplication { get; private set; }
 
-        public UIApplicationDelegate Delegate { get; private set; }
-
         // Creates the class registered under delegateClassName, calls its FinishedLaunching,
         // then runs queued main-thread work until the process is interrupted (SIGINT or SIGTERM).
         public static void Main(string[] args, string principalClassName, string delegateClassName)
@@ -30,8 +28,7 @@ namespace UIKit
             {
                 var app = new UIApplication();
                 SharedApplication = app;
-                app.Delegate = (UIApplicationDelegate)Activator.CreateInstance(type);
-                app.Delegate.FinishedLaunching(app, new NSDictionary());
+                ((UIApplicationDelegate)Activator.CreateInstance(type)).FinishedLaunching(app, new NSDictionary());
                 MainQueue.Run(stop.Token);
             }
         }

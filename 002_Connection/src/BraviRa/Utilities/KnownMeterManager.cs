@@ -19,18 +19,6 @@ namespace BrireTo.SDK.BraviRa.Utilities
         public readonly object _lockable = new object();
         public readonly object TcpListLock = new object();
 
-        readonly HashSet<(int parentId, string serialNumber)> _singleSites = new HashSet<(int, string)>();
-
-        public KnownMeterManager()
-        {
-            Instance = this;
-        }
-
-        /// <summary>
-        /// The manager made last
-        /// </summary>
-        public static KnownMeterManager Instance { get; private set; }
-
         /// <summary>
         /// Entries by id
         /// </summary>
@@ -57,23 +45,6 @@ namespace BrireTo.SDK.BraviRa.Utilities
         public event EventHandler<KnownMeterEntry> Hidden;
         public event EventHandler<KnownMeterEntry> Unhidden;
         public event EventHandler<KnownMeterEntry> DeviceLearned;
-        public event EventHandler ScanRequested;
-
-        /// <summary>
-        /// Adds or replaces the entries (as a known meters list holds them)
-        /// </summary>
-        public void Learn(IEnumerable<KnownMeterEntry> entries)
-        {
-            foreach (var entry in entries)
-            {
-                lock (_lockable)
-                {
-                    list[entry.Id] = entry;
-                    KnownMeters[entry.SerialNumber] = entry;
-                }
-                DeviceLearned?.Invoke(this, entry);
-            }
-        }
 
         /// <summary>
         /// The connection for the meter; made when there is none
@@ -141,12 +112,9 @@ namespace BrireTo.SDK.BraviRa.Utilities
         }
 
         /// <summary>
-        /// Asks the monitors to look for the meters again
+        /// Forgets the connections made on the old network, so that the monitors make them anew as they find the meters again
         /// </summary>
-        public void ScanOrDiscoverDevices()
-        {
-            ScanRequested?.Invoke(this, EventArgs.Empty);
-        }
+        public void ScanOrDiscoverDevices() => Clear();
 
         /// <summary>
         /// Forgets the connections
@@ -174,21 +142,20 @@ namespace BrireTo.SDK.BraviRa.Utilities
         }
 
         /// <summary>
-        /// Marks the meter as one of a single site: it is reached through its site's parent only
-        /// </summary>
-        public void AddToSingleSites(int parentId, string serialNumber)
-        {
-            lock (_lockable)
-                _singleSites.Add((parentId, serialNumber));
-        }
-
-        /// <summary>
-        /// Removes the meter from the single sites; false when it is none
+        /// Forgets a meter of a single site (one reached through its parent, parentId); false when the known meter
+        /// of the serial number is not that parent's
         /// </summary>
         public Task<bool> RemoveFromSingleSites(int parentId, string serialNumber, DeviceType type)
         {
             lock (_lockable)
-                return Task.FromResult(_singleSites.Remove((parentId, serialNumber)));
+            {
+                if (parentId == 0 || serialNumber == null || !KnownMeters.TryGetValue(serialNumber, out var entry) || entry.PARENTID != parentId)
+                    return Task.FromResult(false);
+                KnownMeters.Remove(serialNumber);
+                list.Remove(entry.Id);
+                KnownConnections.Remove(entry.Id);
+            }
+            return Task.FromResult(true);
         }
 
         /// <summary>
@@ -207,19 +174,6 @@ namespace BrireTo.SDK.BraviRa.Utilities
             }
             Forgotten?.Invoke(this, entry);
             return Task.FromResult(true);
-        }
-
-        public void Hide(int id) => Raise(Hidden, id);
-
-        public void Unhide(int id) => Raise(Unhidden, id);
-
-        void Raise(EventHandler<KnownMeterEntry> handler, int id)
-        {
-            KnownMeterEntry entry;
-            lock (_lockable)
-                list.TryGetValue(id, out entry);
-            if (entry != null)
-                handler?.Invoke(this, entry);
         }
 
         /// <summary>

@@ -88,18 +88,9 @@ namespace BrireTo.SDK.BraviRa.Services
         }
 
         /// <summary>
-        /// Asks the server to push all its meters again
-        /// </summary>
-        public Task<JObject> Resend() => SendCommand(ConnectionServerCommands.RESEND_ITEMS);
-
-        /// <summary>
         /// Tells the server of a meter at a fixed address
         /// </summary>
         public Task<JObject> AddHost(string host, ushort port) => SendCommand(ConnectionServerCommands.ADD_HOST, new JObject { ["host"] = host, ["port"] = port });
-
-        public Task<JObject> RefreshMeters() => SendCommand(ConnectionServerCommands.REFRESH_METERS);
-
-        public Task<JObject> Ping() => SendCommand(ConnectionServerCommands.PING);
 
         public KnownMeterEntry GetKnownMeterEntryById(int id) => KnownMeters.TryGetValue(id, out var entry) ? entry : null;
 
