@@ -73,7 +73,6 @@ namespace BrireTo.SDK.LorvaDex.Core
 
         public SpartanSLogType TypeId
         {
-            get { return _typeId; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {

@@ -24,19 +24,19 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private bool _durFracEnable;
         private int _durFracIndex;
 
-        public int NumTHRecords { get { return _numTHRecs; } set { _numTHRecs = value; } }
-        public uint THFlags1 { get { return _thFlags1; } set { _thFlags1 = value; } }
-        public uint THFlags2 { get { return _thFlags2; } set { _thFlags2 = value; } }
-        public uint THFlags3 { get { return _thFlags3; } set { _thFlags3 = value; } }
-        public int RecLen { get { return _recLen; } set { _recLen = value; } }
-        public int THStructVer { get { return _thStructVer; } set { _thStructVer = value; } }
-        public long THDataOffset { get { return _thDataOffset; } set { _thDataOffset = value; } }
-        public int NumFloatVals { get { return _numFloatVals; } set { _numFloatVals = value; } }
-        public int NumOba11Vals { get { return _numOBA11Vals; } set { _numOBA11Vals = value; } }
-        public int NumOba13Vals { get { return _numOBA13Vals; } set { _numOBA13Vals = value; } }
-        public int MiscStartIndex { get { return _miscStartIndex; } set { _miscStartIndex = value; } }
-        public bool DurFracEnable { get { return _durFracEnable; } set { _durFracEnable = value; } }
-        public int DurFracIndex { get { return _durFracIndex; } set { _durFracIndex = value; } }
+        public int NumTHRecords { set { _numTHRecs = value; } }
+        public uint THFlags1 { set { _thFlags1 = value; } }
+        public uint THFlags2 { set { _thFlags2 = value; } }
+        public uint THFlags3 { set { _thFlags3 = value; } }
+        public int RecLen { set { _recLen = value; } }
+        public int THStructVer { set { _thStructVer = value; } }
+        public long THDataOffset { set { _thDataOffset = value; } }
+        public int NumFloatVals { set { _numFloatVals = value; } }
+        public int NumOba11Vals { set { _numOBA11Vals = value; } }
+        public int NumOba13Vals { set { _numOBA13Vals = value; } }
+        public int MiscStartIndex { set { _miscStartIndex = value; } }
+        public bool DurFracEnable { set { _durFracEnable = value; } }
+        public int DurFracIndex { set { _durFracIndex = value; } }
 
         public int NumTimeHistoryItems { get; private set; }
 

@@ -17,12 +17,12 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private float _duration;
 
         public uint Action { get { return _action; } set { _action = value; } }
-        public uint Flag { get { return _flag; } set { _flag = value; } }
+        public uint Flag { set { _flag = value; } }
         public int RecordNum { get { return _recordNum; } set { _recordNum = value; } }
         public long TimeStamp { get { return _timeStamp; } set { _timeStamp = value; } }
         public float[] THFloatVals { get { return _thFloatVals; } set { _thFloatVals = value; } }
-        public float[,] THFullOctaveOba { get { return _thFullOctaveOba; } set { _thFullOctaveOba = value; } }
-        public float[,] THThirdOctaveOba { get { return _thThirdOctaveOba; } set { _thThirdOctaveOba = value; } }
+        public float[,] THFullOctaveOba { set { _thFullOctaveOba = value; } }
+        public float[,] THThirdOctaveOba { set { _thThirdOctaveOba = value; } }
         public float Duration { get { return _duration; } set { _duration = value; } }
 
         public void AllocArrays(int numFloats, int numFullOctave, int numThirdOctave)

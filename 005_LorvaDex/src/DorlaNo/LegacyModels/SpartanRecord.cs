@@ -67,7 +67,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
 
         public SysSettingsSpartan_t SysSettings {
-            get { return _sysSettings; }
             set { _sysSettings = value; }
         }
 
@@ -77,37 +76,30 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
 
         public OverallDataSpartan_t OverallData {
-            get { return _overallData; }
             set { _overallData = value; }
         }
 
         public int OverallDataVer {
-            get { return _overallDataVer; }
             set { _overallDataVer = value; }
         }
 
         public OverallDataSpartan_t ModOverallData {
-            get { return _modOverallData; }
             set { _modOverallData = value; }
         }
 
         public DailyNoise_t DailyNoise {
-            get { return _dailyNoise; }
             set { _dailyNoise = value; }
         }
 
         public ObaData48Bins_t ObaData {
-            get { return _obaData; }
             set { _obaData = value; }
         }
 
         public ExcdDataSpartan_t ExcdData {
-            get { return _excdData; }
             set { _excdData = value; }
         }
 
         public LnDataSpartan_t LnData {
-            get { return _lnData; }
             set { _lnData = value; }
         }
 
@@ -127,42 +119,34 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
 
         public float[] NFUnderRangeLimitsRms {
-            get { return _nfUnderRangeLimitsRms; }
             set { _nfUnderRangeLimitsRms = value; }
         }
 
         public float[] NFUnderRangeLimitsPeak {
-            get { return _nfUnderRangeLimitsPeak; }
             set { _nfUnderRangeLimitsPeak = value; }
         }
 
         public float[] NFUnderNoiseFloor {
-            get { return _nfUnderNoiseFloor; }
             set { _nfUnderNoiseFloor = value; }
         }
 
         public float[] UnderRangeLimitsOctave {
-            get { return _underRangeLimitsOctave; }
             set { _underRangeLimitsOctave = value; }
         }
 
         public float[] UnderRangeLimitsThirdOctave {
-            get { return _underRangeLimitsThirdOctave; }
             set { _underRangeLimitsThirdOctave = value; }
         }
 
         public float[] NoiseFloorOctave {
-            get { return _noiseFloorOctave; }
             set { _noiseFloorOctave = value; }
         }
 
         public float[] NoiseFloorThirdOctave {
-            get { return _noiseFloorThirdOctave; }
             set { _noiseFloorThirdOctave = value; }
         }
 
         public float NFOverload {
-            get { return _nfOverload; }
             set { _nfOverload = value; }
         }
 
@@ -208,7 +192,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public bool HasNotes { get; }
 
         public string LocalDataFileName {
-            get { return _localDataFileName; }
             set { _localDataFileName = value; }
         }
 
@@ -324,7 +307,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         }
 
         public int NumOverloads {
-            get { return _numOverloads; }
             set { _numOverloads = value; }
         }
 
@@ -338,7 +320,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private string _filePath;
 
         public long LastModifiedTime {
-            get { return _lastModifiedTime; }
             set { _lastModifiedTime = value; }
         }
 
@@ -349,7 +330,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         private bool _usesTimeHistoryPeriodEnum;
 
         public bool UsesTimeHistoryPeriodEnum {
-            get { return _usesTimeHistoryPeriodEnum; }
             set { _usesTimeHistoryPeriodEnum = value; }
         }
 

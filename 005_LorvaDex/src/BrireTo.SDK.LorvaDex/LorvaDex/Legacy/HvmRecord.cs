@@ -768,7 +768,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool DisplayLimitLine
         {
-            get { return _displayLimitLine; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -778,7 +777,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public double LimitLineValue
         {
-            get { return _limitLineValue; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -878,7 +876,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool GeneralNoteHasData
         {
-            get { return _generalNoteHasData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -888,7 +885,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public TEDSData TedsData
         {
-            get { return _tedsData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -928,7 +924,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public AxisGain Gain_Y
         {
-            get { return _gainY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -938,7 +933,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public AxisGain Gain_Z
         {
-            get { return _gainZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -968,7 +962,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public HvmUnits SelectedUnits
         {
-            get { return _selectedUnits; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -978,7 +971,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public string SelectedUnitsString
         {
-            get { return _selectedUnitsString; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1008,7 +1000,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float Sum_X
         {
-            get { return _sumX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1018,7 +1009,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float Sum_Y
         {
-            get { return _sumY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1028,7 +1018,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float Sum_Z
         {
-            get { return _sumZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1038,7 +1027,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public Weighting Weight_X
         {
-            get { return _weightX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1048,7 +1036,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public Weighting Weight_Y
         {
-            get { return _weightY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1058,7 +1045,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public Weighting Weight_Z
         {
-            get { return _weightZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1068,7 +1054,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public AcDcOut AcDcOut_X
         {
-            get { return _acDcOutX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1078,7 +1063,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public AcDcOut AcDcOut_Y
         {
-            get { return _acDcOutY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1088,7 +1072,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public AcDcOut AcDcOut_Z
         {
-            get { return _acDcOutZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1098,7 +1081,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public AutoStoreMode AutoStoreData
         {
-            get { return _autoStoreData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1108,7 +1090,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public StorePeakEn StorePeak
         {
-            get { return _storePeak; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1138,7 +1119,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public double Sensitivity_X
         {
-            get { return _sensitivityX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1148,7 +1128,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public double Sensitivity_Y
         {
-            get { return _sensitivityY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1158,7 +1137,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public double Sensitivity_Z
         {
-            get { return _sensitivityZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1168,7 +1146,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public ExposureRef ExposureReference
         {
-            get { return _exposureReference; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1178,7 +1155,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public double ExposureAction
         {
-            get { return _exposureAction; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1188,7 +1164,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public double ExposureLimit
         {
-            get { return _exposureLimit; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1238,7 +1213,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int TimeHistoryIndex
         {
-            get { return _timeHistoryIndex; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1248,7 +1222,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int NumberOfWraps
         {
-            get { return _numberOfWraps; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1269,7 +1242,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("AminX"), DisplayableMetric]
         public float OvAminX
         {
-            get { return _ovAminX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1280,7 +1252,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("AminY"), DisplayableMetric]
         public float OvAminY
         {
-            get { return _ovAminY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1291,7 +1262,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("AminZ"), DisplayableMetric]
         public float OvAminZ
         {
-            get { return _ovAminZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1302,7 +1272,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("AminΣ"), DisplayableMetric]
         public float OvAminSum
         {
-            get { return _ovAminSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1312,7 +1281,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OvAminRow
         {
-            get { return _ovAminRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1334,7 +1302,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("AmaxY"), DisplayableMetric]
         public float OvAmaxY
         {
-            get { return _ovAmaxY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1345,7 +1312,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("AmaxZ"), DisplayableMetric]
         public float OvAmaxZ
         {
-            get { return _ovAmaxZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1356,7 +1322,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("AmaxΣ"), DisplayableMetric]
         public float OvAmaxSum
         {
-            get { return _ovAmaxSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1366,7 +1331,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OvAmaxRow
         {
-            get { return _ovAmaxRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1410,7 +1374,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("AmpΣ"), DisplayableMetric]
         public float OvAmpSum
         {
-            get { return _ovAmpSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1420,7 +1383,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OvAmpRow
         {
-            get { return _ovAmpRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1474,7 +1436,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OvAeqRow
         {
-            get { return _ovAeqRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1518,7 +1479,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("VDVΣ"), DisplayableMetric(OperatingMode.WholeBody)]
         public float OvVdvSum
         {
-            get { return _ovVdvSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1528,7 +1488,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OvVdvRow
         {
-            get { return _ovVdvRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1538,7 +1497,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float AeqkX
         {
-            get { return _aeqkX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1548,7 +1506,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float AeqkY
         {
-            get { return _aeqkY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1558,7 +1515,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float AeqkZ
         {
-            get { return _aeqkZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1568,7 +1524,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int AeqkRow
         {
-            get { return _aeqkRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1579,7 +1534,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(1)X"), DisplayableMetric(OperatingMode.HandArm)]
         public float A1X
         {
-            get { return _a1X; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1590,7 +1544,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(1)Y"), DisplayableMetric(OperatingMode.HandArm)]
         public float A1Y
         {
-            get { return _a1Y; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1601,7 +1554,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(1)Z"), DisplayableMetric(OperatingMode.HandArm)]
         public float A1Z
         {
-            get { return _a1Z; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1612,7 +1564,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(1)Σ"), DisplayableMetric(OperatingMode.HandArm)]
         public float A1Sum
         {
-            get { return _a1Sum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1622,7 +1573,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int A1Row
         {
-            get { return _a1Row; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1633,7 +1583,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(2)X"), DisplayableMetric(OperatingMode.HandArm)]
         public float A2X
         {
-            get { return _a2X; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1644,7 +1593,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(2)Y"), DisplayableMetric(OperatingMode.HandArm)]
         public float A2Y
         {
-            get { return _a2Y; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1655,7 +1603,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(2)Z"), DisplayableMetric(OperatingMode.HandArm)]
         public float A2Z
         {
-            get { return _a2Z; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1666,7 +1613,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(2)Σ"), DisplayableMetric(OperatingMode.HandArm)]
         public float A2Sum
         {
-            get { return _a2Sum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1676,7 +1622,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int A2Row
         {
-            get { return _a2Row; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1687,7 +1632,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(4)X"), DisplayableMetric(OperatingMode.HandArm)]
         public float A4X
         {
-            get { return _a4X; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1698,7 +1642,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(4)Y"), DisplayableMetric(OperatingMode.HandArm)]
         public float A4Y
         {
-            get { return _a4Y; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1709,7 +1652,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(4)Z"), DisplayableMetric(OperatingMode.HandArm)]
         public float A4Z
         {
-            get { return _a4Z; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1720,7 +1662,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(4)Σ"), DisplayableMetric(OperatingMode.HandArm)]
         public float A4Sum
         {
-            get { return _a4Sum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1730,7 +1671,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int A4Row
         {
-            get { return _a4Row; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1741,7 +1681,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(8)X"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8X
         {
-            get { return _a8X; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1752,7 +1691,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(8)Y"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8Y
         {
-            get { return _a8Y; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1763,7 +1701,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A(8)Z"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8Z
         {
-            get { return _a8Z; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1784,7 +1721,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int A8Row
         {
-            get { return _a8Row; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1828,7 +1764,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A8ActΣ"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ActSum
         {
-            get { return _a8ActSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1838,7 +1773,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int A8ActRow
         {
-            get { return _a8ActRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1882,7 +1816,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("A8ExpΣ"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float A8ExpSum
         {
-            get { return _a8ExpSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1892,7 +1825,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int A8ExpRow
         {
-            get { return _a8ExpRow; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1903,7 +1835,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [DisplayString("PE"), DisplayableMetric(OperatingMode.HandArm, OperatingMode.WholeBody)]
         public float PE_Sum
         {
-            get { return _peSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1923,7 +1854,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float OvCFmpX
         {
-            get { return _ovCFmpX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1933,7 +1863,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float OvCFmpY
         {
-            get { return _ovCFmpY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1943,7 +1872,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float OvCFmpZ
         {
-            get { return _ovCFmpZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1953,7 +1881,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public float OvCFmpSum
         {
-            get { return _ovCFmpSum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1963,7 +1890,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OverUnder
         {
-            get { return _overUnder; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1973,7 +1899,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OverUnderTimeX
         {
-            get { return _overUnderTimeX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1983,7 +1908,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OverUnderTimeY
         {
-            get { return _overUnderTimeY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -1993,7 +1917,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OverUnderTimeZ
         {
-            get { return _overUnderTimeZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2003,7 +1926,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OverUnderOccurancesX
         {
-            get { return _overUnderOccurancesX; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2013,7 +1935,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OverUnderOccurancesY
         {
-            get { return _overUnderOccurancesY; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2023,7 +1944,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int OverUnderOccurancesZ
         {
-            get { return _overUnderOccurancesZ; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2043,7 +1963,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool RunInterrupted
         {
-            get { return _runInterrupted; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2053,7 +1972,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool MissingSummary
         {
-            get { return _missingSummary; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2063,7 +1981,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int FileID
         {
-            get { return _fileId; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2073,7 +1990,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public string FileRegNum
         {
-            get { return _fileRegNum; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2083,7 +1999,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public int NumberOfTimeSlots
         {
-            get { return _numberOfTimeSlots; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2133,7 +2048,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public string SensorTedsData
         {
-            get { return _sensorTedsData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2143,7 +2057,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public string MeasProps
         {
-            get { return _measProps; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2153,7 +2066,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public string CalCheck
         {
-            get { return _calCheck; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2193,7 +2105,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public string Header0
         {
-            get { return _header0; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2203,7 +2114,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public string Header1
         {
-            get { return _header1; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2213,7 +2123,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public string Header2
         {
-            get { return _header2; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2263,7 +2172,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool StoreRawData
         {
-            get { return _storeRawData; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2293,7 +2201,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool HistoryValue
         {
-            get { return _historyValue; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2303,7 +2210,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public bool PrintHistory
         {
-            get { return _printHistory; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2313,7 +2219,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public CalCheckRecord CalCheckBefore
         {
-            get { return _calCheckBefore; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2323,7 +2228,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public CalCheckRecord CalCheckAfter
         {
-            get { return _calCheckAfter; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -2375,7 +2279,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public long LastModifiedTime
         {
-            get { return _lastModifiedTime; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
