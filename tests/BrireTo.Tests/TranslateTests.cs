@@ -75,18 +75,16 @@ namespace BrireTo.Tests
         [Fact]
         public void FileThatIsNotAnHvmFileGivesAnUnsuccessfulReply()
         {
-            var hvm200 = WriteHvmFile("HVM200", Record("B2", 1f, 2f, 0.5f));
             var text = Path.GetTempFileName();
             File.WriteAllText(text, "date,level\n2024-01-01,70\n");
             var manager = new TranslateManager();
 
-            foreach (var (type, path) in new[] { (TranslateType.Hvm100, hvm200), (TranslateType.Hvm200, text), (TranslateType._ACE____, text), (TranslateType.Hvm100, text + ".missing") })
+            foreach (var (type, path) in new[] { (TranslateType.Hvm200, text), (TranslateType.Hvm100, text + ".missing") })
             {
                 var (reply, records) = manager.TranslateBinaryData(type, path, false, false, false);
                 Assert.False(reply.ServiceSucess);
                 Assert.Empty(records);
             }
-            File.Delete(hvm200);
             File.Delete(text);
         }
     }

@@ -1,3 +1,4 @@
+using LDStrings;
 
 namespace BrireTo.SDK.LorvaDex.Core
 {

@@ -24,6 +24,7 @@ namespace BrireTo.SDK.LorvaDex.Core {
 
         public void Reset() {
             _skipped = 0;
+            _started = false;
         }
     }
 }

@@ -9,7 +9,7 @@ namespace BrireTo.SDK.LorvaDex.Core {
         public KnownMeterEntry() { }
 
         /// <summary>
-        /// An entry of the known meters list (meterList.json)
+        /// An entry of the known meters list (meterList.json): its address, serial number, port and id (the "serialNumber" of ends)
         /// </summary>
         public KnownMeterEntry(string ipAddress, string serialNumber, string communicationNetwork, string port, bool known,
             string modbusAddress, string keyNumbers, string readingOptions, string additionalConnectionString, Dictionary<string, int> ends) {
@@ -17,26 +17,7 @@ namespace BrireTo.SDK.LorvaDex.Core {
             _serialNumber = serialNumber;
             _activePort = ushort.TryParse(port, out var p) ? p : (ushort)0;
             _id = ends != null && ends.TryGetValue("serialNumber", out var id) ? id : 0;
-            CommunicationNetwork = communicationNetwork;
-            Known = known;
-            ModbusAddress = modbusAddress;
-            KeyNumbers = keyNumbers;
-            ReadingOptions = readingOptions;
-            AdditionalConnectionString = additionalConnectionString;
-            Ends = ends;
         }
-
-        public string CommunicationNetwork { get; set; }
-        public bool Known { get; set; }
-        public string ModbusAddress { get; set; }
-        public string KeyNumbers { get; set; }
-        public string ReadingOptions { get; set; }
-        public string AdditionalConnectionString { get; set; }
-
-        /// <summary>
-        /// The numbers read from the entry (serialNumber, network, class, loss)
-        /// </summary>
-        public Dictionary<string, int> Ends { get; set; }
 
         // The entry as the connection server and the device monitors report it
         public string STATE { get; set; }

@@ -17,10 +17,5 @@ namespace BrireTo.SDK.LorvaDex.Core
         /// The path the cookie is sent for
         /// </summary>
         public string Path => _path;
-
-        /// <summary>
-        /// The host the cookie is sent to
-        /// </summary>
-        public string Domain => _domain;
     }
 }

@@ -18,19 +18,9 @@ namespace BrireTo.SDK.LorvaDex.Interface
         float Peak { get; }
         /// <summary>Sound exposure; NaN for a record that measures no sound.</summary>
         float SEA { get; }
-        string DataFileName { set; }
         string Model { get; set; }
         string SerialNumber { get; set; }
-        string FwVersion { set; }
-        string User { set; }
-        string Location { set; }
-        string JobDescription { set; }
-        string Note { set; }
         string FilePath { get; set; }
-        int UserRow { set; }
-        int LocationRow { set; }
-        int JobDescriptionRow { set; }
-        int NoteRow { set; }
     }
 
     /// <summary>Marks an ILDRecord property as the metric a meter type displays under a key.</summary>

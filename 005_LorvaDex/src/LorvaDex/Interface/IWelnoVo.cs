@@ -23,7 +23,6 @@ namespace BrireTo.SDK.LorvaDex.Interface
         bool IsConnected { get; set; }
         bool IsDisposed { get; set; }
         string ModelKey { get; }
-        string ConnKey { get; }
         JObject ConnectJsonObject { get; set; }
         LDCookie SessionCookie { get; set; }
         TimeSpan Timeout { get; set; }

@@ -4,19 +4,16 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 {
     public partial class Calibration
     {
-        private float _frequency;
-
         /// <summary>Preamp gain (dB) the calibration was made at.</summary>
         public int Gain { get; set; }
 
         public LdTimestamp CalDate
         {
-            get => new LdTimestamp(_calibrationDate);
             set => _calibrationDate = value.GetUnixTime();
         }
 
         /// <summary>
-        /// A calibration at a gain: its level, scale and calibrator frequency, dated by the meter's
+        /// A calibration at a gain: its level and scale, dated by the meter's
         /// calibration data or calibration check it came from.
         /// </summary>
         public Calibration(int gain, float level, float scale, float frequency, MicCalibration calAge = null,
@@ -25,7 +22,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             Gain = gain;
             _calibrationLevel = level;
             _calibrationScale = scale;
-            _frequency = calAge?.Frequency ?? frequency;
             _calibrationDate = calCheckHistory.Timestamp != 0 ? calCheckHistory.Timestamp : calDatum.PreCalTimestamp;
         }
 

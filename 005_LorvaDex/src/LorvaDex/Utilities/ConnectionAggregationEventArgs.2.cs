@@ -9,17 +9,11 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         {
             _id = conn?.Id ?? 0;
             _newConnection = conn;
-            Connections = connections;
         }
 
         /// <summary>
         /// The connection that changed
         /// </summary>
         public IWelnoVo Connection => _newConnection;
-
-        /// <summary>
-        /// The active connection of each meter, after the change
-        /// </summary>
-        public IEnumerable<IWelnoVo> Connections { get; }
     }
 }

@@ -7,17 +7,11 @@ namespace BrireTo.SDK.LorvaDex.Utilities
     {
         public HandleRequestFailureEventArgs(ErrorCode errorCode, string errorStr, Uri source, bool httpInfo, Exception ex)
         {
-            ErrorCode = errorCode;
             ErrorStr = errorStr;
-            Source = source;
-            HttpInfo = httpInfo;
             Ex = ex;
         }
 
-        public ErrorCode ErrorCode { get; }
         public string ErrorStr { get; }
-        public Uri Source { get; }
-        public bool HttpInfo { get; }
         public Exception Ex { get; }
 
         /// <summary>

@@ -11,15 +11,15 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         public ConnectionType? ConnectionType { get; set; }
         public DeviceType? DeviceType { get; set; }
         public MeterType? MeterType { get; set; }
-        public string SerialNumber { get; set; }
-        public string Host { get; set; }
-        public ushort Port { get; set; }
+        public string SerialNumber { get => serialNumber; set => serialNumber = value; }
+        public string Host { get => host; set => host = value; }
+        public ushort Port { get => port; set => port = value; }
         public string TcpHost { get; set; }
         public ushort TcpPort { get; set; }
         public string Protocol { get; set; }
-        public bool UseSecureComm { get; set; }
-        public bool UseDefaultPort { get; set; }
-        public bool IsSslCapable { get; set; }
+        public bool UseSecureComm { get => useSecure; set => useSecure = value; }
+        public bool UseDefaultPort { get => useDefaultPort; set => useDefaultPort = value; }
+        public bool IsSslCapable { get => isSslCapable; set => isSslCapable = value; }
 
         /// <summary>
         /// Name of the daemon that serves the meter (Daemons/{name}/{name}.exe)

@@ -5,6 +5,7 @@ using System.Reactive.Linq;
 using System.Xml.Serialization;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Legacy;
+using LDStrings.GlobalResources;
 using Newtonsoft.Json;
 
 namespace BrireTo.SDK.LorvaDex.Core {
