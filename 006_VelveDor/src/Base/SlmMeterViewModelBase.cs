@@ -19,12 +19,9 @@ using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LDDialogServiceStd.Core;
 using BrireTo.SDK.LDDialogServiceStd.Interface;
 using BrireTo.SDK.ObviRa.Interface;
-using BrireTo.SDK.SyleTo.Core;
-using BrireTo.SDK.VelveDor.Core;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.Utilities;
 using Newtonsoft.Json.Linq;
-using BrireTo.SDK.BraviRa.Core;
 
 namespace BrireTo.SDK.VelveDor.Base
 {

@@ -4,17 +4,10 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
     using BrireTo.SDK.LorvaDex.Core;
     using BrireTo.SDK.LorvaDex.Interface;
-    using BrireTo.SDK.LorvaDex.RemoteApi;
     using BrireTo.SDK.LorvaDex.Utilities;
-    using BrireTo.SDK.BraviRa.Application;
     using BrireTo.SDK.BraviRa.Interface;
-    using BrireTo.SDK.BraviRa.RemoteApi.Core;
-    using BrireTo.SDK.ObviRa.Enum;
-    using BrireTo.SDK.ObviRa.Meter;
     using BrireTo.SDK.MimeMex;
-    using BrireTo.SDK.SyleTo.Base;
     using BrireTo.SDK.VelveDor.Base;
-    using BrireTo.SDK.VelveDor.Enum;
     using BrireTo.SDK.VelveDor.Interface;
     using Newtonsoft.Json.Linq;
     using ReactiveUI;

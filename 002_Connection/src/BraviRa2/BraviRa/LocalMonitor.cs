@@ -230,7 +230,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                         _deviceFound.Invoke(sender, new ConnectionEventArgs
                         {
                             sender = this,
-                            DeviceInfo = new JsonResponse(ResponseType.STANDARD)
+                            DeviceInfo = new JsonResponse(JsonResponse.ResponseType.STANDARD)
                             {
                                 WasSuccessful = true,
                                 Subject = id.ToString()

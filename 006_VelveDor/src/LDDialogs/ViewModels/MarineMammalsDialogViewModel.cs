@@ -1,4 +1,3 @@
-using BrireTo.SDK.LorvaDex;
 using BrireTo.SDK.LorvaDex.MVVM;
 using System;
 using System.Runtime.CompilerServices;

@@ -12,10 +12,8 @@ using System.Reactive;
 using System.Reactive.Disposables;
 
 using BrireTo.SDK.MimeMex;
-using BrireTo.SDK.SyleTo.Legacy;
 using BrireTo.SDK.LDDialogServiceStd.Interface;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.BraviRa;
 using BrireTo.SDK.LDDialogServiceStd.Core;
 
 namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
@@ -353,7 +351,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string SerialNumber { [MethodImpl(MethodImplOptions.NoInlining)] set => _serialNumber = value; }
 
-        public FixedSiteConflictResolution Resolution { [MethodImpl(MethodImplOptions.NoInlining)] private set => _resolution = value; }
+        public FixedSiteConflictResolution Resolution { get => _resolution; [MethodImpl(MethodImplOptions.NoInlining)] private set => _resolution = value; }
 
         public DevicePanelViewModel DevicePanel { [MethodImpl(MethodImplOptions.NoInlining)] get => _devPanel; }
 

@@ -10,10 +10,6 @@ using ReactiveUI;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.BraviRa.ConnectionInfo;
-using BrireTo.SDK.BraviRa.ConnectionParameters;
-using BrireTo.SDK.ObviRa.Meter;
-using BrireTo.SDK.ObviRa.Tab;
 using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.TelvoTec;
@@ -144,6 +140,14 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         public override string InfoBlock3 => _infoBlock3;
         // Getter
         public override string InfoBlock4 => _infoBlock4;
+
+        public override Task SetMultiSelectCheckVisibilityAsync()
+        {
+            MultiSelectCheckVisibility = VisibleState.Collapsed;
+            return Task.CompletedTask;
+        }
+
+        public override Task<bool> ShowMultiSelectCheckForEventAsync(MultiSelectEvent eventType) => Task.FromResult(false);
 
         CompositeDisposable _disposables;
         int _activatedCount;

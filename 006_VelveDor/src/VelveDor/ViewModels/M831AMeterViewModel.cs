@@ -3,15 +3,12 @@ using System.Reactive;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Threading.Tasks;
-using BrireTo.SDK.LorvaDex.Common;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LDDialogServiceStd.Interface;
-using BrireTo.SDK.ObviRa;
 using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.MimeMex;
 using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
-using BrireTo.SDK.VelveDor.MeterOps.Interface;
 using ReactiveUI;
 
 namespace BrireTo.SDK.VelveDor.ViewModels

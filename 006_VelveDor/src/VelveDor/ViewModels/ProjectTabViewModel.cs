@@ -6,7 +6,6 @@ namespace BrireTo.SDK.VelveDor.ViewModels
     using BrireTo.SDK.LorvaDex.Interface;
     using BrireTo.SDK.LorvaDex.Utilities;
     using BrireTo.SDK.LDDialogServiceStd.Core;
-    using BrireTo.SDK.ObviRa.Meter;
     using BrireTo.SDK.VelveDor.Base;
     using BrireTo.SDK.VelveDor.Interface;
     using ReactiveUI;

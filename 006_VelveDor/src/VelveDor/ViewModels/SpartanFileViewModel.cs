@@ -7,7 +7,6 @@ namespace BrireTo.SDK.VelveDor.ViewModels
     using BrireTo.SDK.LorvaDex.Legacy;
     using BrireTo.SDK.LorvaDex.Utilities;
     using BrireTo.SDK.TelvoTec.Interface;
-    using BrireTo.SDK.VelveDor.Converters;
     using BrireTo.SDK.VelveDor.Base;
     using BrireTo.SDK.VelveDor.Interface;
     using NodaTime;
@@ -15,6 +14,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
     using System.IO;
     using System.Reactive.Concurrency;
     using System.Runtime.CompilerServices;
+    using System.Threading.Tasks;
     #endregion
 
     /// <summary>
@@ -188,6 +188,19 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         #endregion Private Constant Fields
         #endregion PvtMembers
+
+        public override Task SetMultiSelectCheckVisibilityAsync()
+        {
+            MultiSelectCheckVisibility = VisibleState.Collapsed;
+            return Task.CompletedTask;
+        }
+
+        public override Task<bool> ShowMultiSelectCheckForEventAsync(MultiSelectEvent eventType) => Task.FromResult(false);
+
+        public double HtmlButtonsPanelHeight { get; set; }
+        public bool CSharpVisible { get; set; }
+        public bool HvmGraphsVisible { get; set; }
+        public bool UseHtmlGraphs { get; set; }
 
         #region IFileViewLayout
         double IFileViewLayout.HtmlButtonsPanelHeight { [MethodImpl(MethodImplOptions.NoInlining)]set => HtmlButtonsPanelHeight = value; }

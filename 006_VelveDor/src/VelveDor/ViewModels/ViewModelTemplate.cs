@@ -9,9 +9,6 @@ using Newtonsoft.Json;
 
 using BrireTo.SDK.LorvaDex.Logging;
 using BrireTo.SDK.LorvaDex.MVVM;
-using BrireTo.SDK.LorvaDex.Messaging;
-using BrireTo.SDK.LorvaDex.Extensions;
-using BrireTo.SDK.LorvaDex.ResourceManager;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.SyleTo;
 using BrireTo.SDK.LDDialogServiceStd;

@@ -11,18 +11,13 @@ using System.Windows.Input;
 using BrireTo.SDK.LorvaDex.MVVM;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
-using BrireTo.SDK.LorvaDex.Models;
-using BrireTo.SDK.BraviRa.Core;
 using ReactiveUI;
 using BrireTo.SDK.VelveDor.ViewModels;
 using Newtonsoft.Json.Linq;
 using NodaTime;
 using NodaTime.Extensions;
 using BrireTo.SDK.LorvaDex.Helper;
-using BrireTo.SDK.LorvaDex.CoreExt;
 using BrireTo.SDK.LDDialogServiceStd.Core;
-using BrireTo.SDK.ObviRa.MeterConfig;
-using BrireTo.SDK.SyleTo.Manager;
 using BrireTo.SDK.VelveDor.Interface;
 
 namespace BrireTo.SDK.VelveDor.Base

@@ -8,6 +8,33 @@ namespace BrireTo.SDK.LorvaDex.Core
         string _sourceString;
         ErrorCode _code;
 
+        /// <summary>
+        /// The shape of a reply: a standard one built here, or a response the meter sent
+        /// </summary>
+        public enum ResponseType
+        {
+            STANDARD = 0,
+            Response,
+        }
+
+        /// <summary>
+        /// Named replies of the meter operations, each compared by identity
+        /// </summary>
+        public static readonly JsonResponse none = Named(nameof(none), false);
+        public static readonly JsonResponse successfulCommand = Named(nameof(successfulCommand), true);
+        public static readonly JsonResponse successfulUpdate = Named(nameof(successfulUpdate), true);
+        public static readonly JsonResponse successfulBackup = Named(nameof(successfulBackup), true);
+        public static readonly JsonResponse unsuccessfulUpdate = Named(nameof(unsuccessfulUpdate), false);
+        public static readonly JsonResponse invalidUpdate = Named(nameof(invalidUpdate), false);
+        public static readonly JsonResponse unknownResponse = Named(nameof(unknownResponse), false);
+        public static readonly JsonResponse errorOccurred = Named(nameof(errorOccurred), false);
+        public static readonly JsonResponse alreadyExists = Named(nameof(alreadyExists), false);
+        public static readonly JsonResponse downloadTimeout = Named(nameof(downloadTimeout), false);
+        public static readonly JsonResponse fileCorrupt = Named(nameof(fileCorrupt), false);
+        public static readonly JsonResponse meterRunning = Named(nameof(meterRunning), false);
+
+        static JsonResponse Named(string subject, bool success) => new JsonResponse { Subject = subject, WasSuccessful = success };
+
         public JsonResponse() { }
 
         /// <summary>
@@ -17,12 +44,15 @@ namespace BrireTo.SDK.LorvaDex.Core
         {
             _sourceString = source;
             _code = code;
+            Type = ResponseType.Response;
             Success = success;
             if (success && source != null)
                 _json = JObject.Parse(source);
         }
 
-        public JsonResponse(ResponseType type) { }
+        public JsonResponse(ResponseType type) { Type = type; }
+
+        public ResponseType Type { get; }
 
         /// <summary>
         /// The text the reply was built from

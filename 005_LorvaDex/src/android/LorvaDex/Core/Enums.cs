@@ -300,7 +300,8 @@ namespace BrireTo.SDK.LorvaDex.Core
         WaitFileRecovery,
         Maintenance,
         RestorePrev,
-        Suspended
+        Suspended,
+        Invalid
     }
 
     [Flags]

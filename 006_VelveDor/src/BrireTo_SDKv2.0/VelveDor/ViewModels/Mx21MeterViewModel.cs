@@ -1,12 +1,9 @@
 using GalaSoft.MvvmLight.Command;
-using BrireTo.SDK.LorvaDex.Builder;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.BraviRa.Interface;
-using BrireTo.SDK.LDDialogServiceStd.ResultClasses;
 using BrireTo.SDK.ObviRa.Interface;
-using BrireTo.SDK.ObviRa.Model;
 using BrireTo.SDK.ObviRa.Utilities;
 using BrireTo.SDK.MimeMex.Properties;
 using BrireTo.SDK.SyleTo;

@@ -4,9 +4,7 @@ using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Utilities;
-using BrireTo.SDK.LDDialogServiceStd.ResultClasses;
 using BrireTo.SDK.ObviRa.Interface;
-using BrireTo.SDK.ObviRa.Model;
 using BrireTo.SDK.VelveDor.Interface;
 using ReactiveUI;
 

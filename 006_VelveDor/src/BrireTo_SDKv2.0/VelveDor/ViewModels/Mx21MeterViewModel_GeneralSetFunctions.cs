@@ -1,7 +1,6 @@
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.BraviRa.Interface;
 using BrireTo.SDK.ObviRa.Interface;
-using BrireTo.SDK.ObviRa.Model;
 using BrireTo.SDK.VelveDor.Interface;
 using System;
 using System.Threading.Tasks;

@@ -1,6 +1,5 @@
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.ObviRa.Interface;
-using BrireTo.SDK.ObviRa.Model;
 using BrireTo.SDK.VelveDor.Interface;
 using ReactiveUI;
 using System;

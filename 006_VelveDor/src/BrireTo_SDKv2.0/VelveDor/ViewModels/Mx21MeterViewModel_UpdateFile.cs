@@ -1,5 +1,4 @@
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LDDialogServiceStd.ResultClasses;
 using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.SyleTo;
 using BrireTo.SDK.TelvoTec;

@@ -1,8 +1,6 @@
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.BraviRa.Interface;
-using BrireTo.SDK.LDDialogServiceStd.ResultClasses;
-using BrireTo.SDK.ObviRa.Model;
 using BrireTo.SDK.SyleTo;
 using BrireTo.SDK.TelvoTec;
 using BrireTo.SDK.VelveDor.Interface;

@@ -8,17 +8,13 @@ using NeoSmart.AsyncLock;
 using GalaSoft.MvvmLight.Command;
 using System.Collections.Generic;
 using System.Reactive.Disposables;
-using BrireTo.SDK.ObviRa;
 using BrireTo.SDK.LorvaDex.MVVM;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LDDialogServiceStd.Interface;
 using BrireTo.SDK.VelveDor.Utilities;
-using BrireTo.SDK.TelvoTecNS21.MVVM.Dialogs;
 using BrireTo.SDK.VelveDor.Interface;
-using BrireTo.SDK.VelveDor.Properties;
 using BrireTo.SDK.LDDialogServiceStd.ViewModels;
 using System.Runtime.CompilerServices;
-using BrireTo.SDK.TelvoTecNS21.MVVM;
 using BrireTo.SDK.VelveDor.ViewModels.FileManagement;
 
 namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs

@@ -9,7 +9,6 @@ using BrireTo.SDK.LDDialogServiceStd.Interface;
 using System.Collections.ObjectModel;
 using System.Runtime.CompilerServices;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.TelvoTecNS21.MVVM;
 
 namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
 {

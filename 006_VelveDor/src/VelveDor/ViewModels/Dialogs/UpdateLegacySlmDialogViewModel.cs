@@ -5,11 +5,9 @@ using NeoSmart.AsyncLock;
 using System.Threading.Tasks;
 using System.Runtime.CompilerServices;
 using System.Reactive.Disposables;
-using BrireTo.SDK.ObviRa.Resources;
 using BrireTo.SDK.LorvaDex.MVVM;
 using BrireTo.SDK.LDDialogServiceStd.Interface;
 using BrireTo.SDK.VelveDor.Interface;
-using BrireTo.SDK.TelvoTecNS21.MVVM;
 
 namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 {

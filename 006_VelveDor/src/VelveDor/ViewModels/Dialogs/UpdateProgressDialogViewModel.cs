@@ -9,11 +9,8 @@ using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.MVVM;
 using BrireTo.SDK.LorvaDex.Utilities;
-using BrireTo.SDK.LDDialogServiceStd.Enum;
 using BrireTo.SDK.LDDialogServiceStd.Interface;
-using BrireTo.SDK.SyleTo.MarkupExtensions;
 using BrireTo.SDK.VelveDor.Interface;
-using BrireTo.SDK.VelveDor.Manager;
 using BrireTo.SDK.VelveDor.ViewModels;
 using System.Threading.Tasks;
 

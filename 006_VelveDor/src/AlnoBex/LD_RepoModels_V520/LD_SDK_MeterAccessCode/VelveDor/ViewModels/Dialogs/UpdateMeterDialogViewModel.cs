@@ -7,7 +7,6 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
 using Humanizer;
-using BrireTo.SDK.LorvaDex;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.MVVM;
 using BrireTo.SDK.LDDialogServiceStd.Interface;

@@ -1,0 +1,4 @@
+namespace BrireTo.SDK.LorvaDex.Interface
+{
+    public interface IRecycleBin { }
+}

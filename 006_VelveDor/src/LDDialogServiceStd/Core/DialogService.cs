@@ -1,0 +1,4 @@
+namespace BrireTo.SDK.LDDialogServiceStd.Core
+{
+    public static class DialogService { }
+}

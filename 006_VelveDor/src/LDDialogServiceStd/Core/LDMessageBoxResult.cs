@@ -1,0 +1,5 @@
+namespace BrireTo.SDK.LDDialogServiceStd.Core
+{
+    public enum LDMessageBoxResult { }
+    public enum LDMessageBoxImage { }
+}

@@ -1,0 +1,5 @@
+namespace BrireTo.SDK.LDDialogServiceStd.Interface
+{
+    public interface ICustomDialogViewModel { }
+    public interface IDialogViewModel { }
+}

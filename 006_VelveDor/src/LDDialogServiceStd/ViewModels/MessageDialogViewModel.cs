@@ -1,0 +1,4 @@
+namespace BrireTo.SDK.LDDialogServiceStd.ViewModels
+{
+    public class MessageDialogViewModel { }
+}

@@ -1,0 +1,5 @@
+namespace BrireTo.SDK.LDDialogServiceStd.ViewModels
+{
+    public class OpenFileDialogViewModel { }
+    public class DialogFilter { }
+}

@@ -1,0 +1,4 @@
+namespace BrireTo.SDK.VelveDor.Utilities
+{
+    public class JsonSettingsFileIO { }
+}

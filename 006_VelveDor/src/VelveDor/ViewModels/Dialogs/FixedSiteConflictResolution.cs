@@ -1,0 +1,4 @@
+namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
+{
+    public enum FixedSiteConflictResolution { }
+}

@@ -1,0 +1,4 @@
+namespace BrireTo.SDK.ObviRa.Interface
+{
+    public interface IModelFactory { }
+}
