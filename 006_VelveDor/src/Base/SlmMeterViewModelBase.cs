@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Reactive.Concurrency;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
@@ -22,13 +23,15 @@ using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.Utilities;
 using Newtonsoft.Json.Linq;
+using ReactiveUI;
+using BrireTo.SDK.SyleTo;
 
 namespace BrireTo.SDK.VelveDor.Base
 {
     /// <summary>
     /// SLM meter view model base.
     /// </summary>
-    public abstract class SlmMeterViewModelBase : MeterViewModelBase, ISlmMeterViewModel
+    public abstract partial class SlmMeterViewModelBase : MeterViewModelBase, ISlmMeterViewModel
     {
         private readonly Task _initialization;
         private float _batVolt = 0f;
@@ -324,7 +327,7 @@ namespace BrireTo.SDK.VelveDor.Base
         public new ISlmMeterModel MyModel
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
-            get => base.MyModel as ISlmMeterModel;
+            get => Model as ISlmMeterModel;
         }
 
         /// <summary>
@@ -351,7 +354,7 @@ namespace BrireTo.SDK.VelveDor.Base
         [MethodImpl(MethodImplOptions.NoInlining)]
         private async void dfv(CompositeDisposable d)
         {
-            await Rx.MainThreadScheduler;
+            await RxApp.MainThreadScheduler.Yield();
         }
 
         /// <summary>
@@ -367,13 +370,13 @@ namespace BrireTo.SDK.VelveDor.Base
             DebugHelper.DoFancyDebug(
                 () => $@"Var t as Tuple<string, string>:
 {t}
-Friendly: {FriendlyName}
-FWVersion: {FwVersion}", DebugHelper.NoSp);
+Friendly: {Name}
+FWVersion: {FirmwareVersion}", DebugHelper.NoSp);
 
             MyModel.MeterSerialNumber = t.Item1;
             MyModel.DateTimeCode = t.Item2;
-            MyModel.PcbSerialNumber = string.Concat(FriendlyName.Where(x => char.IsDigit(x)).Concat(seconds.ToString().Where(x => char.IsDigit(x))));
-            MyModel.FirmwareVersionNumber = string.Concat(FwVersion.Where(x => char.IsDigit(x))).FirmwareShorten();
+            MyModel.PcbSerialNumber = string.Concat(Name.Where(x => char.IsDigit(x)).Concat(seconds.ToString().Where(x => char.IsDigit(x))));
+            MyModel.FirmwareVersionNumber = string.Concat(FirmwareVersion.Where(x => char.IsDigit(x))).FirmwareShorten();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -460,6 +463,68 @@ FWVersion: {FwVersion}", DebugHelper.NoSp);
         {
             var rsp = await SendCalibrationFileCommand(ModelType == Models.SLM ? SlmCommands.RXCalConfigData : SlmCommands.BetaRXCalConfigData);
             return rsp;
+        }
+
+        /// <summary>The kind of SLM: the LxT takes the beta calibration commands, the others the SLM ones.</summary>
+        public Models ModelType => Model is ILxTMeterModel ? Models.LxT : Models.SLM;
+
+        /// <summary>Sends a calibration file command to the meter and returns its reply.</summary>
+        protected Task<JsonResponse> SendCalibrationFileCommand(string command) => MyModel.SendCommandAsync(command);
+
+        /// <summary>
+        /// Sends the command to the meter once it is in the run state (any state for <see cref="RunState.Invalid"/>),
+        /// bringing it there first when it is not, and returns its reply.
+        /// </summary>
+        protected async Task<JsonResponse> SendCommand(string command, RunState state)
+        {
+            if (state != RunState.Invalid && MyModel.MeterRunState != state)
+                await SendRunStateAsync(state);
+            return await MyModel.SendCommandAsync(command);
+        }
+
+        /// <summary>
+        /// Reads the meter's readings and settings and takes them in (see <see cref="TakeMeterValues"/>).
+        /// </summary>
+        public async Task ReadMeterValuesAsync()
+        {
+            var readings = (await MyModel.CallSdkAsync(SlmCommands.Readings)).Value<JObject>("READINGS") ?? new JObject();
+            var settings = (await MyModel.CallSdkAsync(SlmCommands.Settings)).Value<JObject>("UNITS") ?? new JObject();
+            TakeMeterValues(readings, settings);
+        }
+
+        /// <summary>
+        /// Takes the meter's values into the view model and its model: the readings BATTERYVOLTAGE, EXTERNALVOLTAGE, LPEAK,
+        /// SPL, TEMPERATURE, EVENTNUMBER, EVENTTIME, EVENTLEVEL, FREEMEMORY, TOTALMEMORY, TIMEREMAINING, the settings LOCKMODE,
+        /// MODE, PREAMP and PASSWORD, the meter's clock from its status; the info blocks show SPL, LPeak, battery and temperature.
+        /// A value the meter did not send keeps the one shown.
+        /// </summary>
+        protected virtual void TakeMeterValues(JObject readings, JObject settings)
+        {
+            BatteryVoltage = readings.Value<float?>("BATTERYVOLTAGE") ?? _batVolt;
+            ExternalVoltage = readings.Value<float?>("EXTERNALVOLTAGE") ?? _extVolt;
+            LPeak = readings.Value<float?>("LPEAK") ?? _lPeak;
+            SoundPressureLevel = readings.Value<float?>("SPL") ?? _spl;
+            Temperature = readings.Value<float?>("TEMPERATURE") ?? _temp;
+            EventNumber = readings.Value<int?>("EVENTNUMBER") ?? _eventNum;
+            EventTime = readings.Value<ulong?>("EVENTTIME") ?? _eventTime;
+            EventLevel = readings.Value<float?>("EVENTLEVEL") ?? _eventLevel;
+            FreeMemory = readings.Value<uint?>("FREEMEMORY") ?? _freeMem;
+            TotalMemory = readings.Value<uint?>("TOTALMEMORY") ?? _totalMem;
+            TimeRemaining = readings.Value<uint?>("TIMEREMAINING") ?? _timeRemain;
+            MeterTime = MyModel.StatusJson?.Value<ulong?>("CLOCK") ?? _meterTime;
+            LockMode = Enum.TryParse(settings.Value<string>("LOCKMODE"), true, out LockMode lockMode) ? lockMode : _lockMode;
+            MeterMode = Enum.TryParse(settings.Value<string>("MODE"), true, out InstrumentMode mode) ? mode : _mode;
+            Preamp = settings.Value<string>("PREAMP") ?? _preamp;
+            IsPasswordRequired = bool.TryParse(settings.Value<string>("PASSWORD"), out bool password) ? password : _isPasswordRequired;
+
+            InfoTag1 = "SPL";
+            InfoTag2 = "LPeak";
+            InfoTag3 = "Battery";
+            InfoTag4 = "Temperature";
+            Block1String = $"{_spl:0.0} dB";
+            Block2String = $"{_lPeak:0.0} dB";
+            Block3String = $"{_batVolt:0.00} V";
+            Block4String = $"{_temp:0.0} \u00B0C";
         }
     }
 }

@@ -10,6 +10,8 @@ namespace BrireTo.SDK.LorvaDex.Interface
     /// <summary>The properties a meter model reads from its meter.</summary>
     public interface IMeterProperties
     {
+        string Name { get; set; }
+        string SerialNumber { get; set; }
     }
 
     /// <summary>Logging in to a meter that asks for it.</summary>

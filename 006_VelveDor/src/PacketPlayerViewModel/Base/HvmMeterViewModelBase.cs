@@ -23,7 +23,7 @@ namespace BrireTo.SDK.VelveDor.Base
         {
             set
             {
-                SetAndNotify(ref _isDisposed, value);
+                RaiseAndSetIfChanged(ref _isDisposed, value);
             }
         }
         private bool _isDisposed;
@@ -39,7 +39,7 @@ namespace BrireTo.SDK.VelveDor.Base
                 System.Diagnostics.Debug.Assert(LorvaDex.Core.JsonResponse.ResponseType.Response == response.Type);
                 string match = Strings.ConnectHandshake;
                 Newtonsoft.Json.Linq.JObject json = await ProcessResponseAsync(response.JSON);
-                bool? success = Newtonsoft.Json.Linq.JsonMethodsExtensions.Success(json);
+                bool? success = (bool?)json["success"];
                 if (System.Linq.Enumerable.Any(response.Raw, (x) => match.Equals(x.ToString(), System.StringComparison.OrdinalIgnoreCase)) && (success.HasValue && success == true))
                 {
                     System.Tuple<string, string> versions = await GetFirmwareVersionsAsync((uint)json["seconds"], (uint)json["microseconds"]);

@@ -27,7 +27,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _updateViewModel, value);
+                RaiseAndSetIfChanged(ref _updateViewModel, value);
             }
         }
         private IMeterViewModel _updateViewModel;
@@ -36,7 +36,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _updateStage, value);
+                RaiseAndSetIfChanged(ref _updateStage, value);
             }
         }
         private UpdateProgressStage _updateStage;
@@ -45,7 +45,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _updateType, value);
+                RaiseAndSetIfChanged(ref _updateType, value);
             }
         }
         private UpdateType _updateType;
@@ -54,7 +54,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _modelKey, value);
+                RaiseAndSetIfChanged(ref _modelKey, value);
             }
         }
         private string _modelKey;
@@ -63,7 +63,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _meterType, value);
+                RaiseAndSetIfChanged(ref _meterType, value);
             }
         }
         private MeterType _meterType;
@@ -72,7 +72,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _serialNumber, value);
+                RaiseAndSetIfChanged(ref _serialNumber, value);
             }
         }
         private string _serialNumber;
@@ -81,7 +81,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _host, value);
+                RaiseAndSetIfChanged(ref _host, value);
             }
         }
         private string _host;
@@ -90,7 +90,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _port, value);
+                RaiseAndSetIfChanged(ref _port, value);
             }
         }
         private int _port;
@@ -99,7 +99,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _oldVersion, value);
+                RaiseAndSetIfChanged(ref _oldVersion, value);
             }
         }
         private string _oldVersion;
@@ -108,7 +108,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _newVersion, value);
+                RaiseAndSetIfChanged(ref _newVersion, value);
             }
         }
         private string _newVersion;
@@ -119,7 +119,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             set
             {
-                SetAndNotify(ref _isDisposed, value);
+                RaiseAndSetIfChanged(ref _isDisposed, value);
             }
         }
         private bool _isDisposed;

@@ -1,8 +1,14 @@
+using System;
+using System.ComponentModel;
 using System.Reactive;
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
 using System.Threading.Tasks;
 using ReactiveUI;
 using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.VelveDor.Utilities;
 using BrireTo.SDK.VelveDor.Interface;
 
 namespace BrireTo.SDK.VelveDor.Base
@@ -38,5 +44,155 @@ namespace BrireTo.SDK.VelveDor.Base
 
         public override Task<bool> ShowMultiSelectCheckForEventAsync(MultiSelectEvent eventType)
             => Task.FromResult(IsOnline && eventType != MultiSelectEvent.None);
+
+        protected IMeterModel _bindingSource;
+        readonly SerialDisposable _modelChanges = new SerialDisposable();
+        readonly TaskCompletionSource<IMeterModel> _modelGiven = new TaskCompletionSource<IMeterModel>(TaskCreationOptions.RunContinuationsAsynchronously);
+        string _name;
+        string _serialNumber;
+        string _firmwareVersion;
+        string _modelName;
+        string _url;
+        ushort _port;
+        RunState _runState = RunState.None;
+        float? _batteryStrength;
+        CommunicationState _currentState;
+        SelectableState _selectionState;
+        DownloadState _downloadState;
+        bool _hasPairingWarning;
+        bool _hasPairingAlert;
+        bool _nameChanged;
+        bool _historyAdded;
+        bool _meterDead;
+        bool _isConnectBtnEnabled;
+        bool _isHidden;
+        string _multiSelectFirmwareFile;
+        string _multiSelectPreparedFirmwareFile;
+
+        /// <summary>
+        /// The meter's model. Setting it takes the model's identity and status into the view model, which then follows the model's changes.
+        /// </summary>
+        public IMeterModel MeterModel
+        {
+            get => _bindingSource;
+            set
+            {
+                RaiseAndSetIfChanged(ref _bindingSource, value);
+                _modelChanges.Disposable = value is INotifyPropertyChanged notifying
+                    ? Observable.FromEventPattern<PropertyChangedEventHandler, PropertyChangedEventArgs>(h => notifying.PropertyChanged += h, h => notifying.PropertyChanged -= h)
+                                .Subscribe(_ => TakeModelState(value))
+                    : null;
+                if (value != null)
+                {
+                    if (value.Connection != null)
+                        Id = value.Connection.Id;
+                    TakeModelState(value);
+                    _modelGiven.TrySetResult(value);
+                }
+            }
+        }
+
+        public IMeterModel Model => _bindingSource;
+
+        public string Name { get => _name; set => RaiseAndSetIfChanged(ref _name, value); }
+        public string SerialNumber { get => _serialNumber; set => RaiseAndSetIfChanged(ref _serialNumber, value); }
+        public string FirmwareVersion { get => _firmwareVersion; set => RaiseAndSetIfChanged(ref _firmwareVersion, value); }
+        public string ModelName { get => _modelName; set => RaiseAndSetIfChanged(ref _modelName, value); }
+        public string Url { get => _url; set => RaiseAndSetIfChanged(ref _url, value); }
+        public ushort Port { get => _port; set => RaiseAndSetIfChanged(ref _port, value); }
+
+        /// <summary>The meter's run state as it last reported it.</summary>
+        public RunState RunState { get => _runState; set => RaiseAndSetIfChanged(ref _runState, value); }
+
+        /// <summary>The meter's battery charge in percent; null when it is not known.</summary>
+        public float? BatteryStrength { get => _batteryStrength; set => RaiseAndSetIfChanged(ref _batteryStrength, value); }
+
+        public CommunicationState CurrentState { get => _currentState; set => RaiseAndSetIfChanged(ref _currentState, value); }
+        public SelectableState SelectionState { get => _selectionState; set => RaiseAndSetIfChanged(ref _selectionState, value); }
+        public DownloadState DownloadState { get => _downloadState; set => RaiseAndSetIfChanged(ref _downloadState, value); }
+        public bool HasPairingWarning { get => _hasPairingWarning; set => RaiseAndSetIfChanged(ref _hasPairingWarning, value); }
+        public bool HasPairingAlert { get => _hasPairingAlert; set => RaiseAndSetIfChanged(ref _hasPairingAlert, value); }
+
+        /// <summary>Whether the meter has reported a name other than the one shown before.</summary>
+        public bool NameChanged { get => _nameChanged; set => RaiseAndSetIfChanged(ref _nameChanged, value); }
+        public bool HistoryAdded { get => _historyAdded; set => RaiseAndSetIfChanged(ref _historyAdded, value); }
+        public bool MeterDead { get => _meterDead; set => RaiseAndSetIfChanged(ref _meterDead, value); }
+        public bool IsConnectBtnEnabled { get => _isConnectBtnEnabled; set => RaiseAndSetIfChanged(ref _isConnectBtnEnabled, value); }
+        public bool isHidden { get => _isHidden; set => RaiseAndSetIfChanged(ref _isHidden, value); }
+        public string MultiSelectFirmwareFile { get => _multiSelectFirmwareFile; set => RaiseAndSetIfChanged(ref _multiSelectFirmwareFile, value); }
+        public string MultiSelectPreparedFirmwareFile { get => _multiSelectPreparedFirmwareFile; set => RaiseAndSetIfChanged(ref _multiSelectPreparedFirmwareFile, value); }
+
+        /// <summary>The option <see cref="ChangeStateModel"/> hands the model: 0 pauses a running meter, any other stops it.</summary>
+        public int ChangeStateMeters { get; set; }
+
+        /// <summary>
+        /// Runs a stopped or paused meter, or pauses or stops a running one (by <see cref="ChangeStateMeters"/>), and shows the state the meter then reports.
+        /// </summary>
+        public async Task ChangeStateModel()
+        {
+            var model = MeterModel;
+            await model.ChangeMeterState(ChangeStateMeters, model.MeterRunState);
+            TakeModelState(model);
+        }
+
+        /// <summary>
+        /// Sends the meter the command that brings it to the state (Running: run, Paused: pause, Stopped: stop,
+        /// StopStored: store, StopReset: reset), then reads its status; the reply to the command is returned.
+        /// </summary>
+        public async Task<JsonResponse> SendRunStateAsync(RunState state)
+        {
+            var model = MeterModel;
+            JsonResponse reply;
+            switch (state)
+            {
+                case RunState.Running: reply = await model.RunAsync(); break;
+                case RunState.Paused: reply = await model.PauseAsync(); break;
+                case RunState.Stopped: reply = await model.StopAsync(); break;
+                case RunState.StopStored: reply = await model.StoreAsync(); break;
+                case RunState.StopReset: reply = await model.ResetAsync(); break;
+                default: return JsonResponse.unknownResponse;
+            }
+            await model.RefreshStatus(StatusInfo.Fast);
+            TakeModelState(model);
+            return reply;
+        }
+
+        /// <summary>
+        /// Completes once the view model has its model, the model has started (the HVM models set the meter's clock then)
+        /// and the meter's status has been read through it.
+        /// </summary>
+        protected async Task StartWithModelAsync()
+        {
+            var model = await _modelGiven.Task;
+            await (model.Initialization ?? Task.CompletedTask);
+            if (model.Connection != null && !model.Connection.IsConnected)
+                await model.Connection.ConnectAsync();
+            await model.RefreshStatus(StatusInfo.Full);
+            TakeModelState(model);
+        }
+
+        /// <summary>Hands an update of this meter to the device panel, which lists the meters being updated.</summary>
+        protected void OnOpenUpdateMeter(UpdateMeter update) => DevPanelVM?.UpdatingMeters?.Add(update);
+
+        /// <summary>Takes the model's identity and status into the view model.</summary>
+        void TakeModelState(IMeterModel model)
+        {
+            if (_name != null && model.Name != _name)
+                NameChanged = true;
+            Name = model.Name;
+            SerialNumber = model.SerialNumber;
+            FirmwareVersion = model.FirmwareVersion;
+            ModelName = model.ModelName;
+            RunState = model.MeterRunState;
+            BatteryStrength = model.BatteryPercent;
+            var connection = model.Connection;
+            if (connection != null)
+            {
+                Url = connection.BaseUrl;
+                Port = connection.Port;
+                IsOnline = connection.IsConnected;
+                CurrentState = connection.IsConnected ? CommunicationState.Active : CommunicationState.Inactive;
+            }
+        }
     }
 }

@@ -14,7 +14,7 @@ using BrireTo.SDK.LorvaDex.Logging;
 
 namespace BrireTo.SDK.VelveDor.ViewModels
 {
-    public class Hvm100MeterViewModel : HvmMeterViewModelBase, IHvm100MeterViewModel
+    public partial class Hvm100MeterViewModel : HvmMeterViewModelBase, IHvm100MeterViewModel
     {
         private readonly Task _initialization;
         private CompositeDisposable _disposables = null;
@@ -29,7 +29,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         #endregion
 
-        public IHvm100MeterModel MyModel { get; }
+        public IHvm100MeterModel MyModel => MeterModel as IHvm100MeterModel;
 
         private bool _isDisposed = false;
         public override bool IsDisposed { set => _isDisposed = value; }

@@ -18,7 +18,7 @@ using BrireTo.SDK.LorvaDex.Logging;
 
 namespace BrireTo.SDK.VelveDor.ViewModels
 {
-    public class Hvm200MeterViewModel : HvmMeterViewModelBase, IHvm200MeterViewModel, IKeyGenOptionUpdate
+    public partial class Hvm200MeterViewModel : HvmMeterViewModelBase, IHvm200MeterViewModel, IKeyGenOptionUpdate
     {
         public void UpdateProcess()
         {
@@ -71,7 +71,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         private CompositeDisposable _disposables = null;
         private int _activatedCount;
 
-        public IHvm200MeterModel MyModel { get; }
+        public IHvm200MeterModel MyModel => MeterModel as IHvm200MeterModel;
 
         private bool _isDisposed = false;
         public override bool IsDisposed { set => _isDisposed = value; }

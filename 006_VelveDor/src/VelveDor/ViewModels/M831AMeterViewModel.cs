@@ -13,7 +13,7 @@ using ReactiveUI;
 
 namespace BrireTo.SDK.VelveDor.ViewModels
 {
-    public class M831AMeterViewModel: SlmMeterViewModelBase, I831AMeterViewModel {
+    public partial class M831AMeterViewModel: SlmMeterViewModelBase, I831AMeterViewModel {
         private readonly Task _initialization;
 
         private CompositeDisposable _disposables;

@@ -30,7 +30,7 @@ using Humanizer;
 
 namespace BrireTo.SDK.VelveDor.ViewModels
 {
-    public class M831CMeterViewModel : M831AMeterViewModel, I831CMeterViewModel
+    public partial class M831CMeterViewModel : M831AMeterViewModel, I831CMeterViewModel
     {
         #region Globals
 
@@ -248,6 +248,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public float RunTime
         {
+            get => _runTime;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _runTime, value);
         }
@@ -262,6 +263,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public int NumEvents
         {
+            get => _numEvents;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _numEvents, value);
         }
@@ -276,6 +278,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public float Leq
         {
+            get => _leq;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _leq, value);
         }
@@ -290,6 +293,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public float Lpeak
         {
+            get => _lpeak;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _lpeak, value);
         }

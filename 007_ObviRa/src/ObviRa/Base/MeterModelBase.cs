@@ -36,6 +36,9 @@ namespace BrireTo.SDK.ObviRa.Base
         Mx2HeaderHelper _meterStatusHeader;
         JObject _statusJson;
         int _fileCount;
+        string _modelName;
+        string _firmwareVersion;
+        float _batteryPercent;
 
         // Raised by the models themselves, so handlers rather than events.
         public EventHandler<ActivationEventArgs> OnActivated { get; set; }
@@ -70,16 +73,16 @@ namespace BrireTo.SDK.ObviRa.Base
         public bool IsInitialized { get => _isInitialized; set => this.RaiseAndSetIfChanged(ref _isInitialized, value); }
         public CommunicationQueue CommunicationQueue { get; } = new CommunicationQueue();
         public Mx2HeaderHelper MeterStatusHeader { get => _meterStatusHeader; set => this.RaiseAndSetIfChanged(ref _meterStatusHeader, value); }
-        public virtual string ModelName { get; set; }
+        public virtual string ModelName { get => _modelName; set => this.RaiseAndSetIfChanged(ref _modelName, value); }
         public virtual RunState MeterRunState { get => _meterRunState; set => this.RaiseAndSetIfChanged(ref _meterRunState, value); }
         public virtual RunState MeterRunStateChange1 { get; set; }
         public virtual RunState MeterRunStateChange2 { get; set; }
         public virtual bool IsActiveMeter { get; set; }
         public virtual bool HasFiles => FileCount > 0;
         public virtual int FileCount { get => _fileCount; set => this.RaiseAndSetIfChanged(ref _fileCount, value); }
-        public virtual string FirmwareVersion { get; set; }
+        public virtual string FirmwareVersion { get => _firmwareVersion; set => this.RaiseAndSetIfChanged(ref _firmwareVersion, value); }
         public virtual float RSSI { get; set; }
-        public virtual float BatteryPercent { get; set; }
+        public virtual float BatteryPercent { get => _batteryPercent; set => this.RaiseAndSetIfChanged(ref _batteryPercent, value); }
         public virtual uint MeterRunFlags { get; set; }
         public virtual uint MeterErrorFlags { get; set; }
         public virtual uint MeterLxTFlags { get; set; }

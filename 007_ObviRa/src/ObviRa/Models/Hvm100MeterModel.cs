@@ -23,7 +23,7 @@ namespace BrireTo.SDK.ObviRa.Models
 
         #region Properties
         #region IAsyncInitialization
-        public override Task Initialization => _initialization;
+        public override Task Initialization => _initialization ?? base.Initialization;
         #endregion IAsyncInitialization
 
         #region IDisposable Support

@@ -1396,7 +1396,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         Unlocked = 0,
         LockedWManualStop,
         LockedWAutoStore,
-        FullyLocked
+        FullyLocked,
+        dBA_F_Slow
     }
 
     [StructLayout(LayoutKind.Explicit)]

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -72,5 +74,15 @@ namespace BrireTo.SDK.LorvaDex.Core
         /// The reply in its standard JSON form
         /// </summary>
         public string JSON => new JObject { ["success"] = WasSuccessful, ["subject"] = Subject }.ToString(Formatting.None);
+
+        /// <summary>
+        /// The value under key in the reply's JSON (the type's default when the reply has none)
+        /// </summary>
+        public T Value<T>(string key) => _json == null ? default : _json.Value<T>(key);
+
+        /// <summary>
+        /// The values of the reply's JSON, in its order (none when the reply has no JSON)
+        /// </summary>
+        public IEnumerable<JToken> Raw => _json?.Properties().Select(p => p.Value) ?? Enumerable.Empty<JToken>();
     }
 }

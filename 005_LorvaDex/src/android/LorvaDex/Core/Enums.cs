@@ -108,7 +108,8 @@ namespace BrireTo.SDK.LorvaDex.Core
         RebootOnly,
         Count,
         Settings,
-        TimeDate
+        TimeDate,
+        OldVersion0NewVersion1
     }
 
     public enum UpdateFileType // should be uint32_t for C implementation

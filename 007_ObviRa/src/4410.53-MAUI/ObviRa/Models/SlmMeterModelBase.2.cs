@@ -3,6 +3,7 @@ using System.Reactive.Disposables;
 using System.Threading.Tasks;
 using BrireTo.SDK.BraviRa.Services;
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.Interface;
 using Newtonsoft.Json.Linq;
@@ -59,5 +60,46 @@ namespace BrireTo.SDK.ObviRa.Models
                 return reply;
             }
         }
+
+        float _batteryVoltage;
+        float _externalVoltage;
+        float _lPeak;
+        float _spl;
+        float _temperature;
+        bool _isPasswordRequired;
+        int _eventNumber;
+        ulong _eventTime;
+        float _eventLevel;
+        ulong _meterTime;
+        LockMode _lockMode;
+        InstrumentMode _mode;
+        uint _freeMemory;
+        uint _totalMemory;
+        uint _timeRemaining;
+        string _meterSerialNumber;
+        string _dateTimeCode;
+        string _pcbSerialNumber;
+        string _firmwareVersionNumber;
+
+        /// <summary>The meter's readings, settings and serial number information, as its view model takes them from the meter's replies.</summary>
+        public float BatteryVoltage { get => _batteryVoltage; set => this.RaiseAndSetIfChanged(ref _batteryVoltage, value); }
+        public float ExternalVoltage { get => _externalVoltage; set => this.RaiseAndSetIfChanged(ref _externalVoltage, value); }
+        public float LPeak { get => _lPeak; set => this.RaiseAndSetIfChanged(ref _lPeak, value); }
+        public float SPL { get => _spl; set => this.RaiseAndSetIfChanged(ref _spl, value); }
+        public float Temperature { get => _temperature; set => this.RaiseAndSetIfChanged(ref _temperature, value); }
+        public bool IsPasswordRequired { get => _isPasswordRequired; set => this.RaiseAndSetIfChanged(ref _isPasswordRequired, value); }
+        public int EventNumber { get => _eventNumber; set => this.RaiseAndSetIfChanged(ref _eventNumber, value); }
+        public ulong EventTime { get => _eventTime; set => this.RaiseAndSetIfChanged(ref _eventTime, value); }
+        public float EventLevel { get => _eventLevel; set => this.RaiseAndSetIfChanged(ref _eventLevel, value); }
+        public ulong MeterTime { get => _meterTime; set => this.RaiseAndSetIfChanged(ref _meterTime, value); }
+        public LockMode LockMode { get => _lockMode; set => this.RaiseAndSetIfChanged(ref _lockMode, value); }
+        public InstrumentMode Mode { get => _mode; set => this.RaiseAndSetIfChanged(ref _mode, value); }
+        public uint FreeMemory { get => _freeMemory; set => this.RaiseAndSetIfChanged(ref _freeMemory, value); }
+        public uint TotalMemory { get => _totalMemory; set => this.RaiseAndSetIfChanged(ref _totalMemory, value); }
+        public uint TimeRemaining { get => _timeRemaining; set => this.RaiseAndSetIfChanged(ref _timeRemaining, value); }
+        public string MeterSerialNumber { get => _meterSerialNumber; set => this.RaiseAndSetIfChanged(ref _meterSerialNumber, value); }
+        public string DateTimeCode { get => _dateTimeCode; set => this.RaiseAndSetIfChanged(ref _dateTimeCode, value); }
+        public string PcbSerialNumber { get => _pcbSerialNumber; set => this.RaiseAndSetIfChanged(ref _pcbSerialNumber, value); }
+        public string FirmwareVersionNumber { get => _firmwareVersionNumber; set => this.RaiseAndSetIfChanged(ref _firmwareVersionNumber, value); }
     }
 }

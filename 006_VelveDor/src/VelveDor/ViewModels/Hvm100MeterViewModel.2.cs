@@ -1,0 +1,10 @@
+namespace BrireTo.SDK.VelveDor.ViewModels
+{
+    public partial class Hvm100MeterViewModel
+    {
+        public Hvm100MeterViewModel()
+        {
+            _initialization = base.Initialization;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace BrireTo.SDK.VelveDor.ViewModels
+{
+    public partial class M831AMeterViewModel
+    {
+        public M831AMeterViewModel()
+        {
+            _initialization = base.Initialization;
+        }
+    }
+}
