@@ -25,7 +25,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
     /// <summary>
     /// NewMeterViewModel: This view model is used anytime a meter has been created, but not saved to the database.
     /// </summary>
-    public class NewMeterViewModel : MeterViewModelBase, INewMeterViewModel
+    public partial class NewMeterViewModel : MeterViewModelBase, INewMeterViewModel
     {
         #region Public Members
 
@@ -54,7 +54,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                         OwnerView.IsHumanError = false;
                         OwnerView.ErrorMessage = "";
                         // Start a new LoggingRun with default Interval.
-                        KoRun = new LoggingRun(Meter as Sync.ILDMeter);
+                        KoRun = new LoggingRun(Meter);
                         if (DevConfig == null)
                             DevConfig = MakeDeviceConfig();
                         else

@@ -60,6 +60,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public override string InfoTag1
         {
+            get => _infoTag1;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _infoTag1, value);
         }
@@ -74,6 +75,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public override string InfoTag2
         {
+            get => _infoTag2;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _infoTag2, value);
         }
@@ -88,6 +90,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public override string InfoTag3
         {
+            get => _infoTag3;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _infoTag3, value);
         }
@@ -102,6 +105,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public override string InfoTag4
         {
+            get => _infoTag4;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _infoTag4, value);
         }
