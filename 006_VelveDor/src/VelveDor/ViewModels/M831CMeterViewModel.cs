@@ -30,7 +30,7 @@ using Humanizer;
 
 namespace BrireTo.SDK.VelveDor.ViewModels
 {
-    public class M831CMeterViewModel : M831AMeterViewModel, I831CMeterViewModel
+    public partial class M831CMeterViewModel : M831AMeterViewModel, I831CMeterViewModel
     {
         #region Globals
 
@@ -60,6 +60,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public override string InfoTag1
         {
+            get => _infoTag1;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _infoTag1, value);
         }
@@ -74,6 +75,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public override string InfoTag2
         {
+            get => _infoTag2;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _infoTag2, value);
         }
@@ -88,6 +90,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public override string InfoTag3
         {
+            get => _infoTag3;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _infoTag3, value);
         }
@@ -102,6 +105,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public override string InfoTag4
         {
+            get => _infoTag4;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _infoTag4, value);
         }
@@ -248,6 +252,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public float RunTime
         {
+            get => _runTime;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _runTime, value);
         }
@@ -262,6 +267,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public int NumEvents
         {
+            get => _numEvents;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _numEvents, value);
         }
@@ -276,6 +282,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public float Leq
         {
+            get => _leq;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _leq, value);
         }
@@ -290,6 +297,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// </summary>
         public float Lpeak
         {
+            get => _lpeak;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _lpeak, value);
         }
