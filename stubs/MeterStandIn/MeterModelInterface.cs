@@ -1,5 +1,5 @@
-// Stand-in for the interfaces a meter model uses: run state, clock, readings, settings, meter information,
-// file blocks and deletion, and the Spartan dosimeter's text commands; all answered from the meter's state.
+// Stand-in for the interfaces a meter model uses: run state, clock, readings, settings and their change, meter information,
+// file blocks and deletion, file upload, and the Spartan dosimeter's text commands; all answered from the meter's state.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,6 +11,9 @@ namespace MeterStandIn
     public partial class MeterHttp
     {
         static readonly long Started = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+
+        /// <summary>The file being uploaded: its name and size, the blocks and bytes received so far.</summary>
+        (string name, long size, int blocks, List<byte> data) _upload;
 
         void AddModelStatus(JObject status)
         {
@@ -56,6 +59,29 @@ namespace MeterStandIn
                     return reply;
                 case "settings":
                     reply["UNITS"] = JObject.FromObject(_meter.Settings);
+                    return reply;
+                case "setSettings":
+                    if (!(body?["UNITS"] is JObject units))
+                        return Code(2);
+                    foreach (var setting in units.Properties())
+                        _meter.Settings[setting.Name] = (string)setting.Value;
+                    return reply;
+                case "startUpload":
+                    if (body?["name"] == null || body["size"] == null)
+                        return Code(2);
+                    _upload = ((string)body["name"], (long)body["size"], 0, new List<byte>());
+                    return reply;
+                case "upload":
+                    if (_upload.data == null || body?["data"] == null || (int?)body["sequence"] != _upload.blocks)
+                        return Code(2);
+                    _upload.data.AddRange(Convert.FromBase64String((string)body["data"]));
+                    _upload.blocks++;
+                    return reply;
+                case "endUpload":
+                    if (_upload.data == null || _upload.data.Count != _upload.size)
+                        return Code(2);
+                    _meter.Files[_upload.name] = _upload.data.ToArray();
+                    _upload = default;
                     return reply;
                 case "peripherals":
                     reply["PERIPHERALS"] = new JArray(_meter.Peripherals.Skip((int?)body?["index"] ?? 0));

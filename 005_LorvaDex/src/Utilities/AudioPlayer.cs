@@ -213,5 +213,23 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         {
             _deadPlayers.Add(player);
         }
+
+        /// <summary>The player's state: stopped when it has nothing loaded.</summary>
+        public PlaybackState STState
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get { return _player?.PlaybackState ?? PlaybackState.Stopped; }
+        }
+
+        /// <summary>Loads a sound record's audio file and plays it; started is called once it plays.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void PlaySoundRec(string filePath, Action started)
+        {
+            if (Load(File.ReadAllBytes(filePath)))
+            {
+                Play();
+                started?.Invoke();
+            }
+        }
     }
 }

@@ -132,5 +132,14 @@ namespace BrireTo.SDK.VelveDor.Utilities
                 IsDisposed = true;
             }
         }
+
+        /// <summary>The update's parts: flash, DFU and bonding (Bluetooth); and the items a backup copies, by where they go.</summary>
+        public UpdatePart Flash { get; set; }
+        public UpdatePart DfuVersion { get; set; }
+        public UpdatePart Ble { get; set; }
+        public bool HasFlash => Flash != null;
+        public bool HasDfu => DfuVersion != null;
+        public bool HasBonding => Ble != null;
+        public System.Collections.Generic.Dictionary<string, ArrayIndex> BackupCommands { get; } = new System.Collections.Generic.Dictionary<string, ArrayIndex>();
     }
 }

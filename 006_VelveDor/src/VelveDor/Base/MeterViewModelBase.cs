@@ -2,6 +2,7 @@ using System.Reactive;
 using System.Threading.Tasks;
 using ReactiveUI;
 using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.VelveDor.Interface;
 
@@ -38,5 +39,13 @@ namespace BrireTo.SDK.VelveDor.Base
 
         public override Task<bool> ShowMultiSelectCheckForEventAsync(MultiSelectEvent eventType)
             => Task.FromResult(IsOnline && eventType != MultiSelectEvent.None);
+
+        IMeterModel _meterModel;
+        string _name;
+        RunState _runState;
+
+        public virtual IMeterModel MeterModel { get => _meterModel; set => RaiseAndSetIfChanged(ref _meterModel, value); }
+        public string Name { get => _name; set => RaiseAndSetIfChanged(ref _name, value); }
+        public RunState RunState { get => _runState; set => RaiseAndSetIfChanged(ref _runState, value); }
     }
 }

@@ -1,5 +1,6 @@
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.VelveDor.Base;
 
 namespace BrireTo.SDK.VelveDor.ViewModels
@@ -8,8 +9,11 @@ namespace BrireTo.SDK.VelveDor.ViewModels
     {
         protected override Task SetAlertStateColor() => Task.CompletedTask;
 
-        public virtual Task<JsonResponse> SetFrequencyAsync(int freq) => Task.FromResult<JsonResponse>(null);
-        public virtual Task<JsonResponse> SetShowUnitsAsync(int showUnits) => Task.FromResult<JsonResponse>(null);
-        public virtual Task<JsonResponse> SetNumberUnitsAsync(int units) => Task.FromResult<JsonResponse>(null);
+        /// <summary>The meter's connection, through its model.</summary>
+        public MeterConnectionManager ConnectionManager => MyModel?.ConnectionManager;
+
+        public virtual Task<JsonResponse> SetFrequencyAsync(int freq) => ConnectionManager.SetFrequencyAsync(freq);
+        public virtual Task<JsonResponse> SetShowUnitsAsync(int showUnits) => ConnectionManager.SetShowUnitsAsync(showUnits);
+        public virtual Task<JsonResponse> SetNumberUnitsAsync(int units) => ConnectionManager.SetNumberUnitsAsync(units);
     }
 }

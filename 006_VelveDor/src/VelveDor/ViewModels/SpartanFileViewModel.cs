@@ -7,6 +7,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
     using BrireTo.SDK.LorvaDex.Legacy;
     using BrireTo.SDK.LorvaDex.Utilities;
     using BrireTo.SDK.TelvoTec.Interface;
+    using BrireTo.SDK.VelveDor.Converters;
     using BrireTo.SDK.VelveDor.Base;
     using BrireTo.SDK.VelveDor.Interface;
     using NodaTime;
@@ -44,13 +45,13 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         public SpartanFileViewModel(SpartanRecord file, AudioPlayer player, string baseUrl)
         {
             this.
-            Title = LDKeys.Report; // Default Report
+            HeaderText = MimeMex.Properties.Resources.GIDS_report; // Default Report
             Player = player;
 
             RequestParameters = new RestRequestParameters(LDFileViewType.Spartan);
             BaseUrl = baseUrl;
             _file = file;
-            FileName = file.FileName;
+            FileName = file.DataFileName;
             ScaleConversionConverter = new ScaleConversionConverter();
         }
         #endregion CTORS
@@ -69,6 +70,10 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         public string FileName { [MethodImpl(MethodImplOptions.NoInlining)]get; }
 
         public string SerialNumber { [MethodImpl(MethodImplOptions.NoInlining)]get; }
+
+        public RestRequestParameters RequestParameters { [MethodImpl(MethodImplOptions.NoInlining)]get; }
+
+        public ScaleConversionConverter ScaleConversionConverter { [MethodImpl(MethodImplOptions.NoInlining)]get; }
         #endregion Properties
 
         #region Voice-Recorder
@@ -97,18 +102,32 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Pause()
         {
-            if (_player.STState == PlayerState.Playing)
+            if (_player.STState == PlaybackState.Playing)
                 _player.Pause();
         }
 
         public int Count { [MethodImpl(MethodImplOptions.NoInlining)]get; }
 
         /// <summary>
+        /// The sound record shown as playing; one the user selects is the one Play plays.
+        /// </summary>
+        public int IndexSoundRec
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]get { return _indexSoundRec; }
+            [MethodImpl(MethodImplOptions.NoInlining)]set
+            {
+                if (!selectingSoundRec)
+                    _currentSRec = value;
+                this.RaiseAndSetIfChanged(ref _indexSoundRec, value);
+            }
+        }
+
+        /// <summary>
         /// Set position client-side immediately
         /// </summary>
         public double Position
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]set { _player.Position = value; }
+            [MethodImpl(MethodImplOptions.NoInlining)]set { _player.Position = System.TimeSpan.FromMilliseconds(value); }
         }
 
         public double Length { [MethodImpl(MethodImplOptions.NoInlining)]get; }
@@ -124,12 +143,17 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         #region Info-Blocks
         /// <summary>
+        /// No Motion Period, in days
+        /// </summary>
+        public int NoMotion { [MethodImpl(MethodImplOptions.NoInlining)]get; private set; }
+
+        /// <summary>
         /// No Motion Period
         /// </summary>
         [KoObservable(TwoWay = true)]
         public int NoMotionWarningPeriod
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]set { NoMotion = value / 24; OnPropertyChanged(nameof(NoMotion)); }
+            [MethodImpl(MethodImplOptions.NoInlining)]set { NoMotion = value / 24; this.RaisePropertyChanged(nameof(NoMotion)); }
         }
 
         #region File-Report
@@ -169,6 +193,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         private string _header;
         private SpartanRecord _file;
         private int _currentSRec;
+        private int _indexSoundRec;
         private AudioPlayer _player;
         private string _tempFilePath;
         private double _position;

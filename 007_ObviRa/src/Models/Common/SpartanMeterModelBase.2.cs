@@ -99,5 +99,30 @@ namespace BrireTo.SDK.ObviRa.Base
             _liveData.Disposable = null;
             UpdatingLiveData = false;
         }
+
+        MeterConnectionManager _connectionManager;
+        public MeterConnectionManager ConnectionManager => _connectionManager ?? (_connectionManager = new MeterConnectionManager(this, () => _connection));
+
+        /// <summary>Each change of the meter's run state, tagged with what changed.</summary>
+        public IObservable<(string tag, RunState runState)> LevelDone =>
+            this.WhenAnyValue(x => x.MeterRunState).Skip(1).Select(state => (nameof(MeterRunState), state));
+
+        /// <summary>The parts of the firmware version (major.minor.build.step), 0 for a part it lacks.</summary>
+        public int MajorVer => VersionPart(0);
+        public int MinorVer => VersionPart(1);
+        public int BuildVer => VersionPart(2);
+        public int StepVer => VersionPart(3);
+
+        int VersionPart(int index) =>
+            int.TryParse(FirmwareVersion?.Split('.').ElementAtOrDefault(index), out int part) ? part : 0;
+
+        /// <summary>The day (since 1970) the meter's Bluetooth firmware was last checked.</summary>
+        public int BleFwAccessDate { get; set; }
+
+        public event EventHandler MeterPortClosed;
+        public event EventHandler<int> MissingPacket;
+
+        internal void OnMeterPortClosed() => MeterPortClosed?.Invoke(this, EventArgs.Empty);
+        internal void OnMissingPacket(int sequence) => MissingPacket?.Invoke(this, sequence);
     }
 }

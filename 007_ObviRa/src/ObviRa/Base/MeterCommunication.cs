@@ -47,5 +47,10 @@ namespace BrireTo.SDK.ObviRa.Base
             Connection = null;
             DeviceError = null;
         }
+
+        MeterSettings _settings;
+
+        /// <summary>The meter's settings as last read over this connection.</summary>
+        public MeterSettings Settings => _settings ?? (_settings = new MeterSettings(this));
     }
 }

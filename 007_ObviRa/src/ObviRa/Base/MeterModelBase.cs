@@ -367,5 +367,18 @@ namespace BrireTo.SDK.ObviRa.Base
         public virtual bool ShouldShowInSetupManager() => IsConnected;
 
         #endregion
+
+        /// <summary>What the program's user is doing with the meter.</summary>
+        public enum UIModes
+        {
+            Normal,
+            Settings,
+        }
+
+        UIModes _uiMode;
+        public UIModes UIMode { get => _uiMode; set => this.RaiseAndSetIfChanged(ref _uiMode, value); }
+
+        /// <summary>Drops the meter's session; the next connect starts its protocol over.</summary>
+        public virtual void ResetProtocol() => Connection?.Disconnect();
     }
 }

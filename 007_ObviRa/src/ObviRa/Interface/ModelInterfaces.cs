@@ -1,8 +1,26 @@
+using System;
+using System.Threading.Tasks;
+using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.ObviRa.Base;
+using Newtonsoft.Json.Linq;
 
 namespace BrireTo.SDK.ObviRa.Interface
 {
-    public interface ISpartanMeterModel : IMeterModel { }
+    public interface ISpartanMeterModel : IMeterModel
+    {
+        string SerialNumber { get; }
+        string Name { get; }
+        JArray FileList { get; }
+        MeterConnectionManager ConnectionManager { get; }
+        MeterModelBase.UIModes UIMode { get; set; }
+        IObservable<(string tag, RunState runState)> LevelDone { get; }
+        int MajorVer { get; }
+        int MinorVer { get; }
+        int BuildVer { get; }
+        int StepVer { get; }
+        int BleFwAccessDate { get; set; }
+    }
     public interface ISupportInfoPanelUpdate { }
     public interface ISlmMeterModel : IMeterModel { }
     public interface IHvmMeterModel : IMeterModel { }
@@ -11,7 +29,30 @@ namespace BrireTo.SDK.ObviRa.Interface
     public interface I831AMeterModel : ISlmMeterModel { }
     public interface I831CMeterModel : ISlmMeterModel { }
     public interface IMeterHasSD2Flash { }
-    public interface IMx21MeterModel : IMeterModel { }
+    public interface IMx21MeterModel : IMeterModel
+    {
+        MeterConnectionManager ConnectionManager { get; }
+        MetercatType MxType { get; }
+        bool IsRunning { get; }
+        event EventHandler MeterPortClosed;
+        event EventHandler<int> MissingPacket;
+        Task ReadSettingsAsync();
+        Task GetMagReadFilterSettingsAsync();
+        Task GetEddyReadFilterSettingsAsync();
+        Task GetEddyWidthFilterSettingsAsync();
+        Task QueryDeviceIdAsync();
+        Task GetMeterTypeAndRadioAsync();
+        Task GetMeterConfigAsync();
+        Task GetMxCaseMaterialAsync();
+    }
+
+    /// <summary>The kinds of Mx meter: the Mx21 and its magnetic (Mx05) and eddy current (Mx12) relatives.</summary>
+    public enum MetercatType
+    {
+        Mx21,
+        MxMagneticMx05,
+        MxEddyMx12,
+    }
     public interface IM730MeterModel : ISpartanMeterModel { }
     public interface ILxTMeterModel : ISlmMeterModel { }
     public interface INewMeterModel : IMeterModel { }

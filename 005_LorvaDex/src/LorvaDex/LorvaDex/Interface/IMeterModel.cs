@@ -147,5 +147,6 @@ namespace BrireTo.SDK.LorvaDex.Interface
         [MethodImpl(MethodImplOptions.NoInlining)] Task<JsonResponse> SendCommandAsync(string command, string key, byte[] body, CancellationToken token);
 
         [MethodImpl(MethodImplOptions.NoInlining)] bool ShouldShowInSetupManager();
+        [MethodImpl(MethodImplOptions.NoInlining)] void ResetProtocol();
 	}
 }

@@ -135,7 +135,11 @@ namespace BrireTo.SDK.LorvaDex.Core
         bootFile,
         settFile,
         vmsFile,
-        tmpFile
+        tmpFile,
+        // kinds of update a meter is sent
+        Update,
+        Options,
+        DfuOptions
     }
 
     public enum UpdateProgressStage

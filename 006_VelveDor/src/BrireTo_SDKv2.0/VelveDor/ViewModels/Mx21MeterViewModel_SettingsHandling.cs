@@ -1,4 +1,5 @@
 using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.VelveDor.Interface;
 using Newtonsoft.Json.Linq;

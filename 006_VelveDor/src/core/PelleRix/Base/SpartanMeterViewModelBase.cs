@@ -1,5 +1,6 @@
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.Interface;
@@ -936,11 +937,13 @@ namespace BrireTo.SDK.VelveDor.Base
 
         public JArray FileList
         {
+            get => _fileList;
             set => this.RaiseAndSetIfChanged(ref _fileList, value);
         }
 
         public string FwVer
         {
+            get => _fwVersion;
             set => this.RaiseAndSetIfChanged(ref _fwVersion, value);
         }
 
@@ -961,6 +964,7 @@ namespace BrireTo.SDK.VelveDor.Base
 
         public string SerialNumber
         {
+            get => _serial;
             set => this.RaiseAndSetIfChanged(ref _serial, value);
         }
 
@@ -969,11 +973,11 @@ namespace BrireTo.SDK.VelveDor.Base
             set => this.RaiseAndSetIfChanged(ref _suspended, value);
         }
 
-        public ISpartanMeterModel MyModel => Model as ISpartanMeterModel;
+        public ISpartanMeterModel MyModel => MeterModel as ISpartanMeterModel;
 
         public UpdateType LastUpdateType { set => _lastUpdateType = value; }
 
-        public string LastFirmwareFilePath { set => _lastFirmwareFilePath = value; }
+        public string LastFirmwareFilePath { get => _lastFirmwareFilePath; set => _lastFirmwareFilePath = value; }
 
         public string LastOptionsFilePath { set => _lastOptionsFilePath = value; }
 
@@ -991,7 +995,7 @@ namespace BrireTo.SDK.VelveDor.Base
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override void OnUpdateProgress(object sender, ProgressEventArgs e)
         {
-            if (Model.CurrentMode == ConnectionType.Usb)
+            if (MeterModel.Connection.ConnectionType == ConnectionType.Usb)
                 return;
 
             Task.Run(() => OnUpdateProgressAsync(sender, e));
@@ -1017,7 +1021,7 @@ namespace BrireTo.SDK.VelveDor.Base
                     _updateDfuModeCommand = ReactiveCommand.CreateFromTask(UpdateDfuModeAction, _canUpdateDfuMode ?? Observable.Return(true));
                     _updateDfuModeCommand.ThrownExceptions.Subscribe(x => x.Handle(nameof(ReactiveCommand)));
 
-                    SetDisposables();
+                    SetDisposables(_disposables);
                 }
                 else
                 {
@@ -1077,10 +1081,10 @@ namespace BrireTo.SDK.VelveDor.Base
             if (!y)
                 _disposables?.Dispose();
 
-            this.WhenAnyValue(x => x.Model.UIMode)
+            this.WhenAnyValue(x => x.MyModel.UIMode)
                 .Subscribe(mode =>
                 {
-                    if (mode == BaseModel.UIModes.Settings)
+                    if (mode == MeterModelBase.UIModes.Settings)
                         _disposables.Add(MyModel.LevelDone
                             .Timeout(TimeSpan.FromSeconds(10))
                                 .Subscribe(x =>
@@ -1103,7 +1107,7 @@ namespace BrireTo.SDK.VelveDor.Base
                                                                    }
                                                                    catch (Exception e)
                                                                    {
-                                                                       _messageService.ShowMessage(e.Message);
+                                                                       StatusText = e.Message;
                                                                    }
                                                                }));
                                 }));
@@ -1125,8 +1129,8 @@ namespace BrireTo.SDK.VelveDor.Base
             var nowSince = DateTimeOffset.Now.ToUnixTimeSeconds();
             var sinceEpoch = Math.Ceiling(nowSince / 24d / 60 / 60);
 
-            var response = await MyModel.SendCommandAsync(DisplayText.cmdExed + "4",
-                                                          $"{MyModel.MajorVer},{MyModel.MinorVer},{MyModel.BuildVer},{MyModel.StepVer}");
+            var response = (await MyModel.SendCommandAsync(DisplayText.cmdExed + "4",
+                                                          $"{MyModel.MajorVer},{MyModel.MinorVer},{MyModel.BuildVer},{MyModel.StepVer}")).ResponseAsJson();
 
             var dfuWzVersion = response["dfuWzVersion"].ToString();
             var bleWzVersion = response["bleWzVersion"].ToString();
