@@ -299,5 +299,38 @@ namespace BrireTo.SDK.BraviRa.Utilities
             _items.Add(entry);
         }
 
+        private readonly Dictionary<int, DeviceInformation> _deviceInformation = new Dictionary<int, DeviceInformation>();
+
+        /// <summary>Raised when what is known of a device's connection changes.</summary>
+        public event EventHandler<DeviceInformation> DeviceConnectionChanged;
+
+        /// <summary>The default ports of the meter type: the web ports, or the first loopback port for a meter reached through this machine.</summary>
+        public PortDefaults GetPortDefaults(MeterType type, bool localhost)
+        {
+            return localhost
+                ? new PortDefaults { NonSecure = GalneRo.DefaultLocalhostBasePort, Secure = GalneRo.DefaultLocalhostBasePort }
+                : new PortDefaults { NonSecure = GalneRo.DefaultNonSecurePort, Secure = GalneRo.DefaultSecurePort };
+        }
+
+        /// <summary>What is known of the device's connection; false when nothing is. With refresh, the stored knowledge is dropped after reading.</summary>
+        public bool TryGetDeviceInformation(int id, out DeviceInformation meter, bool refresh)
+        {
+            lock (_deviceInformation)
+            {
+                var known = _deviceInformation.TryGetValue(id, out meter);
+                if (refresh)
+                    _deviceInformation.Remove(id);
+                return known;
+            }
+        }
+
+        /// <summary>Records what is known of a device's connection and tells the listeners.</summary>
+        public void UpdateDeviceInformation(DeviceInformation meter)
+        {
+            lock (_deviceInformation)
+                _deviceInformation[meter.Id] = meter;
+            DeviceConnectionChanged?.Invoke(this, meter);
+        }
+
     }
 }

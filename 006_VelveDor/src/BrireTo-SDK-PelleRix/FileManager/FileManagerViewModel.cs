@@ -55,7 +55,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.FileManagement
         /// <summary>
         /// The async lock that allows a calling method to wait for a download before returning.
         /// </summary>
-        private AsyncLock _downloadGate = new AsyncLock(true);
+        private AsyncLock _downloadGate = new AsyncLock();
 
         /// <summary>
         /// This stream subclass raises events when it is written to and when it is closed.
@@ -106,8 +106,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels.FileManagement
             {
                 if (value != null)
                 {
-                    if (!_fileListCache.TryAdd(value.FileName, value))
-                        _fileListCache[value.FileName] = value; // try to force update.
+                    if (!_fileListCache.TryAdd(value.filename, value))
+                        _fileListCache[value.filename] = value; // try to force update.
                 }
                 Set(nameof(DownloadInProgress), ref _downloadInProgress, value);
             }
@@ -284,6 +284,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels.FileManagement
 
         public FileManagerViewModel(ILDDataStoreProvider provider, IHasFiles target)
         {
+            _provder = provider;
+            _target = target;
         }
 
         public static void CreateMetaFile(string metaFilePathName, FileGeneralInfoClass fileGeneralInfo)
@@ -359,5 +361,62 @@ namespace BrireTo.SDK.VelveDor.ViewModels.FileManagement
         private void DeleteOtherFiles(string path, bool sendToRecycleBin)
         {
         }
+
+        /// <summary>
+        /// The index the downloaded files are added to.
+        /// </summary>
+        public FileManagerModel FileManagerModel { get => _fileManagerModel; set => _fileManagerModel = value; }
+
+        /// <summary>
+        /// The meter whose files this manages.
+        /// </summary>
+        public int LastId() => _target.Id;
+
+        /// <summary>
+        /// Downloads the meter's files that are not yet in the local folder and that the filter takes
+        /// (by their path on the meter, as file:///folder/name), and adds them to the index.
+        /// </summary>
+        /// <returns>How many files were downloaded.</returns>
+        public async Task<int> DownloadMeterFiles(Func<Uri, bool> filter)
+        {
+            var model = (_target as IMeterViewModel)?.MeterModel;
+            var downloaded = 0;
+            using (await _downloadGate.LockAsync())
+            {
+                try
+                {
+                    Downloading = true;
+                    var folder = Directory.CreateDirectory(_target.FolderPath);
+                    var files = model == null ? new JArray() : await model.GetDataFileList() ?? new JArray();
+                    foreach (var node in files.Select(f => f.ToObject<FileNode>()))
+                    {
+                        var name = node.filename ?? node.name;
+                        var localPath = Path.Combine(folder.FullName, name ?? "");
+                        if (string.IsNullOrEmpty(name) || File.Exists(localPath) || !filter(new Uri(new Uri("file:///"), $"{node.parent}/{name}")))
+                            continue;
+
+                        node.filename = name;
+                        DownloadInProgress = node;
+                        using (var stream = File.Create(localPath))
+                            await model.StartFileDownload(name, node.type, node.storage, stream);
+                        if (_fileManagerModel != null)
+                            await _fileManagerModel.Add(new FileInfo(localPath));
+                        downloaded++;
+                        FileFinishedDownload?.Invoke(this, localPath);
+                    }
+                }
+                finally
+                {
+                    DownloadInProgress = null;
+                    Downloading = false;
+                }
+            }
+            DownloadsComplete?.Invoke(this, _target.Id);
+            return downloaded;
+        }
+
+        void Set<T>(string propertyName, ref T field, T value) => this.RaiseAndSetIfChanged(ref field, value, propertyName);
+
+        void Set<T>(ref T field, T value, [System.Runtime.CompilerServices.CallerMemberName] string propertyName = null) => this.RaiseAndSetIfChanged(ref field, value, propertyName);
     }
 }

@@ -1,5 +1,7 @@
 namespace BrireTo.SDK.LDDialogServiceStd.Core
 {
-    public enum LDMessageBoxResult { }
-    public enum LDMessageBoxImage { }
+    /// <summary>The button a message dialog was closed with.</summary>
+    public enum LDMessageBoxResult { ok, cancel, first, second }
+    /// <summary>The picture a message dialog shows beside its text.</summary>
+    public enum LDMessageBoxImage { Warning }
 }

@@ -32,7 +32,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string Title { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _title, value); }
 
-        public bool? Result { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _result, value); }
+        public bool? Result { get => _result; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _result, value); }
 
         public Int32 EventTriggerLevel { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _eventTriggerLevel, value); }
         public Int32 PrePeakTime { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _prePeakTime, value); }

@@ -81,6 +81,14 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         {
             _devPanel = devPanel;
 
+            _isHostValid = this.WhenAnyValue(x => x.Host, h => Uri.CheckHostName(h) != UriHostNameType.Unknown).ToProperty(this, x => x.IsHostValid);
+            _isPortValid = this.WhenAnyValue(x => x.Port, p => p > 0).ToProperty(this, x => x.IsPortValid);
+            _isPortEnabled = this.WhenAnyValue(x => x.UseDefaultPort, d => !d).ToProperty(this, x => x.IsPortEnabled);
+            _isHostAndPortValid = this.WhenAnyValue(x => x.IsHostValid, x => x.IsPortValid, (h, p) => h && p).ToProperty(this, x => x.IsHostAndPortValid);
+            _okayCommand = ReactiveCommand.Create(OnOkay, this.WhenAnyValue(x => x.IsHostAndPortValid));
+            _cancelCommand = ReactiveCommand.Create(OnCancel);
+            _resetCommand = ReactiveCommand.Create(OnReset);
+
             this.WhenActivated((CompositeDisposable d) =>
             {
                 _activatedCount++;
@@ -126,7 +134,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
                 d.Add(this._okayEnabled.Subscribe());
             });
 
-            LDLogging.AppLog.Logging.Logger.WriteMessage("ModifyConnectionDialogViewModel()");
+            BrireTo.SDK.LorvaDex.Logging.Log.WriteLine("ModifyConnectionDialogViewModel()");
         }
 
         public string Title
@@ -155,18 +163,21 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string Host
         {
+            get => _host;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => this.RaiseAndSetIfChanged(ref _host, value);
         }
 
         public UInt16 Port
         {
+            get => _port;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => this.RaiseAndSetIfChanged(ref _port, value);
         }
 
         public bool FixedSite
         {
+            get => _fixedSite;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => _fixedSite = value;
         }
@@ -188,14 +199,15 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public bool UseSecure
         {
+            get => _useSecure;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 if (_isDisposed) return;
 
-                if (this.SetValueIfDifferent(ref _useSecure, value))
+                if (!Equals(_useSecure, value))
                 {
-                    this.RaisePropertyChanged("UseSecure");
+                    this.RaiseAndSetIfChanged(ref _useSecure, value);
 
                     if (_isModifying)
                     {
@@ -265,6 +277,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public bool UseDefaultPort
         {
+            get => _useDefaultPort;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -296,6 +309,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string Password
         {
+            get => _password;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -316,6 +330,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string OkToolTip
         {
+            get => _okToolTip;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -339,7 +354,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         public bool IsPortValid { [MethodImpl(MethodImplOptions.NoInlining)] get => _isPortValid.Value; }
         public bool IsHostAndPortValid { [MethodImpl(MethodImplOptions.NoInlining)] get => _isHostAndPortValid.Value; }
 
-        public bool? Result { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _result, value); }
+        public bool? Result { get => _result; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _result, value); }
 
         public bool IsModal { [MethodImpl(MethodImplOptions.NoInlining)] set => _isModal = value; }
 
@@ -387,9 +402,15 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnCancel()
         {
-            LDLogging.AppLog.Logging.Logger.WriteMessage("ModifyConnectionDialogViewModel.OnCancel()");
+            BrireTo.SDK.LorvaDex.Logging.Log.WriteLine("ModifyConnectionDialogViewModel.OnCancel()");
 
             Result = false;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        void OnOkay()
+        {
+            Result = true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -401,6 +422,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
             FixedSite = false;
             Result = true;
         }
+
+        PortDefaults PortDefaults => _knownMeterList.GetPortDefaults(_type, false);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)

@@ -38,5 +38,7 @@ namespace BrireTo.SDK.VelveDor.Base
 
         public override Task<bool> ShowMultiSelectCheckForEventAsync(MultiSelectEvent eventType)
             => Task.FromResult(IsOnline && eventType != MultiSelectEvent.None);
+
+        public virtual BrireTo.SDK.LorvaDex.Interface.IMeterModel MeterModel { get; set; }
     }
 }

@@ -1,12 +1,29 @@
 namespace BrireTo.SDK.VelveDor.Interface
 {
-    public interface IMeterViewModel { }
+    public interface IMeterViewModel
+    {
+        bool IsSelected { get; set; }
+        BrireTo.SDK.LorvaDex.Interface.IMeterModel MeterModel { get; set; }
+    }
     public interface ITabViewModel { }
     public interface IDeviceContainer { }
     public interface IShowMessage { }
     public interface IOwnMeterCollection { }
-    public interface IHasFiles { }
-    public interface IFileManagerViewModel { }
+    public interface IHasFiles
+    {
+        int Id { get; }
+        int ParentId { get; }
+        string FolderPath { get; }
+        IFileManagerViewModel FileMgr { get; }
+    }
+    public interface IFileManagerViewModel
+    {
+        event System.EventHandler FileCountChanged;
+        event System.EventHandler<int> DownloadsComplete;
+        IHasFiles Target { get; }
+        int LastId();
+        System.Threading.Tasks.Task<int> DownloadMeterFiles(System.Func<System.Uri, bool> filter);
+    }
     public interface IFileViewLayout
     {
         double HtmlButtonsPanelHeight { set; }
@@ -18,7 +35,15 @@ namespace BrireTo.SDK.VelveDor.Interface
     public interface IFileViewModelBase { }
     public interface ICollectionViewModel { }
     public interface IProjectViewModel { }
-    public interface IAutomatedDownloadManager { }
+    public interface IAutomatedDownloadManager : System.IDisposable
+    {
+        BrireTo.SDK.LorvaDex.Interface.IPersistenceManager Options { get; set; }
+        System.Collections.Generic.IReadOnlyDictionary<int, BrireTo.SDK.VelveDor.Utilities.DownloadHistoryEntry> DownloadHistory { get; }
+        void StartMonitoring(IHasFiles connection);
+        void StopMonitoring(IHasFiles connection);
+        void AddToDownloadListForAutoDelete(int id, bool add);
+        void UpdateStoredHistoryForMeter(int oldId, int newId);
+    }
     public interface INewMeterViewModel { }
     public interface ILegacyCompliant { }
     public interface ITabInfoPanel { }
@@ -26,7 +51,12 @@ namespace BrireTo.SDK.VelveDor.Interface
     public interface ISupportBrowser { }
     public interface IKeyGenOptionUpdate { }
     public interface IUpdateManagerFactory { }
-    public interface ISettingsFileIO { }
+    public interface ISettingsFileIO
+    {
+        string FileResult { get; }
+        bool IsPushEnabled { get; set; }
+        System.Threading.Tasks.Task Load(string filePathName);
+    }
     public interface ISpartanMeterViewModel { }
     public interface ISlmMeterViewModel { }
     public interface IHvmMeterViewModel { }

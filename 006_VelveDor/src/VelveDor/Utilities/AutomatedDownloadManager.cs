@@ -13,7 +13,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
 {
     public partial class AutomatedDownloadManager : IAutomatedDownloadManager
     {
-        private readonly IPersistenceManager _fileManagementOptions;
+        private IPersistenceManager _fileManagementOptions;
         private Dictionary<int, IFileManagerViewModel> _fileManagers = new Dictionary<int, IFileManagerViewModel>();
         private Queue<int> _downloadsWaiting = new Queue<int>();
         private HashSet<int> _downloadsInProgress = new HashSet<int>();
@@ -23,7 +23,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         private bool _paused;
         private const int MAX_SIMULTANIOUS_DOWNLOADERS = 3;
 
-        public IPersistenceManager Options => _fileManagementOptions;
+        public IPersistenceManager Options { get => _fileManagementOptions; set => _fileManagementOptions = value; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AutomatedDownloadManager(IPersistenceManager options, KnownMeterReader deviceSource)
@@ -51,11 +51,11 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             if (viewModel != null)
             {
-                if (!collection.ContainsKey(viewModel.MeterId))
+                if (!collection.ContainsKey(viewModel.Id))
                 {
-                    collection[viewModel.MeterId] = viewModel.FileManager;
-                    viewModel.FileManager.FileCountChanged += FileManager_FileCountChanged;
-                    viewModel.FileManager.DownloadsComplete += FileManager_DownloadsComplete;
+                    collection[viewModel.Id] = viewModel.FileMgr;
+                    viewModel.FileMgr.FileCountChanged += FileManager_FileCountChanged;
+                    viewModel.FileMgr.DownloadsComplete += FileManager_DownloadsComplete;
                 }
             }
         }
@@ -63,6 +63,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         void FileManager_DownloadsComplete(object sender, int e)
         {
+            RecordDownload(sender, e);
             _lastChanged?.Remove(e);
             _downloadsInProgress.Remove(e);
             CheckDownloadQueue();
@@ -84,18 +85,18 @@ namespace BrireTo.SDK.VelveDor.Utilities
             {
                 do
                 {
-                    if (!_deviceSource.TryGetDeviceInformation(_downloadsWaiting.Peek(), out var meter, refresh: false))
+                    if (!_deviceSource.TryGetDeviceInformation(_downloadsWaiting.Peek(), out var meter, refresh: false) || (meter.WasConnected && !meter.IsBusy))
                     {
                         var id = _downloadsWaiting.Dequeue();
-                        if (_fileManagers.TryGetValue(id, out var fileManager))
+                        if (_fileManagers.TryGetValue(id, out var fileManager) && _downloadsInProgress.Add(id))
                             fileManager.DownloadMeterFiles(d => d.AbsolutePath.Contains("Summary"));
 
                     }
-                    else if (!meter.TryGetPropertyValue(nameof(meter.WasConnected), out bool connected) || !connected)
+                    else if (!meter.WasConnected)
                     {
                         return;
                     }
-                    else if (!meter.TryGetPropertyValue(nameof(meter.IsBusy), out bool busy) || busy)
+                    else if (meter.IsBusy)
                     {
                         _downloadsWaiting.Enqueue(_downloadsWaiting.Dequeue());
                         return;
@@ -132,9 +133,9 @@ namespace BrireTo.SDK.VelveDor.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void StopMonitoring(IHasFiles connection)
         {
-            Remove(this._fileManagers, connection.MeterId);
+            Remove(this._fileManagers, connection.Id);
 
-            this._deviceSource.TryGetDeviceInformation(connection.MeterId, out _, refresh: false);
+            this._deviceSource.TryGetDeviceInformation(connection.Id, out _, refresh: false);
         }
 
 

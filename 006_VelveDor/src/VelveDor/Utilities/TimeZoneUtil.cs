@@ -11,6 +11,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         static IDictionary<string, string> _windowsToAltIanaMap;
         public static IDictionary<string, string> WindowsToAltIanaMap
         {
+            get => _windowsToAltIanaMap;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => _windowsToAltIanaMap = value;
         }
@@ -62,7 +63,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         static string ResolveUnknown(TimeZoneInfo tzInfo)
         {
-            if (TimeZoneInfo.GetSystemTimeZones().FirstOrDefault(x => x.GetAliasNames().Any(y => y == tzInfo.StandardName || y == tzInfo.DisplayName)) is TimeZoneInfo tz)
+            if (TimeZoneInfo.TryConvertIanaIdToWindowsId(tzInfo.Id, out var windowsId) && TimeZoneInfo.FindSystemTimeZoneById(windowsId) is TimeZoneInfo tz)
                 return TimeZoneInfo.TryConvertWindowsIdToIanaId(tz.Id, tz.StandardName, out var ianaId) ? ianaId : null;
 
             return null;

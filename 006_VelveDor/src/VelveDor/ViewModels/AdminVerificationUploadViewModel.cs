@@ -107,6 +107,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         public bool? Result
         {
+            get => _result;
             set => this.RaiseAndSetIfChanged(ref _result, value);
         }
 

@@ -27,7 +27,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         public virtual Task Initialization { get; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ViewModelTemplate(IMeterModel model) : base(model)
+        public ViewModelTemplate(IMeterModel model) : base()
         {
         }
 
@@ -57,6 +57,10 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         private bool _isDisposed;
 
+        public bool ContinueOnDispose { get; set; }
+        private bool Disposing { get; set; }
+        private bool IsAlive => !_isDisposed;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
@@ -78,7 +82,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             _isDisposed = true;
 
 
-            if (Model?.ContinueOnDispose ?? false)
+            if (ContinueOnDispose)
             {
                 this.Dispose();
             }

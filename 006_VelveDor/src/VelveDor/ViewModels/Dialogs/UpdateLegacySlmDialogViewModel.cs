@@ -96,6 +96,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public bool?                    Result
         {
+            get => _result;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _result, value);
         }

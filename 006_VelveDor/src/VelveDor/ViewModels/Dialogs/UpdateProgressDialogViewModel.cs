@@ -109,6 +109,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public bool? Result
         {
+            get => _result;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => _result = value;
         }

@@ -235,7 +235,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         private bool _isModal;
         private bool _isCancelHandled;
         private Action _requestClose;
-        public bool? Result { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _result, value); }
+        public bool? Result { get => _result; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _result, value); }
         public bool IsModal { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _isModal, value); }
         public bool IsCancelHandled { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _isCancelHandled, value); }
         public Action RequestClose { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _requestClose, value); }
