@@ -8,6 +8,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         private string _message;
         public string Message
         {
+            get => _message;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
@@ -21,6 +22,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         private int _percent;
         public int Percent
         {
+            get => _percent;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {

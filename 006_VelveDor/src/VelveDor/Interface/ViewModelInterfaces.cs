@@ -4,6 +4,7 @@ namespace BrireTo.SDK.VelveDor.Interface
     {
         bool IsSelected { get; set; }
         BrireTo.SDK.LorvaDex.Interface.IMeterModel MeterModel { get; set; }
+        string HeaderText { get; }
     }
     public interface ITabViewModel { }
     public interface IDeviceContainer { }
@@ -43,6 +44,7 @@ namespace BrireTo.SDK.VelveDor.Interface
         void StopMonitoring(IHasFiles connection);
         void AddToDownloadListForAutoDelete(int id, bool add);
         void UpdateStoredHistoryForMeter(int oldId, int newId);
+        bool IsDownloadEnabled { get; set; }
     }
     public interface INewMeterViewModel { }
     public interface ILegacyCompliant { }

@@ -22,6 +22,13 @@ namespace BrireTo.SDK.VelveDor.Utilities
         /// <summary>The last download of each meter, by meter id.</summary>
         public IReadOnlyDictionary<int, DownloadHistoryEntry> DownloadHistory => _downloadHistory;
 
+        /// <summary>Whether downloads run (off pauses them).</summary>
+        public bool IsDownloadEnabled
+        {
+            get => !_paused;
+            set { if (value) Resume(); else Pause(); }
+        }
+
         /// <summary>Watches the meter's file count: new files are downloaded once it has settled.</summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void StartMonitoring(IHasFiles connection)

@@ -13,9 +13,16 @@ namespace BrireTo.SDK.VelveDor.Utilities
         string _message;
         public string Message
         {
+            get { return _message; }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set { _message = value; }
         }
+
+        /// <summary>0 while a push runs, 1 when it succeeded, 2 when it failed.</summary>
+        public int Progress { get; set; }
+
+        /// <summary>The group of settings pushed.</summary>
+        public string Grouping { get; set; }
     }
 
 
@@ -35,6 +42,9 @@ namespace BrireTo.SDK.VelveDor.Utilities
 
         public PushSpartanSettings() { }
 
+        /// <summary>The settings to push, read from the settings file (when null, PushSettings reads the file).</summary>
+        public JObject JsonObject { get; set; }
+
 
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -53,19 +63,19 @@ namespace BrireTo.SDK.VelveDor.Utilities
                 };
                 SendMessage(this, e);
 
-                var settings = await JsonSettingsFileIO.GetSpartanSettings(filePathName);
+                var settings = JsonObject ?? await JsonSettingsFileIO.GetSpartanSettings(filePathName);
 
                 foreach (var meterVM in list)
                 {
                     await Task.Yield();
-                    var outerDownloadEnabled = meterVM.DownloadManager.IsDownloadEnabled;
-                    meterVM.DownloadManager.IsDownloadEnabled = false;
+                    var outerDownloadEnabled = meterVM.DevPanelVM.DownloadManager.IsDownloadEnabled;
+                    meterVM.DevPanelVM.DownloadManager.IsDownloadEnabled = false;
                     try
                     {
                         // alert
                         e = new SettingsPushArgs
                         {
-                            Message = string.Concat(meterVM.ConnectionManager.Prefix, " --> ", "Pushing downloaded Setup File.")
+                            Message = string.Concat(meterVM.HeaderText, " --> ", "Pushing downloaded Setup File.")
                         };
                         SendMessage(this, e);
 
@@ -94,18 +104,18 @@ namespace BrireTo.SDK.VelveDor.Utilities
                         // alert
                         e = new SettingsPushArgs
                         {
-                            Message = string.Concat(meterVM.ConnectionManager.Prefix, " --> ", sMessage)
+                            Message = string.Concat(meterVM.HeaderText, " --> ", sMessage)
                         };
                         SendMessage(this, e);
 
-                        await meterVM.ConnectionManager.SendCommandAsync("PUTSETUP", mSettings.ToString()).ConfigureAwait(false);
+                        await meterVM.MeterModel.SendCommandAsync("PUTSETUP", mSettings.ToString()).ConfigureAwait(false);
 
                         if (_cancelPush)
                         {
                             // alert
                             e = new SettingsPushArgs
                             {
-                                Message = string.Concat(meterVM.ConnectionManager.Prefix, " --> ", "Push has been aborted.")
+                                Message = string.Concat(meterVM.HeaderText, " --> ", "Push has been aborted.")
                             };
                             SendMessage(this, e);
                             break;
@@ -115,7 +125,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
                     }
                     finally
                     {
-                        meterVM.DownloadManager.IsDownloadEnabled = outerDownloadEnabled;
+                        meterVM.DevPanelVM.DownloadManager.IsDownloadEnabled = outerDownloadEnabled;
                     }
                 }
             }

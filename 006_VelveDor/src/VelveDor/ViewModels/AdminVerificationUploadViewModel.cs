@@ -38,18 +38,22 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                 };
 
                 Result = await viewModel.ShowDialogAsync();
+                if (Result == true)
+                    FilePath = Path.Combine(viewModel.SelectedPathFilename ?? "", viewModel.SelectedFilename ?? "");
             } );
 
 
             //Okay Command
 
-            _okayCommand = ReactiveCommand.Create ( OkayHandler);
+            _okayCommand = ReactiveCommand.Create ( OkayHandler, this.WhenAnyValue(x => x.FileName, f => f != null && f != Strs.FileNameNotSet));
 
             _cancelCommand = ReactiveCommand.Create ( CancelHandler);
 
             var canClassify = OkayCommand.IsExecuting.Select(x => !x).StartWith ( false );
             
             _canAccept = canClassify;
+
+            this.WhenActivated((CompositeDisposable d) => OnActivated(d));
         }
 
         private readonly ReactiveCommand<Unit, Unit> _selectFileCommand;
@@ -101,9 +105,13 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         ObservableAsPropertyHelper<string> _fileNameOAPH;
         ObservableAsPropertyHelper<string> _uploadPathOAPH;
         
-        string _uploadFolder = Installer.Instance.CommonFilesystem ? "CommonFilesystem" : "UploadTool";
-        string _uploadName = PersistenceManager.Instance.User?.UserNickname ?? "";
+        string _uploadFolder = Directory.Exists(Path.Combine(Environment.CurrentDirectory, "CommonFilesystem")) ? "CommonFilesystem" : "UploadTool";
+        string _uploadName = Environment.UserName ?? "";
 
+
+        public Action RequestClose { get; set; }
+
+        void Close() => RequestClose?.Invoke();
 
         public bool? Result
         {
@@ -119,7 +127,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         public string FilePath
         {
             set => this.RaiseAndSetIfChanged(ref _filePath, value);
-            private get => _filePath;
+            get => _filePath;
         }
 
         public string FileName => _fileNameOAPH?.Value;
@@ -162,6 +170,13 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                                                          .Split('.')[ fileName.Replace ( "/", "." ).Replace ( "\\", "." ).Split ( '.' ).Length - 2 ] 
                                                             + ".zip" 
                                                        : "not set";
+        /// <summary>The texts of the upload dialog.</summary>
+        static class Strs
+        {
+            public const string ZippedReadingsKey = "ZippedReadings";
+            public const string FileNameNotSet = "not set";
+        }
+
         private string GetRelativeFolderName ( string folderName ) => 
             string.Join ( 
                 @"\", 

@@ -8,11 +8,14 @@ using NeoSmart.AsyncLock;
 using GalaSoft.MvvmLight.Command;
 using System.Collections.Generic;
 using System.Reactive.Disposables;
+using ReactiveUI;
 using BrireTo.SDK.LorvaDex.MVVM;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LDDialogServiceStd.Interface;
 using BrireTo.SDK.VelveDor.Utilities;
 using BrireTo.SDK.VelveDor.Interface;
+using BrireTo.SDK.VelveDor.Properties;
+using Newtonsoft.Json.Linq;
 using BrireTo.SDK.LDDialogServiceStd.ViewModels;
 using System.Runtime.CompilerServices;
 using BrireTo.SDK.VelveDor.ViewModels.FileManagement;
@@ -54,6 +57,7 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
         public PushSettingsDialogViewModel()
         {
             SelectedPathFileName = "   ";
+            this.WhenActivated((CompositeDisposable d) => OnActivated(d));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -61,9 +65,16 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
         {
             SelectedPathFileName = "   ";
             Model = type;
-            Pusher = new PushSpartanSettings(this.Model);
-            Pusher.ProgressUpdate += OnUpdateProgress;
+            Pusher = new PushSpartanSettings();
+            Pusher.SendMessage += OnUpdateProgress;
             _settingsFileInteractions = new JsonSettingsFileIO();
+            this.WhenActivated((CompositeDisposable d) => OnActivated(d));
+        }
+
+        /// <summary>The panel's dialog that pushes Spartan settings to the meters.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public PushSettingsDialogViewModel(DevicePanelViewModel devicePanel) : this(MeterType.M730)
+        {
         }
 
         #endregion Constructors
@@ -71,32 +82,36 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public List<IMeterViewModel> PushList
         {
+            get => _pushList;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 _pushList = value;
                 foreach (var item in _pushList)
                 {
-                    item.Deserialize(item.Model as SharedSettings);
-                    item.Model.PropertyChanged += Model_PropertyChanged;
+                    MeterSelected = _pushList.Count > 0;
+                    ((System.ComponentModel.INotifyPropertyChanged)item.MeterModel).PropertyChanged += Model_PropertyChanged;
                 }
             }
         }
 
         public string SelectedPathFileName
         {
+            get => _selectedPathFileName;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _selectedPathFileName, value);
         }
 
         public string SelectedFileName
         {
+            get => _selectedFileName;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _selectedFileName, value);
         }
 
         public bool PushButtonEnabled
         {
+            get => _pushButtonEnabled;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _pushButtonEnabled, value);
         }
@@ -129,6 +144,7 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string StatusMessage
         {
+            get => _statusMessage;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _statusMessage, value);
         }
@@ -164,6 +180,11 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
             set => RaiseAndSetIfChanged(ref _cancelCloseButtonIsClose, value);
         }
 
+        public DateTime ScheduleTime { get; set; }
+        public double ScheduleMinimum { get; set; }
+        public double ScheduleMaximum { get; set; }
+        public double ScheduleUpdateOffset { get; set; }
+
         #endregion Properties
 
         #region Commands
@@ -174,7 +195,7 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
         public RelayCommand ClearAllCommand { [MethodImpl(MethodImplOptions.NoInlining)] get => _clearAllCommand; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void CancelInProgressPushes() => Pusher.CancelTask();
+        public void CancelInProgressPushes() => Pusher.CancelPush = true;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void CheckAllMeters() => _pushList.ForEach(mvm => mvm.IsSelected = true);
@@ -189,8 +210,8 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
             {
                 var dgd = new OpenFileDialogViewModel();
                 dgd.FileFilter = filter;
-                var dialog = dgd.DialogView;
-                _result = await dialog.ShowCustomDialog(dgd);
+                var dialog = dgd;
+                _result = await dialog.ShowDialogAsync();
                 if (_result == true)
                 {
                     SelectedPathFileName = dgd.SelectedPathFilename;
@@ -199,7 +220,7 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
                 }
             });
 
-            _pushToMetersCommand = new RelayCommand(PushToMeters);
+            _pushToMetersCommand = new RelayCommand(PushToMeters, () => _pushButtonEnabled);
             _checkAllCommand = new RelayCommand(CheckAllMeters);
             _clearAllCommand = new RelayCommand(ClearAllMeters);
 
@@ -215,10 +236,10 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
             await _settingsFileInteractions.Load(selectedFilename);
 
-            Pusher.JsonObject = JsonConvert.DeserializeObject<SharedSettings>(_settingsFileInteractions.FileResult);
+            Pusher.JsonObject = JsonConvert.DeserializeObject<JObject>(_settingsFileInteractions.FileResult);
 
-            foreach (var meterVM in _pushList)
-                Pusher.Push(meterVM.Model.Settings.SerialNumber, 15);
+            foreach (var meterVM in _pushList.OfType<M730MeterViewModel>())
+                await Pusher.PushSettings(_settingsFileInteractions, selectedFilename, new[] { meterVM });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -239,12 +260,12 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
                     CancelCloseButtonText = Resources.Cancel;
                     break;
                 case 1:
-                    StatusMessage = string.Format(Resources.PushSuccess, $"{new Localizer.Localizer(this).TranslateEnum<SettingsGrouping>(e.Grouping)} {Resources.Settings}");
+                    StatusMessage = string.Format(Resources.PushSuccess, $"{e.Grouping} {Resources.Settings}");
                     resetStatus.Invoke();
                     CancelCloseButtonText = Resources.Close;
                     break;
                 case 2:
-                    StatusMessage = string.Format(Resources.PushFail, $"{new Localizer.Localizer(this).TranslateEnum<SettingsGrouping>(e.Grouping)} {Resources.Settings}");
+                    StatusMessage = string.Format(Resources.PushFail, $"{e.Grouping} {Resources.Settings}");
                     resetStatus.Invoke();
                     CancelCloseButtonText = Resources.Close;
                     break;
@@ -265,8 +286,8 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
             switch (e.PropertyName)
             {
                 case "IsConnected":
-                    var model = sender as MeterModel;
-                    var mvm = _pushList.Where(mvm1 => mvm1.Model.Settings.SerialNumber == model.Settings.SerialNumber).FirstOrDefault();
+                    var model = sender as BrireTo.SDK.ObviRa.Base.MeterModelBase;
+                    var mvm = _pushList.Where(mvm1 => mvm1.MeterModel == model).FirstOrDefault();
                     if (model.IsConnected == true)
                         plist.Add(mvm);
 

@@ -72,6 +72,7 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public ObservableCollection<KnownMeterEntry>    HiddenMetersLocal
         {
+            get => _hiddenMetersLocal;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _hiddenMetersLocal, value);
         }
@@ -91,24 +92,28 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string           Title
         {
+            get => _title;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _title, value);
         }
 
         public string           Message
         {
+            get => _message;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _message, value);
         }
 
         public List<KnownMeterEntry> SelectedItems
         {
+            get => _selectedItems;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _selectedItems, value);
         }
 
         public bool             ForgetMeter
         {
+            get => _forgetMeter;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _forgetMeter, value);
         }

@@ -21,6 +21,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public UpdateLegacySlmDialogViewModel()
         {
+            _okayEnabled = Observable.Return(this.WhenAnyValue(x => x.IsWarningChecked)).ToProperty(this, x => x.OkayEnabled);
             _initialization = Task.Run(() => { Init(); });
         }
 
@@ -32,6 +33,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         public UpdateLegacySlmDialogViewModel(IMeterViewModel mvm)
         {
             MeterVM = mvm;
+            _okayEnabled = Observable.Return(this.WhenAnyValue(x => x.IsWarningChecked)).ToProperty(this, x => x.OkayEnabled);
             _initialization = Task.Run(() => { Init(); });
         }
 
@@ -64,6 +66,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string                   Title
         {
+            get => _title;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _title, value);
         }
@@ -76,6 +79,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string                   WarningText
         {
+            get => _warningText;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _warningText, value);
         }
@@ -88,6 +92,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public bool                     IsWarningChecked
         {
+            get => _isWarningChecked;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _isWarningChecked, value);
         }
@@ -121,9 +126,9 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> _closeCommand;
         ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit> _okayCommand;
 
-        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit>  CancelCommand { [MethodImpl(MethodImplOptions.NoInlining)] get; }
-        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit>  CloseCommand { [MethodImpl(MethodImplOptions.NoInlining)] get; }
-        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit>  OkayCommand { [MethodImpl(MethodImplOptions.NoInlining)] get; }
+        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit>  CancelCommand { [MethodImpl(MethodImplOptions.NoInlining)] get => _cancelCommand; }
+        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit>  CloseCommand { [MethodImpl(MethodImplOptions.NoInlining)] get => _closeCommand; }
+        public ReactiveCommand<System.Reactive.Unit, System.Reactive.Unit>  OkayCommand { [MethodImpl(MethodImplOptions.NoInlining)] get => _okayCommand; }
 
         #endregion Command Methods
         #region IDisposable and Disposable

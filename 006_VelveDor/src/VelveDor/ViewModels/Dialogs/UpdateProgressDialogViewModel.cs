@@ -43,12 +43,16 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public UpdateProgressDialogViewModel()
         {
+            _updateProgressMessage = Progress().Select(p => p.Message).ToProperty(this, x => x.UpdateProgressMessage, deferSubscription: true);
+            _updateProgressBar = Progress().Select(p => p.Percent).ToProperty(this, x => x.UpdateProgressBar, deferSubscription: true);
             _initialization = InitializeAsync();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public UpdateProgressDialogViewModel(IMeterViewModel mvm)
         {
             _meterVM = mvm;
+            _updateProgressMessage = Progress().Select(p => p.Message).ToProperty(this, x => x.UpdateProgressMessage, deferSubscription: true);
+            _updateProgressBar = Progress().Select(p => p.Percent).ToProperty(this, x => x.UpdateProgressBar, deferSubscription: true);
             _initialization = InitializeAsync();
         }
 
@@ -56,6 +60,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         private async Task InitializeAsync()
         {
             await Task.Yield();
+            _closeCommand = ReactiveCommand.Create(() => { Result = UpdateProgressBar == 100; });
             this.WhenActivated(d => Activated(d));
         }
 
@@ -70,9 +75,9 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
                 if (_meterVM != null)
                 {
-                    this.Title = "Updating " + this._meterVM.ViewModelName;
+                    this.Title = "Updating " + this._meterVM.HeaderText;
 
-                    this.Title = Token.Get("GeneralHeading", "UpdatingCoreSoftware") + "?";
+                    this.Title = BrireTo.SDK.LDDialogServiceStd.ViewModels.MessageDialogViewModel.Translate("Updating core software") + "?";
                 }
 
                
@@ -80,7 +85,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
                     .Subscribe(x => _requestClose?.Invoke())
                     .DisposeWith(d);
 
-                this.WhenAnyValue(x => x._updateProgressBar.Value, y => y == 100)
+                this.WhenAnyValue(x => x.UpdateProgressBar, y => y == 100)
                     .Where(x => x == true)
                     .Subscribe(x => this.CloseCommand.Execute())
                     .DisposeWith(d);
@@ -99,6 +104,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public string Title
         {
+            get => _title;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => _title = value;
         }
@@ -127,6 +133,12 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         }
 
         public ReactiveCommand<Unit, Unit> CloseCommand => _closeCommand;
+
+        /// <summary>The update progress of the meter's model (none without a meter).</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private IObservable<ProgressEventArgs> Progress() => Observable.Defer(() => _meterVM?.MeterModel == null
+            ? Observable.Empty<ProgressEventArgs>()
+            : Observable.FromEventPattern<ProgressEventArgs>(h => _meterVM.MeterModel.UpdateProgress += h, h => _meterVM.MeterModel.UpdateProgress -= h).Select(e => e.EventArgs));
 
         public bool IsDisposed
         {
