@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reactive;
 using System.Reactive.Disposables;
 using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -118,8 +119,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
                     _disposables?.Dispose();
                 _meterVM = value;
                 var title =
-                    $"{_meterVM.Role.ToString().Humanize()} {BrandingManager.RoleName}: " +
-                    $"{_meterVM.FirmwareVersion} @ {_meterVM.AccessCode}";
+                    $"{_meterVM.MeterModel?.ModelName.Humanize()} {_meterVM.HeaderText}: " +
+                    $"{_meterVM.MeterModel?.FirmwareVersion}";
                 Title = title;
                 _disposables = new CompositeDisposable
                 {
@@ -164,13 +165,13 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         }
 
         private string _title;
-        public string Title { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _title, value); }
+        public string Title { get => _title; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _title, value); }
 
         private bool _isFirmwareChecked;
         private bool _isOptionsChecked;
         private bool _isIntEtChecked;
         private bool _isUpdateAllChecked;
-        public bool IsFirmwareChecked { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _isFirmwareChecked, value); }
+        public bool IsFirmwareChecked { get => _isFirmwareChecked; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _isFirmwareChecked, value); }
         public bool IsOptionsChecked { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _isOptionsChecked, value); }
         public bool IsIntEtChecked { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _isIntEtChecked, value); }
         public bool IsUpdateAllChecked { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _isUpdateAllChecked, value); }
@@ -186,12 +187,12 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         private string _lastUpdateFilePath;
         private string _updateFilePath;
         public string LastUpdateFilePath { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _lastUpdateFilePath, value); }
-        public string UpdateFilePath { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _updateFilePath, value); }
+        public string UpdateFilePath { get => _updateFilePath; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _updateFilePath, value); }
 
         private bool _validUpdateFile;
         private bool _invalidDirection;
-        public bool ValidUpdateFile { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _validUpdateFile, value); }
-        public bool InvalidDirection { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _invalidDirection, value); }
+        public bool ValidUpdateFile { get => _validUpdateFile; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _validUpdateFile, value); }
+        public bool InvalidDirection { get => _invalidDirection; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _invalidDirection, value); }
 
         private bool _canShowFirmwareUpdate;
         private bool _canShowOptionsUpdate;
@@ -358,7 +359,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
                 {
                     // https://github.com/AvaloniaUI/Avalonia/issues/1104
                     String homedir;
-                    if (PlatformManager.IsWindows)
+                    if (OperatingSystem.IsWindows())
                     {
                         homedir = Environment.GetEnvironmentVariable("HOMEDRIVE") +
                                   Environment.GetEnvironmentVariable("HOMEPATH");
@@ -371,17 +372,17 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
                     OpenFileDialogViewModel ofvm
                         = new OpenFileDialogViewModel
                         {
-                            Filter = "All|*.uruz,*.ldfw,*.alz,*.ino.hex,*.hex,*.dfuse|" +
-                                     (PlatformManager.IsWindows
+                            FileFilter = "All|*.uruz,*.ldfw,*.alz,*.ino.hex,*.hex,*.dfuse|" +
+                                     (OperatingSystem.IsWindows()
                                          ? "CommSoft |*.uruz|AlphaScan |*.alszip|Arduino |*.ino.hex;*.hex|DfuSe |*.dfuse"
                                          : "CommSoft |*.uruz;*.ldfw|AlphaScan |*.alszip|Arduino |*.ino.hex;*.hex|DfuSe |*.dfuse"),
                             InitialDirectory = _lastUpdateFilePath ?? homedir,
-                            Title = TCLng(R.strZ0461),
-                            SelectMultiple = false
+                            Title = MessageDialogViewModel.Translate("Select the update file"),
+                            Multiselect = false
                         }; // Update file selection
 
-                    _InteractionInvokeAsync(DialogServiceInvoker.ShowOpenFileDialog, ofvm, output =>
-                            (DialogInteraction.OpenFileDialog.GeneratedOutput()(output.Result)))
+                    ofvm.ShowDialogAsync().ToObservable().Where(output => output == true)
+                            .Do(output => UpdateFilePath = System.IO.Path.Combine(ofvm.SelectedPathFilename ?? "", ofvm.SelectedFilename ?? ""))
                         .Select(output => { return Unit.Default; })
                         .Subscribe();
                 }, outputScheduler: RxApp.MainThreadScheduler
@@ -418,7 +419,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
                 _updateMeterCommand = ReactiveCommand.CreateFromObservable(() =>
                 {
                     return ConfirmUpdateMeter.Handle(Unit.Default)
-                        .Select(x => Unit.Default);
+                        .Select(x => { Result = x; return Unit.Default; });
                 }, _canUpdateMeter);
                 return _updateMeterCommand;
             }
