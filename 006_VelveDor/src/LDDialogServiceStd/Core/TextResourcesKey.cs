@@ -10,7 +10,7 @@ namespace BrireTo.SDK.LDDialogServiceStd.Core
         public const string InvalidProjectName = "'{0}' is not a valid project name.";
         public const string New = "New";
         public const string RefreshMsg = "{0} did not answer the refresh.";
-        public const string UnhideMeters = "GIDS_AddUnhideMeter";
+        public const string UnhideMeters = "GIDS_unhide";
         public const string UnknownSSLMsg = "{0} uses a certificate that is not verified. Connect anyway?";
         public const string VerifyDuplicateDevice = "{Name} at {Host} was found again at {Connection}. Ignore the new connection or replace the old one?";
     }

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using ReactiveUI;
 using BrireTo.SDK.LDDialogServiceStd.Interface;
 using System.Reactive.Disposables;
+using System.Reactive.Linq;
 
 namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 {
@@ -27,18 +28,19 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MarineMammalsDialogViewModel()
         {
-
+            _okayCommand = ReactiveCommand.Create(OnOkay, this.WhenAnyValue(x => x.OkayEnabled).Select(enabled => enabled ?? Observable.Return(true)).Switch());
+            _cancelCommand = ReactiveCommand.Create(OnCancel);
         }
 
-        public string Title { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _title, value); }
+        public string Title { get => _title; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _title, value); }
 
         public bool? Result { get => _result; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _result, value); }
 
-        public Int32 EventTriggerLevel { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _eventTriggerLevel, value); }
-        public Int32 PrePeakTime { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _prePeakTime, value); }
-        public Int32 PostPeakTime { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _postPeakTime, value); }
+        public Int32 EventTriggerLevel { get => _eventTriggerLevel; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _eventTriggerLevel, value); }
+        public Int32 PrePeakTime { get => _prePeakTime; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _prePeakTime, value); }
+        public Int32 PostPeakTime { get => _postPeakTime; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _postPeakTime, value); }
    
-        public IObservable<bool> OkayEnabled { [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _okayEnabled, value); }
+        public IObservable<bool> OkayEnabled { get => _okayEnabled; [MethodImpl(MethodImplOptions.NoInlining)] set => this.RaiseAndSetIfChanged(ref _okayEnabled, value); }
 
         public bool IsModal { [MethodImpl(MethodImplOptions.NoInlining)] set => _isModal = value; }
 
@@ -63,11 +65,13 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnCancel()
         {
+            Result = false;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         void OnOkay()
         { 
+            Result = true;
         }
 
     }
