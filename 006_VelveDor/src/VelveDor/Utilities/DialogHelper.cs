@@ -1,6 +1,5 @@
 using System;
 using System.Reactive.Linq;
-using BrireTo.SDK.LDDialogServiceStd.Interface;
 using ReactiveUI;
 using Splat;
 
@@ -34,7 +33,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
             source.ObserveOn(RxApp.MainThreadScheduler).Subscribe(action, ex => LogHost.Default.Error(ex, "Progress dialog failed"));
     }
 
-    public class ProgressDialogViewModel : ReactiveObject, ICustomDialogViewModel
+    public class ProgressDialogViewModel : ReactiveObject
     {
         string _message;
         int _percent;
