@@ -52,7 +52,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
 
             var implicitIanaZones = GetBaseZones(DateTimeZoneProviders.Tzdb[ianaZoneId]);
             if(implicitIanaZones.Any(x => x == ianaZoneId))
-                 ianaZoneId = _windowsToAltIanaMap.TryGetValue(meterTimeZone, out var id) && implicitIanaZones.Any(x => x == id) ? id : ianaZoneId;
+                 ianaZoneId = _windowsToAltIanaMap.TryGetValue(meterTimeZone, out var id) && implicitIanaZones.Any(x => x == id) ? id : "UTC";
 
             return DateTimeZoneProviders.Tzdb[ianaZoneId];
         }
