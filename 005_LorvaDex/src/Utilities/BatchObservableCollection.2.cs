@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Specialized;
 using System.ComponentModel;
+using System.Linq;
 
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
@@ -10,6 +12,16 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         {
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Count)));
             PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("Item[]"));
+        }
+
+        /// <summary>
+        /// Removes the items that match, in one batch; how many it removed
+        /// </summary>
+        public int RemoveAll(Predicate<T> match)
+        {
+            var items = this.Where(item => match(item)).ToList();
+            RemoveRange(items);
+            return items.Count;
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace BrireTo.SDK.BraviRa.Services
@@ -52,7 +53,7 @@ namespace BrireTo.SDK.BraviRa.Services
                     Remember(meters);
                     break;
                 case ConnectionServerResponses.DUPLICATE_FOUND:
-                    _duplicateFound?.Invoke(this, new DuplicateResolutionEventArgs { OriginalID = (int)msg["original"], DuplicateID = (int)msg["duplicate"] });
+                    _duplicateFound?.Invoke(this, new DuplicateResolutionEventArgs { OriginalID = (int)msg["original"], DuplicateID = (int)msg["duplicate"], Original = GetKnownMeterEntryById((int)msg["original"]), Duplicate = GetKnownMeterEntryById((int)msg["duplicate"]) });
                     break;
                 case ConnectionServerResponses.PAUSE_AUTO_DOWLOADS:
                     _updateAutoDownloadStateRequested?.Invoke(this, false);
@@ -141,6 +142,58 @@ namespace BrireTo.SDK.BraviRa.Services
                 conn.Disconnect();
             _connections.Clear();
             _selected.Clear();
+        }
+
+        /// <summary>
+        /// Has the server stop serving the meter and drops it from the selection
+        /// </summary>
+        public void ResetDevice(IHasId device)
+        {
+            _selected.Remove(device.Id);
+            _ = SendCommand(ConnectionServerCommands.EXCLUDE, new JObject { ["id"] = device.Id });
+        }
+
+        public void InsertSelectedDevice(IHasId device)
+        {
+            _selected.Add(device.Id);
+        }
+
+        /// <summary>
+        /// Whether the server still knows the duplicate as a meter of its own (after resending both entries when asked)
+        /// </summary>
+        public async Task<bool> ResolveAgainstService(KnownMeterEntry duplicate, KnownMeterEntry original, bool resend, CancellationToken token)
+        {
+            if (resend)
+                await SendCommand(ConnectionServerCommands.RESEND_ITEMS, new JObject { ["ids"] = new JArray(duplicate.Id, original.Id) }).WaitAsync(token);
+            return KnownMeters.ContainsKey(duplicate.Id);
+        }
+
+        /// <summary>
+        /// Has the server refresh the meter (or ping it for any other state); whether it replied
+        /// </summary>
+        public async Task<bool> UpdateDeviceStatus(int id, CommunicationState state)
+        {
+            var command = state == CommunicationState.Refreshing ? ConnectionServerCommands.REFRESH_METERS : ConnectionServerCommands.PING_DEVICE;
+            return await SendCommand(command, new JObject { ["id"] = id }) != null;
+        }
+
+        /// <summary>
+        /// Forgets the meter; the ids of the projects that held it
+        /// </summary>
+        public IEnumerable<int> RemoveMeter(int id)
+        {
+            var projects = KnownMeters.TryRemove(id, out var entry) && entry.ProjectId != 0 ? new[] { entry.ProjectId } : Array.Empty<int>();
+            _selected.Remove(id);
+            _ = SendCommand(ConnectionServerCommands.FORGET_ITEM, new JObject { ["id"] = id });
+            return projects;
+        }
+
+        /// <summary>
+        /// Has the server resend the entries of the meters (of all of them when ids is null), from which the known meters are built again
+        /// </summary>
+        public Task BuildKnownMeterModels(IEnumerable<int> ids)
+        {
+            return SendCommand(ConnectionServerCommands.RESEND_ITEMS, ids == null ? null : new JObject { ["ids"] = new JArray(ids) });
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrireTo.SDK.BraviRa.Models;
 using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -192,6 +193,36 @@ namespace BrireTo.SDK.BraviRa.Base
         public void ConnectionStatusUpdate(EventHandler<ConnectionAggregationEventArgs> handler)
         {
             handler?.Invoke(this, new ConnectionAggregationEventArgs(this, null));
+        }
+
+        /// <summary>
+        /// The credentials the connection logs in with
+        /// </summary>
+        public string UserName { get; set; }
+
+        public string Password { get; set; }
+
+        /// <summary>
+        /// The model of the meter that talks over the connection
+        /// </summary>
+        public IMeterModel MeterModel { get; set; }
+
+        /// <summary>
+        /// Takes the settings the builder gathered
+        /// </summary>
+        public void CloneFrom(BrireTo.SDK.BraviRa.Utilities.ConnectionBuilder settings)
+        {
+            UserName = settings.UserName;
+            Password = settings.Password;
+            if (settings.SerialNumber != null)
+                SerialNumber = settings.SerialNumber;
+            Host = settings.Host;
+            Port = settings.Port;
+            BaseUrl = settings.Url;
+            Security = settings.Security;
+            IsSecure = settings.Security == Security.SslRequired;
+            if (settings.CachedTransport != null)
+                SetToSecure(settings.CachedTransport);
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Threading;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Utilities;
@@ -39,5 +40,11 @@ namespace BrireTo.SDK.LorvaDex.Interface
         Task<bool> WaitForAsyncVariable(Func<bool> condition, int timeoutMs);
         void DisonnectAll();
         void SerializeKnownMeters();
+        void ResetDevice(IHasId device);
+        void InsertSelectedDevice(IHasId device);
+        Task<bool> ResolveAgainstService(KnownMeterEntry duplicate, KnownMeterEntry original, bool resend, CancellationToken token);
+        Task<bool> UpdateDeviceStatus(int id, CommunicationState state);
+        IEnumerable<int> RemoveMeter(int id);
+        Task BuildKnownMeterModels(IEnumerable<int> ids);
     }
 }

@@ -13,6 +13,7 @@ namespace BrireTo.SDK.LorvaDex.Core {
         private void SetFixedSite(bool value) => _fixedSite = value;
         private void SetAutoDownload(DownloadEvent value) => _autoDownload = value;
         private void SetDeleteStaleFiles(bool value) => _deleteStaleFiles = value;
+        private void SetM831MeterModel(Interface.IMeterModel value) => _m831MeterModel = value;
 
         // The same meter: same entry id, type and serial number.
         public bool Equals(KnownMeterEntry other) {

@@ -41,5 +41,7 @@ namespace BrireTo.SDK.LorvaDex.Core {
         public void Dispose() {
             DiedCompletely = null;
         }
+
+        public object Clone() => MemberwiseClone();
     }
 }

@@ -121,6 +121,14 @@ namespace BrireTo.SDK.LorvaDex.Core {
             set => SetDeleteStaleFiles(value);
         }
 
+        private IMeterModel _m831MeterModel;
+
+        [JsonIgnore]
+        public IMeterModel M831MeterModel {
+            get => _m831MeterModel;
+            set => SetM831MeterModel(value);
+        }
+
         public void UpdateLastSeen() {
             LastSeen = 0;
         }

@@ -40,5 +40,16 @@ namespace BrireTo.SDK.LorvaDex.Core
         /// being sent down to a node.
         /// </summary>
         public bool IsExpanded { set { _isExpanded = value; } }
+
+        bool _isChecked;
+        bool _isHidden;
+        bool? _currentCheckableState;
+
+        /// <summary>
+        /// GUI State Variables: whether the project's node is checked, hidden, and its check box's state (null: some children checked)
+        /// </summary>
+        public bool IsChecked { set { _isChecked = value; } }
+        public bool IsHidden { set { _isHidden = value; } }
+        public bool? CurrentCheckableState { set { _currentCheckableState = value; } }
     }
 }

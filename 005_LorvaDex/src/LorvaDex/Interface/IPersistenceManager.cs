@@ -22,5 +22,10 @@ namespace BrireTo.SDK.LorvaDex.Interface
         string GetContent(Stream stream);
         void WriteContentToFile(string fileName, string content);
         void StoreLastSearch();
+        bool? AreProjectsExpanded { get; }
+        bool AreIgnoredDevicesHidden { get; }
+        bool ArePowerBridgeDevicesHidden { get; }
+        string ModelName { get; }
+        void SaveDebug();
     }
 }

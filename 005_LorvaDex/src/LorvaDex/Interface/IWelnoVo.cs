@@ -52,5 +52,8 @@ namespace BrireTo.SDK.LorvaDex.Interface
         void Disconnect();
         void SetEndpointInfo(string serialNumber, KnownMeterEntry entry, string adapterName);
         void ConnectionStatusUpdate(EventHandler<Utilities.ConnectionAggregationEventArgs> handler);
+
+        /// <summary>The model of the meter that talks over the connection.</summary>
+        IMeterModel MeterModel { get; set; }
     }
 }

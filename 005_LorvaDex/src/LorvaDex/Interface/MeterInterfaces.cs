@@ -15,5 +15,10 @@ namespace BrireTo.SDK.LorvaDex.Interface
     /// <summary>Logging in to a meter that asks for it.</summary>
     public interface IAuthentication
     {
+        string UserName { get; }
+        string Password { get; }
+
+        /// <summary>Takes the credentials to log in with.</summary>
+        void Credentials(string userName, string password);
     }
 }

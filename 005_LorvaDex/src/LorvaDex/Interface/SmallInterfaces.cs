@@ -33,6 +33,9 @@ namespace BrireTo.SDK.LorvaDex.Interface
         void Delete();
         void MonitorFile();
         Stream GetWriteStream();
+        System.Collections.Concurrent.ConcurrentDictionary<int, KnownMeterEntry> KnownMeters { get; }
+        Task<bool> DeleteProject(int id);
+        Task SerializeEntriesAsync<T>(System.Collections.Generic.IEnumerable<T> entries);
     }
 
     /// <summary>Hands out the data stores of the program (no caller asks it for anything yet).</summary>

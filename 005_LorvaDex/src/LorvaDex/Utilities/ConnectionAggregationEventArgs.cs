@@ -17,5 +17,9 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         public IWelnoVo NewConnection { [MethodImpl(MethodImplOptions.NoInlining)] set => _newConnection = value; }
 
         public ConnectionAggregationType Type { [MethodImpl(MethodImplOptions.NoInlining)] get => ConnectionAggregationType.NULL; }
+
+        private ServiceType _serviceType;
+
+        public ServiceType ServiceType { get => _serviceType; [MethodImpl(MethodImplOptions.NoInlining)] set => _serviceType = value; }
     }
 }

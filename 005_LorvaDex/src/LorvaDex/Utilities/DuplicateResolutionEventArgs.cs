@@ -10,5 +10,8 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 
         public int OriginalID { [MethodImpl(MethodImplOptions.NoInlining)] set => _originalID = value; }
         public int DuplicateID { [MethodImpl(MethodImplOptions.NoInlining)] set => _duplicateID = value; }
+
+        public Core.KnownMeterEntry Original { get; set; }
+        public Core.KnownMeterEntry Duplicate { get; set; }
     }
 }

@@ -359,5 +359,19 @@ namespace BrireTo.SDK.VelveDor.ViewModels.FileManagement
         private void DeleteOtherFiles(string path, bool sendToRecycleBin)
         {
         }
+
+        /// <summary>
+        /// The id of the meter whose files the manager keeps
+        /// </summary>
+        public int LastId() => _target.MeterId;
+
+        /// <summary>
+        /// Queues for download the meter's files whose path passes the filter
+        /// </summary>
+        public void DownloadMeterFiles(Func<Uri, bool> filter)
+        {
+            foreach (var node in _fileListCache.Values.Where(n => filter(new Uri(Path.GetFullPath(n.FileName)))))
+                _downloadsToDo.Enqueue(node);
+        }
     }
 }

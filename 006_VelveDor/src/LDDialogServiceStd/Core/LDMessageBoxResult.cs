@@ -1,5 +1,5 @@
 namespace BrireTo.SDK.LDDialogServiceStd.Core
 {
-    public enum LDMessageBoxResult { }
-    public enum LDMessageBoxImage { }
+    public enum LDMessageBoxResult { none, ok, cancel, first, second }
+    public enum LDMessageBoxImage { None, Warning }
 }

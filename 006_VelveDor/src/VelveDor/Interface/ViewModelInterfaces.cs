@@ -1,12 +1,67 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Threading.Tasks;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
+
 namespace BrireTo.SDK.VelveDor.Interface
 {
-    public interface IMeterViewModel { }
-    public interface ITabViewModel { }
-    public interface IDeviceContainer { }
+    public interface IMeterViewModel : ITabViewModel, IDisposable
+    {
+        CommunicationState CurrentState { get; set; }
+        bool isHidden { get; }
+        IMeterModel MeterModel { get; set; }
+        string BatteryStrength { set; }
+        bool MeterDead { set; }
+        bool IsConnectBtnEnabled { set; }
+        string MultiSelectFirmwareFile { set; }
+        string MultiSelectPreparedFirmwareFile { set; }
+        string FirmwareVersion { get; }
+        string ViewModelName { get; }
+    }
+    public interface ITabViewModel : IHasId
+    {
+        new int Id { get; set; }
+        string Name { get; set; }
+        ICollectionViewModel Parent { get; set; }
+        int ParentId { get; }
+        MeterType Type { get; }
+        bool IsSelected { set; }
+        bool IsDisposed { set; }
+        bool Visible { set; }
+        string FolderName { get; }
+        bool FileNameIsMatch { get; }
+        int FileId { get; }
+        bool? FileIdIsMatch { get; }
+        ObservableCollection<ITabViewModel> MeterChildren { get; }
+    }
+    public interface IDeviceContainer
+    {
+        bool IsRefreshing { set; }
+    }
     public interface IShowMessage { }
-    public interface IOwnMeterCollection { }
-    public interface IHasFiles { }
-    public interface IFileManagerViewModel { }
+    public interface IOwnMeterCollection
+    {
+        Task<(ITabViewModel Entry, ICollectionViewModel Parent)> GetKnownMeterEntryAndParentFromMasterListAsync(string name);
+        Task<IList<(KnownMeterEntry Entry, ICollectionViewModel Parent)>> AllNonInGroupsKnownMetersAsync();
+        Task<IList<ProjectEntry>> GetProjectsFromMasterListAsync();
+        Task<bool> RemoveEntryAsync(int id, bool keepChildren);
+        ProjectEntry CreateEntryFromCollection(ICollectionViewModel collection);
+    }
+    public interface IHasFiles
+    {
+        int MeterId { get; }
+        IFileManagerViewModel FileManager { get; }
+    }
+    public interface IFileManagerViewModel
+    {
+        event EventHandler FileCountChanged;
+        event EventHandler<int> DownloadsComplete;
+        int LastId();
+        void DownloadMeterFiles(Func<Uri, bool> filter);
+    }
     public interface IFileViewLayout
     {
         double HtmlButtonsPanelHeight { set; }
@@ -16,9 +71,25 @@ namespace BrireTo.SDK.VelveDor.Interface
     }
     public interface IHtmlViewLayout { }
     public interface IFileViewModelBase { }
-    public interface ICollectionViewModel { }
-    public interface IProjectViewModel { }
-    public interface IAutomatedDownloadManager { }
+    public interface ICollectionViewModel : ITabViewModel
+    {
+        int Depth { get; }
+        string Order { set; }
+        IObservable<ITabViewModel> SelectedItemObservable { get; }
+        MenuIndexService MenuIndexService { get; }
+        Task InitializeChildrenAsync();
+        int RemoveMeter(ITabViewModel item);
+        Task MovingItemInto(int index, ITabViewModel item, bool select);
+    }
+    public interface IProjectViewModel : ICollectionViewModel { }
+    public interface IAutomatedDownloadManager : IDisposable
+    {
+        IPersistenceManager Options { set; }
+        IDictionary<int, KnownMeterEntry> DownloadHistory { get; }
+        event EventHandler<Newtonsoft.Json.Linq.JObject> DownloadProgress;
+        void AddToDownloadListForAutoDelete(int id, bool deleteAfterDownload);
+        void UpdateStoredHistoryForMeter(int oldId, int newId);
+    }
     public interface INewMeterViewModel { }
     public interface ILegacyCompliant { }
     public interface ITabInfoPanel { }
@@ -36,4 +107,24 @@ namespace BrireTo.SDK.VelveDor.Interface
     public interface I831CMeterViewModel { }
     public interface ILxTMeterViewModel { }
     public interface IMx21MeterViewModel { }
+    public interface IDeviceBB : ITabViewModel
+    {
+        ITabViewModel Clone();
+    }
+    public interface IDeviceBE : ITabViewModel { }
+
+    /// <summary>Whether the root certificate of a meter's secure connection is installed.</summary>
+    public enum SSLCertState
+    {
+        None = 0,
+        Installed
+    }
+
+    /// <summary>Whether a meter of the device panel can be selected.</summary>
+    public enum SelectableState
+    {
+        Unselectable = 0,
+        Selectable,
+        Selected
+    }
 }

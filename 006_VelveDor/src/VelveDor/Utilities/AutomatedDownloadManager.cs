@@ -4,16 +4,18 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Timers;
+using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.ViewModels;
+using Newtonsoft.Json.Linq;
 
 namespace BrireTo.SDK.VelveDor.Utilities
 {
     public partial class AutomatedDownloadManager : IAutomatedDownloadManager
     {
-        private readonly IPersistenceManager _fileManagementOptions;
+        private IPersistenceManager _fileManagementOptions;
         private Dictionary<int, IFileManagerViewModel> _fileManagers = new Dictionary<int, IFileManagerViewModel>();
         private Queue<int> _downloadsWaiting = new Queue<int>();
         private HashSet<int> _downloadsInProgress = new HashSet<int>();
@@ -23,7 +25,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
         private bool _paused;
         private const int MAX_SIMULTANIOUS_DOWNLOADERS = 3;
 
-        public IPersistenceManager Options => _fileManagementOptions;
+        public IPersistenceManager Options { get => _fileManagementOptions; set => _fileManagementOptions = value; }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AutomatedDownloadManager(IPersistenceManager options, KnownMeterReader deviceSource)
@@ -158,6 +160,43 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             _paused = false;
             CheckDownloadQueue();
+        }
+
+        private readonly Dictionary<int, KnownMeterEntry> _downloadHistory = new Dictionary<int, KnownMeterEntry>();
+
+        public IDictionary<int, KnownMeterEntry> DownloadHistory => _downloadHistory;
+
+        public event EventHandler<JObject> DownloadProgress;
+
+        /// <summary>
+        /// Puts the meter in the automatic downloads (when add) or takes it out of them
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void AddToDownloadListForAutoDelete(int id, bool add)
+        {
+            if (add)
+                EnqueMeterForDownload(id);
+            else
+                Remove(_fileManagers, id);
+        }
+
+        /// <summary>
+        /// Keeps the meter's download history under its new id
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void UpdateStoredHistoryForMeter(int oldId, int newId)
+        {
+            if (_downloadHistory.Remove(oldId, out var history))
+                _downloadHistory[newId] = history;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Dispose()
+        {
+            _deviceSource.DeviceConnectionChanged -= _deviceSource_DeviceConnectionChanged;
+            foreach (var id in _fileManagers.Keys.ToList())
+                Remove(_fileManagers, id);
+            _paused = true;
         }
     }
 }

@@ -14,6 +14,7 @@ using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.TelvoTec;
 using Humanizer;
+using MeterViewModel = BrireTo.SDK.VelveDor.Base.MeterViewModelBase;
 
 
 namespace BrireTo.SDK.VelveDor.ViewModels
@@ -25,7 +26,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         }
 
-        public CollectionTabViewModel( IDeviceContainer container )
+        public CollectionTabViewModel( IDeviceContainer container ) : base( container )
         {
             _items.CollectionChanged += (sender, e) =>
             {
@@ -36,7 +37,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             var name = Items.Count == 0 && _folderPathOverride is null ? "ü•ì" : null;
 
 
-            MeterType = _folderPathOverride != null 
+            Type = _folderPathOverride != null 
                         ? _folderPathOverride.ToLower().Contains ( "noise" )
                           ? MeterType.Noise
                           : _folderPathOverride.ToLower().Contains ( "dosi" )
@@ -66,15 +67,15 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                 {
                     await Task.Delay ( 80 );
 
-                    if ( !ConnectionActive
+                    if ( !IsOnline
                       && Items.Count == 0
                       && IsFirstChild 
                       && ( Strs.MeterDataFolder.In(this.FolderName, this.RelativePath) ) )
                     {
-                        DeviceContainer.IsRefreshing = true;
-                        await Browser.CollectionModel.RefreshAsync();
+                        Container.IsRefreshing = true;
+                        await ( (dynamic)Browser ).CollectionModel.RefreshAsync();
                         ( this as ICollectionViewModel ).InitializeChildrenAsync();
-                        DeviceContainer.IsRefreshing = false;
+                        Container.IsRefreshing = false;
                     }
                 });
 
@@ -113,7 +114,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         bool _isExpanded;
         public bool IsExpanded
         {
-            private get => _isExpanded;
+            get => _isExpanded;
             set => this.RaiseAndSetIfChanged ( ref _isExpanded, value );
         }
 
@@ -359,5 +360,105 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             });
         }
 
+        bool _isEmpty;
+        public bool IsEmpty
+        {
+            set => this.RaiseAndSetIfChanged ( ref _isEmpty, value );
+        }
+
+        string _filter;
+        public string Filter
+        {
+            set => this.RaiseAndSetIfChanged ( ref _filter, value );
+        }
+
+        bool _activatableView;
+        public bool ActivatableView
+        {
+            set => this.RaiseAndSetIfChanged ( ref _activatableView, value );
+        }
+
+        string _notCollectionCountsMessage;
+        public string NotCollectionCountsMessage
+        {
+            set => this.RaiseAndSetIfChanged ( ref _notCollectionCountsMessage, value );
+        }
+
+        string _order;
+        public string Order
+        {
+            set => this.RaiseAndSetIfChanged ( ref _order, value );
+        }
+
+        public ViewState View { get; } = new ViewState();
+
+        public class ViewState
+        {
+            public MetaData Meta { get; } = new MetaData();
+
+            public bool DisconnectMessageIsVisible { get; set; }
+
+            public class MetaData
+            {
+                public string Name { get; set; }
+            }
+        }
+
+        enum LoadDisposition { Full, CollectionOnly }
+
+        LoadDisposition _loadDisposition;
+
+        public string FormatText => TabType.ToString();
+
+        public bool IsFirstChild => Parent == null || Parent.MeterChildren.IndexOf ( this ) == 0;
+
+        public string RelativePath => Parent is CollectionTabViewModel parent && parent.FolderPath != null && FolderPath != null
+                                      ? System.IO.Path.GetRelativePath ( parent.FolderPath, FolderPath )
+                                      : FolderPath;
+
+        public override ObservableCollection<ITabViewModel> MeterChildren => _items;
+
+        public IObservable<ITabViewModel> SelectedItemObservable => this.WhenAnyValue ( x => x.DevPanelVM.SelectedDevice );
+
+        public MenuIndexService MenuIndexService { get; } = new MenuIndexService();
+
+        /// <summary>
+        /// The type of the devices of the collection when they are all of one
+        /// </summary>
+        void DistinguishDevicesByType()
+        {
+            var types = _items.Select ( x => x.Type ).Distinct().ToList();
+            Type = types.Count == 1 ? types[0] : MeterType.Unknown;
+        }
+
+        void WhenNavigatingTo() => IsActive = true;
+
+        void WhenNavigatedFrom() => this.Activator.Deactivated.Take ( 1 ).Subscribe ( _ => IsActive = false );
+
+        public Task InitializeChildrenAsync() => Task.WhenAll ( _items.OfType<IAsyncInitialization>().Select ( x => x.Initialization ?? Task.CompletedTask ) );
+
+        public int RemoveMeter ( ITabViewModel item )
+        {
+            var index = _items.IndexOf ( item );
+            if ( index >= 0 )
+                _items.RemoveAt ( index );
+            return index;
+        }
+
+        public Task MovingItemInto ( int index, ITabViewModel item, bool select )
+        {
+            item.Parent?.RemoveMeter ( item );
+            InsertItem ( item, index < 0 ? _items.Count : index );
+            if ( select )
+                item.IsSelected = true;
+            return Task.CompletedTask;
+        }
+
+        public MeterViewModel RenameMeter ( int index, string newName )
+        {
+            var meter = (MeterViewModel)_items[index];
+            meter.Name = newName;
+            return meter;
+        }
     }
 }

@@ -22,6 +22,7 @@ using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.MVVM;
 using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.BraviRa.Base;
 using BrireTo.SDK.BraviRa.Models;
 using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.LDDialogServiceStd.Core;
@@ -184,7 +185,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         public object SyncLock
         {
             get => this._syncLock;
-            private set => this.Set<object>(ref this._syncLock, value);
+            private set => SetProperty(ref this._syncLock, value);
         }
         private INavigationService _navigationService;
         public INavigationService NavigationService
@@ -431,7 +432,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             this.IsStatusUpdateAllowed = true;
             GetFilesFromZipArchiveCommand = ReactiveCommand.CreateFromTask<string, IList<string>>(GetFilesFromZip);
             GetFullOrPatchUpdateFileCommand = ReactiveCommand.CreateFromTask<(IList<string>, string), string>(searchFile => GetFullFileFromList(searchFile.Item1, searchFile.Item2));
-            this._pushSettingsToAllDlgVM = new PushSettingsDialogViewModel(this) {
+            this._pushSettingsToAllDlgVM = new PushSettingsDialogViewModel(MultiSelectMeterType) {
                 ScheduleTime = DateTime.UtcNow.AddMinutes(GlobalVariables.ScheduleUpdate.Minimum),
                 ScheduleMinimum = GlobalVariables.ScheduleUpdate.Minimum,
                 ScheduleMaximum = GlobalVariables.ScheduleUpdate.Maximum,
@@ -469,13 +470,13 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         private async void _connectionService_DuplicateFound(object sender, DuplicateResolutionEventArgs e) {
-            var (origEntry, origParent) = await _meterCollection.GetKnownMeterEntryAndParentFromMasterListAsync(e.Original.Name);
-            var (dupParent, duplicate) = await _meterCollection.GetKnownMeterEntryAndParentFromMasterListAsync(e.Duplicate.Name);
+            var (origEntry, origParent) = await _meterCollection.GetKnownMeterEntryAndParentFromMasterListAsync(e.Original.Nickname);
+            var (duplicate, dupParent) = await _meterCollection.GetKnownMeterEntryAndParentFromMasterListAsync(e.Duplicate.Nickname);
 
             var dlgVM = new MessageDialogViewModel(LanguageExtension.HandleDuplicate, "", TextResourcesKey.VerifyDuplicateDevice);
             dlgVM.ReplaceDialogContent(LanguageExtension.BtnName, duplicate.Name);
-            dlgVM.ReplaceDialogContent(LanguageExtension.BtnHost, e.Original.LastKnownAddresses + ":" + e.Original.Port);
-            dlgVM.ReplaceDialogContent(LanguageExtension.BtnConn, $"{e.Duplicate.LastKnownAddresses}: {e.Duplicate.Port}");
+            dlgVM.ReplaceDialogContent(LanguageExtension.BtnHost, e.Original.ActiveHost + ":" + e.Original.ActivePort);
+            dlgVM.ReplaceDialogContent(LanguageExtension.BtnConn, $"{e.Duplicate.ActiveHost}: {e.Duplicate.ActivePort}");
             dlgVM.ReplaceDialogContent(LanguageExtension.DlgIgnoreOK, "Ignore");
             dlgVM.ReplaceDialogContent(LanguageExtension.DlgReplace, "Replace");
 
@@ -531,7 +532,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             }
             else
             {
-                dialogTask = _connectionService.ResolveAgainstService(e.Duplicate, e.Original, true, this.Result(new System.Threading.CancellationTokenSource().Token)).ContinueWith((t) =>
+                dialogTask = _connectionService.ResolveAgainstService(e.Duplicate, e.Original, true, new System.Threading.CancellationTokenSource().Token).ContinueWith((t) =>
                 {
                     if (!t.Result)
                         _connectionService.RemoveResolved(e.Duplicate);
@@ -554,7 +555,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         private async void _connectionService_Discovered(object sender, KnownMeterEntry e) {
-            var (entry, parent) = await _meterCollection.GetKnownMeterEntryAndParentFromMasterListAsync(e.Name);
+            var (entry, parent) = await _meterCollection.GetKnownMeterEntryAndParentFromMasterListAsync(e.Nickname);
             if (parent.Id == 0) {
                 var item = TabHeaderList.SelectMany(t => t.MeterChildren).CaseWhereType<M831CMeterViewModel>().Where(m => m.Name == entry.Name).FirstOrDefault();
                 if (item != null)
@@ -567,7 +568,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         private void _connectionService_Resolved(object sender, KnownMeterEntry e) {
-            var item = FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().Where(m => e.Port > 0 ? m.Port == e.Port : false).FirstOrDefault() ?? FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().Where(m => m.Name == e.Name).FirstOrDefault();
+            var item = FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().Where(m => e.ActivePort > 0 ? m.Port == e.ActivePort : false).FirstOrDefault() ?? FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().Where(m => m.Name == e.Nickname).FirstOrDefault();
             if (item != null) {
                 item.HasPairingAlert = true;
             }
@@ -595,7 +596,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                         mvm.CurrentState = CommunicationState.Checking;
                     }
                     else {
-                        var entry = _connectionService.KnownMeters.Where(k => k.Value.M831MeterModel != null).CaseWhereType<KnownMeterEntry>().First(m => m.Id == id);
+                        var entry = _connectionService.KnownMeters.Where(k => k.Value.M831MeterModel != null).Select(k => k.Value).CaseWhereType<KnownMeterEntry>().First(m => m.Id == id);
                         mvm = await CreateMvmFromEntryAsync(entry);
                     }
 
@@ -683,7 +684,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                     .UseHost(host).UsePort(port)
                     .UseUrl(host.SanitizeInternetAddressNoProtocol()).UseSecure(secure);
 
-                    if (tryConn.Security == Security.SSL && meterVM.RootCAState == SSLCertState.None)
+                    if (tryConn.Security == Security.SslRequired && meterVM.RootCAState == SSLCertState.None)
                     {
                         InvokeOnMainThread(async () =>
                         {
@@ -716,15 +717,15 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
                     // This is in case the MeterModel isn't smart enough to have figured out the tunnel situation
                     if (model.Password != tryConn.Password || model.UserName != tryConn.UserName
-                        || model.Url != tryConn.Url
-                        || model.UseSecureSocket != Connection.SecurityToBool(tryConn.Security).GetValueOrDefault()
-                        || model.Port != tryConn.Port)
+                        || model.Connection.BaseUrl != tryConn.Url
+                        || model.Connection.IsSecure != Connection.SecurityToBool(tryConn.Security).GetValueOrDefault()
+                        || model.Connection.Port != tryConn.Port)
                     {
                         model.Credentials(tryConn.UserName, tryConn.Password);
-                        model.Host = tryConn.Host;
-                        model.Port = tryConn.Port;
-                        model.Url = tryConn.Url;
-                        model.UseSecureSocket = Connection.SecurityToBool(tryConn.Security).GetValueOrDefault();
+                        model.Connection.Host = tryConn.Host;
+                        model.Connection.Port = tryConn.Port;
+                        model.Connection.BaseUrl = tryConn.Url;
+                        model.Connection.IsSecure = Connection.SecurityToBool(tryConn.Security).GetValueOrDefault();
                         udpConnection.CloneFrom(tryConn);
                         meterVM.GetSetMethod(tryConn.CachedTransport);
                     }
@@ -967,7 +968,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                         case ServiceType.MeterDestroy:
                             {
                                 var connection = e.Connection;
-                                ProjectSource.KnownMeters.TryRemove(connection.Id);
+                                ProjectSource.KnownMeters.TryRemove(connection.Id, out _);
 
                                 var distinctTVMs = FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().Where(m => m.Id == connection.Id).Distinct().ToArray();
                                 foreach (var mvm in distinctTVMs) {
@@ -988,7 +989,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                                         var index = parentTab.RemoveMeter(mvm);
                                         if (!parentTab.MeterChildren.Any(m => !(m is BlankTabViewModel)))
                                         {
-                                            parentTab.Insert(index, new BlankTabViewModel(parentTab));
+                                            parentTab.InsertItem(new BlankTabViewModel(parentTab), index);
                                         }
 
                                         if (FlatTabHeaderList.Contains(mvm))
@@ -996,10 +997,10 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                                     }
                                 }
 
-                                _connectionService.KnownMeters.Remove(connection.Id);
+                                _connectionService.KnownMeters.TryRemove(connection.Id, out _);
 
-                                var matched = _connectionService.Connections.Where(c => c.Id == e.Connection.Id).Concat(_connectionService.Connections.Where(c => c.IP == e.Connection.IP));
-                                var toRemove = matched.Where(m => m != null && m.CachedTransport.Index != (m.MeterModel?.CommPath?.CachedTransport?.Index ?? -1)).ToArray();
+                                var matched = _connectionService.Connections.Where(c => c.Id == e.Connection.Id).Concat(_connectionService.Connections.Where(c => c.Host == e.Connection.Host));
+                                var toRemove = matched.Where(m => m != null && m.ConnectionType != (m.MeterModel?.Connection?.ConnectionType ?? ConnectionType.None)).ToArray();
                                 foreach (var removal in toRemove)
                                 {
                                     _connectionService.RemoveSelected(removal.Id); // we remove the current one to avoid keeping the index from a different transport in the cache
@@ -1011,17 +1012,17 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                         case ServiceType.Delete:
                             {
                                 var connection = e.Connection;
-                                ProjectSource.KnownMeters.TryRemove(connection.Id);
+                                ProjectSource.KnownMeters.TryRemove(connection.Id, out _);
                                 updateVM = FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().Where(m => m.Id == e.Connection.Id).FirstOrDefault();
 
-                                ViewModelDictionary.TryRemove(e.Connection.Id, out IMeterViewModel oldVM);
+                                ViewModelDictionary.Remove(e.Connection.Id, out IMeterViewModel oldVM);
 
                                 if (oldVM != null) {
                                     if( oldVM.Parent is ProjectTabViewModel project )
                                         ForceReconnection(project);
                                 }
 
-                                _connectionService.KnownMeters.Remove(connection.Id);
+                                _connectionService.KnownMeters.TryRemove(connection.Id, out _);
                                 _connectionService.Connections.Remove(e.Connection);
 
                                 updateVM = updateVM ?? oldVM.CastTo<MeterViewModelBase, object>(v => null);
@@ -1120,7 +1121,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                         GetListOfSelectedMeters(listOfMeters);
                         if (listOfMeters.Count > 0)
                             Payload = new MessagePayload(listOfMeters);
-                        ChangeList = listOfMeters.Select(meter => TabHeaderList.SelectMany(dev => dev.MeterChildren).CaseWhereType<IMeterViewModel>().Where(mod => mod.MeterModel.MMCompatibleName.Equals(this.Options.ModelName)).SingleOrDefault().Parent).DistinctBy(value => value.Name).CaseWhereType<IMeterViewModel>().ToList();
+                        ChangeList = listOfMeters.Select(meter => TabHeaderList.SelectMany(dev => dev.MeterChildren).CaseWhereType<IMeterViewModel>().Where(mod => mod.MeterModel.ModelName.Equals(this.Options.ModelName)).SingleOrDefault().Parent).DistinctBy(value => value.Name).CaseWhereType<IMeterViewModel>().ToList();
                         break;
                     case MultiSelectEvent.Deselected:
                         ResetMultiSelectColumn(payload.Event);
@@ -1304,7 +1305,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
             set {
                 System.Threading.Interlocked.Decrement(ref GlobalCounter.DDVMCount);
-                var old = base.IsDisposed;
+                var old = _isDisposed;
                 if (SetProperty(ref _isDisposed, value) && old == false) {
                     GalaSoft.MvvmLight.Ioc.SimpleIoc.Default.Unregister(this);
 
@@ -1317,7 +1318,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                     ProjectSource = null;
                     DownloadManager.Dispose();
                     DownloadManager = null;
-                    LogFile = null;
+                    LogFile = default;
                     MessengerInstance.Unregister<MultiSelectMsg>(this);
 
                     TabHeaderList.Clear();
@@ -1480,8 +1481,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                                 mvm.DownloadState = mvm.DownloadState;
                                 var id = GetIdFromSelection(mvm.SelectionState);
                                 var downloadId = GetIdFromSelection(mvm.DownloadState);
-                                var entry = _connectionService.KnownMeters.Where(k => k.Value.M831MeterModel != null).CaseWhereType<KnownMeterEntry>().First(m => m.Id == id);
-                                mvm.MeterModel = (IM831CMeterModel)_connectionService.CreateNewModel(entry.M831MeterModel);
+                                var entry = _connectionService.KnownMeters.Where(k => k.Value.M831MeterModel != null).Select(k => k.Value).CaseWhereType<KnownMeterEntry>().First(m => m.Id == id);
+                                mvm.MeterModel = (I831CMeterModel)await _modelFactory.CreateMeterImpl(entry.M831MeterModel.Connection);
 
                                 mvm.CurrentState = CommunicationState.Updating;
 
@@ -1495,10 +1496,10 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                             }
                             else
                             {
-                                _connectionService.StartServices(vm);
+                                _connectionService.StartServices(vm.Id);
                             }
 
-                            InvokeOnMainThread(() => HandleSelectedDevice(_connectionService.FindMeterById(vm.Id)));
+                            InvokeOnMainThread(async () => HandleSelectedDevice(await FindMvmById(vm.Id)));
                             Options.SaveDebug();
 
                             break;
@@ -1518,7 +1519,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             {
                 if (await DialogService.ShowDialog(dlgVm, TextResourcesKey.UnhideMeters) ?? false)
                 {
-                    foreach (var entry in dlgVm.Selected)
+                    foreach (var entry in dlgVm.SelectedItems)
                     {
                         if (HiddenMeterList.Remove(entry))
                         {
@@ -1596,9 +1597,9 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                             {
                                 _connectionService.KnownMeters.TryRemove(meter.Id, out var project);
 
-                                foreach (ProjectTabViewModel tabPair in _connectionService.RemoveMeter(meter.Id))
+                                foreach (int tabPairId in _connectionService.RemoveMeter(meter.Id))
                                 {
-                                    SendMeterVisibility(tabPair.Id, meter.Id, false);
+                                    SendMeterVisibility(tabPairId, meter.Id, false);
                                 }
 
                                 _connectionService.Connections.RemoveAll(cn => cn.Id == meter.Id);

@@ -37,7 +37,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// Constructor: Initializes an instance of the ProjectTabViewModel class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public ProjectTabViewModel(IDeviceContainer container)
+        public ProjectTabViewModel(IDeviceContainer container) : base(container)
         {
         }
         #endregion Construction And Initialization
@@ -126,10 +126,24 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             this.Log().Debug(this, "SetDisposer" + _activatedCount);
             if (_activatedCount++ == 0)
             {
-                _disposed = false;
+                _isDisposed = false;
             }
         }
         #endregion Disposal
+
+        #region Check State
+
+        private bool _isChecked;
+        public bool IsChecked { get => _isChecked; [MethodImpl(MethodImplOptions.NoInlining)]set => this.RaiseAndSetIfChanged(ref _isChecked, value); }
+
+        private bool _isHidden;
+        public bool IsHidden { get => _isHidden; [MethodImpl(MethodImplOptions.NoInlining)]set => this.RaiseAndSetIfChanged(ref _isHidden, value); }
+
+        /// <summary>
+        /// State of the project's check box: null when only some of its children are checked.
+        /// </summary>
+        internal bool? _currentCheckableState;
+        #endregion Check State
 
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.ObjectModel;
 using System.IO.Compression;
 using System.Linq;
 using System.Reactive;
@@ -11,6 +12,7 @@ using System.Windows.Input;
 using BrireTo.SDK.LorvaDex.MVVM;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
 using ReactiveUI;
 using BrireTo.SDK.VelveDor.ViewModels;
 using Newtonsoft.Json.Linq;
@@ -340,7 +342,7 @@ namespace BrireTo.SDK.VelveDor.Base
 
     public void ToggleAutoDownload()
     {
-      AutoDownload = _autoDownload == DownloadEvent.Start ? DownloadEvent.Stop : DownloadEvent.Start;
+      AutoDownload = _autoDownload == DownloadEvent.Automatic ? DownloadEvent.ManualOnly : DownloadEvent.Automatic;
     }
 
     public virtual bool IsDisposed
@@ -394,7 +396,7 @@ namespace BrireTo.SDK.VelveDor.Base
                     .ToProperty( this, x => x.Depth );
 
       this.WhenAnyValue(x => x.AutoDownload)
-          .Select( x => x == DownloadEvent.Start ? "AutoDownloadOn" : "AutoDownloadOff" )
+          .Select( x => x == DownloadEvent.Automatic ? "AutoDownloadOn" : "AutoDownloadOff" )
           .Select( x => LocalCache.GetLocalizedString(x))
           .ToProperty( this, x => x.AutoDownloadHeader, out var autoHeader, "AutoDownloadOff" );
       _autoDownloadHeader = autoHeader;
@@ -407,5 +409,30 @@ namespace BrireTo.SDK.VelveDor.Base
           .Scan(0, (i, isAct) => i + (isAct.IsActive && isAct.ParentId == 0 ? 1 : -1))
           .Subscribe(count => _activatedCount = count);
     }
+
+    public string Name { get => HeaderText; set => HeaderText = value; }
+
+    private      MeterType                _type;
+    public MeterType Type { get => _type; set => RaiseAndSetIfChanged( ref _type, value ); }
+
+    private      bool                     _visible = true;
+    public bool Visible { get => _visible; set => RaiseAndSetIfChanged( ref _visible, value ); }
+
+    public string FolderName => System.IO.Path.GetFileName( FolderPath );
+
+    private      int                      _fileId;
+    public int FileId { get => _fileId; set => RaiseAndSetIfChanged( ref _fileId, value ); }
+
+    private      bool                     _fileNameIsMatch;
+    public bool FileNameIsMatch { get => _fileNameIsMatch; set => RaiseAndSetIfChanged( ref _fileNameIsMatch, value ); }
+
+    private      bool?                    _fileIdIsMatch;
+    public bool? FileIdIsMatch { get => _fileIdIsMatch; set => RaiseAndSetIfChanged( ref _fileIdIsMatch, value ); }
+
+    public virtual ObservableCollection<ITabViewModel> MeterChildren => null;
+
+    int IHasFiles.MeterId => Id;
+
+    IFileManagerViewModel IHasFiles.FileManager => FileMgr;
   }
 }

@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Linq;
+using BrireTo.SDK.LorvaDex.Core;
+
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
     /// <summary>What a message sent through the messenger carries.</summary>
@@ -9,5 +13,11 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         }
 
         public object Payload { get; }
+
+        /// <summary>The meters' rows the payload carries, when it carries a multi-select.</summary>
+        public IEnumerable<MoreInfoMessage> Messages => Payload as IEnumerable<MoreInfoMessage> ?? Enumerable.Empty<MoreInfoMessage>();
+
+        /// <summary>The event of the first checked row.</summary>
+        public MultiSelectEvent Event => Messages.FirstOrDefault(m => m.isChecked)?.Message ?? MultiSelectEvent.None;
     }
 }

@@ -56,6 +56,8 @@ namespace BrireTo.SDK.ObviRa.Base
             {
                 _conn = value;
                 _connection = value == null ? null : new MeterCommunication(value, () => Name);
+                if (value != null)
+                    value.MeterModel = this;
             }
         }
 
@@ -365,6 +367,25 @@ namespace BrireTo.SDK.ObviRa.Base
         }
 
         public virtual bool ShouldShowInSetupManager() => IsConnected;
+
+        public virtual IMeterModel Clone(IMeterModel source)
+        {
+            Connection = source.Connection;
+            return this;
+        }
+
+        #endregion
+
+        #region IAuthentication
+
+        public string UserName { get; private set; }
+        public string Password { get; private set; }
+
+        public void Credentials(string userName, string password)
+        {
+            UserName = userName;
+            Password = password;
+        }
 
         #endregion
     }

@@ -19,6 +19,18 @@ namespace BrireTo.SDK.BraviRa.Models
         /// </summary>
         public static DaemonConnection Daemon { get => _daemon; set => _daemon = value; }
 
+        /// <summary>
+        /// The security of a connection using the encryption method (no method, or None: off)
+        /// </summary>
+        public static Security GetSecurity(string method) => string.IsNullOrEmpty(method) || method == "None" ? Security.Off : Security.SslRequired;
+
+        /// <summary>
+        /// Whether the security is secure; null when it tells neither way
+        /// </summary>
+        public static bool? SecurityToBool(Security security) => security == Security.SslRequired ? true : security == Security.Off ? false : (bool?)null;
+
+        public static Security BoolToSecurity(bool? secure) => secure == true ? Security.SslRequired : Security.Off;
+
         public override JsonResponse Connect() => Connect(null);
 
         public override JsonResponse Connect(string query) => Connect(query, CancellationToken.None);

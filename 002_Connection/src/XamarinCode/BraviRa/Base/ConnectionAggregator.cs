@@ -27,6 +27,20 @@ namespace BrireTo.SDK.BraviRa.Base
 			}
         }
 		ConcurrentDictionary<int, ConnectionAggregate> _connections = new ConcurrentDictionary<int, ConnectionAggregate>();
+
+		/// <summary>
+		/// The program's aggregator
+		/// </summary>
+		public static ConnectionAggregator OurInstance { get; } = new ConnectionAggregator();
+
+		/// <summary>
+		/// Which of a meter's connections to take
+		/// </summary>
+		public enum ConnectionFilter
+		{
+			ANY,
+			MOBILE_OR_UDP
+		}
 		// comes from connections found/lost, key is ProductID or serial number
 		private object _lock = new object();
 
@@ -129,6 +143,27 @@ namespace BrireTo.SDK.BraviRa.Base
 		IEnumerator IEnumerable.GetEnumerator()
 		{
 			return GetEnumerator();
+		}
+
+		/// <summary>
+		/// The connection of the meter of the id that the filter takes (MOBILE_OR_UDP: a BLE or TCP one); failing that, the meter's active one when orActive
+		/// </summary>
+		public ConnectionBase GetConnectionById(int id, ConnectionFilter filter, bool orActive = false)
+		{
+			var aggregate = _connections.Values.FirstOrDefault(a => a.Values.Any(c => c.Id == id));
+			if (aggregate == null)
+				return null;
+			var match = aggregate.Values.FirstOrDefault(c => filter == ConnectionFilter.ANY || c.ConnectionType == ConnectionType.BLE || c.ConnectionType == ConnectionType.Tcp);
+			return (ConnectionBase)(match ?? (orActive ? aggregate.Active : null));
+		}
+
+		/// <summary>
+		/// Tells again of each meter reached through more than one connection
+		/// </summary>
+		public void InvokeDuplicates()
+		{
+			foreach (var aggregate in _connections.Values.Where(a => a.Count > 1))
+				_connectionChange?.Invoke(this, new ConnectionAggregationEventArgs(aggregate.Active, this));
 		}
 		/// <summary>
 		/// SortedDictionary derived class with an Active getter based on the sort of the contained connections

@@ -147,5 +147,8 @@ namespace BrireTo.SDK.LorvaDex.Interface
         [MethodImpl(MethodImplOptions.NoInlining)] Task<JsonResponse> SendCommandAsync(string command, string key, byte[] body, CancellationToken token);
 
         [MethodImpl(MethodImplOptions.NoInlining)] bool ShouldShowInSetupManager();
+
+        /// <summary>This model, taking over the source model's connection.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)] IMeterModel Clone(IMeterModel source);
 	}
 }

@@ -63,7 +63,10 @@ namespace BrireTo.SDK.LorvaDex.Core
     {
         General = 0,
         ConfigFolder = (1 << 0),
-        DataFolder = (1 << 1)
+        DataFolder = (1 << 1),
+        MultiThreadedReorganizing = (1 << 2),
+        MultiThreadedReorganizingAfter = (1 << 3),
+        MajorReorganizing = (1 << 4)
     }
 
     [Flags]
@@ -323,6 +326,11 @@ namespace BrireTo.SDK.LorvaDex.Core
         NewUser,
         SettingsTransfer,
         FirmwareUpdate,
+        Start,
+        Selected,
+        Deselected,
+        Update,
+        Exit,
     };
 
     public enum MeterVisibleState

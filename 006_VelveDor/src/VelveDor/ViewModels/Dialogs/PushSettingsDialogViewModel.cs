@@ -288,6 +288,39 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
         protected override void Dispose(bool disposing) { }
 
         #endregion Disposable
+
+        #region Schedule
+
+        DateTime _scheduleTime;
+        int _scheduleMinimum;
+        int _scheduleMaximum;
+        int _scheduleUpdateOffset;
+
+        public DateTime ScheduleTime
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set => RaiseAndSetIfChanged(ref _scheduleTime, value);
+        }
+
+        public int ScheduleMinimum
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set => RaiseAndSetIfChanged(ref _scheduleMinimum, value);
+        }
+
+        public int ScheduleMaximum
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set => RaiseAndSetIfChanged(ref _scheduleMaximum, value);
+        }
+
+        public int ScheduleUpdateOffset
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            set => RaiseAndSetIfChanged(ref _scheduleUpdateOffset, value);
+        }
+
+        #endregion Schedule
     }
 
 

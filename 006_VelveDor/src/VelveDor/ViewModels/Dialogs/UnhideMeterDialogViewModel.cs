@@ -102,6 +102,7 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
         public List<KnownMeterEntry> SelectedItems
         {
+            get => _selectedItems;
             [MethodImpl(MethodImplOptions.NoInlining)]
             set => RaiseAndSetIfChanged(ref _selectedItems, value);
         }

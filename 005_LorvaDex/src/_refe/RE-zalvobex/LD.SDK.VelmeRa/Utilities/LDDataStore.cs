@@ -1,11 +1,18 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reactive;
 using System.Reactive.Linq;
 using System.Reactive.Disposables;
 using System.Threading;
+using System.Threading.Tasks;
 
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Extension;
 using BrireTo.SDK.LorvaDex.Interface;
+using Newtonsoft.Json.Linq;
 
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
@@ -123,6 +130,35 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 _watcher.Dispose();
                 _watcher = null;
             }
+        }
+
+        /// <summary>
+        /// The known meters whose entries the store holds, by id
+        /// </summary>
+        public ConcurrentDictionary<int, KnownMeterEntry> KnownMeters { get; } = new ConcurrentDictionary<int, KnownMeterEntry>();
+
+        /// <summary>
+        /// Removes the project of the id from the entries stored in the file; whether the file held it
+        /// </summary>
+        public async Task<bool> DeleteProject(int id)
+        {
+            if (!File.Exists(_fullPath))
+                return false;
+            var entries = JArray.Parse(await File.ReadAllTextAsync(_fullPath));
+            var project = entries.Children<JObject>().FirstOrDefault(entry => (int?)entry["Id"] == id);
+            if (project == null)
+                return false;
+            project.Remove();
+            await SerializeEntriesAsync(entries);
+            return true;
+        }
+
+        /// <summary>
+        /// Writes the entries to the file as indented json
+        /// </summary>
+        public Task SerializeEntriesAsync<T>(IEnumerable<T> entries)
+        {
+            return Task.Run(() => entries.WriteAsJson(this));
         }
     }
 }
