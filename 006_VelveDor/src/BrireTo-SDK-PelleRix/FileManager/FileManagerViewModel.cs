@@ -370,7 +370,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.FileManagement
         /// <summary>
         /// The meter whose files this manages.
         /// </summary>
-        public int LastId() => _target.Id;
+        public int LastId() => _target.MeterId;
 
         /// <summary>
         /// Downloads the meter's files that are not yet in the local folder and that the filter takes
@@ -411,7 +411,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.FileManagement
                     Downloading = false;
                 }
             }
-            DownloadsComplete?.Invoke(this, _target.Id);
+            DownloadsComplete?.Invoke(this, _target.MeterId);
             return downloaded;
         }
 

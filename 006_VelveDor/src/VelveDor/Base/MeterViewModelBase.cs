@@ -7,6 +7,8 @@ using System.Threading.Tasks;
 using ReactiveUI;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.BraviRa.Base;
+using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.VelveDor.Utilities;
 using BrireTo.SDK.VelveDor.Interface;
@@ -58,7 +60,7 @@ namespace BrireTo.SDK.VelveDor.Base
         float? _batteryStrength;
         CommunicationState _currentState;
         SelectableState _selectionState;
-        DownloadState _downloadState;
+        SelectableState _downloadState;
         bool _hasPairingWarning;
         bool _hasPairingAlert;
         bool _nameChanged;
@@ -109,7 +111,7 @@ namespace BrireTo.SDK.VelveDor.Base
 
         public CommunicationState CurrentState { get => _currentState; set => RaiseAndSetIfChanged(ref _currentState, value); }
         public SelectableState SelectionState { get => _selectionState; set => RaiseAndSetIfChanged(ref _selectionState, value); }
-        public DownloadState DownloadState { get => _downloadState; set => RaiseAndSetIfChanged(ref _downloadState, value); }
+        public SelectableState DownloadState { get => _downloadState; set => RaiseAndSetIfChanged(ref _downloadState, value); }
         public bool HasPairingWarning { get => _hasPairingWarning; set => RaiseAndSetIfChanged(ref _hasPairingWarning, value); }
         public bool HasPairingAlert { get => _hasPairingAlert; set => RaiseAndSetIfChanged(ref _hasPairingAlert, value); }
 
@@ -193,6 +195,29 @@ namespace BrireTo.SDK.VelveDor.Base
                 IsOnline = connection.IsConnected;
                 CurrentState = connection.IsConnected ? CommunicationState.Active : CommunicationState.Inactive;
             }
+        }
+
+        bool _updateSecureNeededForTcp;
+        bool? _tunnelSecure;
+        SSLCertState _rootCAState;
+        Security _secure;
+
+        public string ViewModelName => GetType().Name;
+        public ConnectionBase Connection => MeterModel?.Connection as ConnectionBase;
+
+        public bool UpdateSecureNeededForTcp { get => _updateSecureNeededForTcp; set => RaiseAndSetIfChanged(ref _updateSecureNeededForTcp, value); }
+        public bool? TunnelSecure { get => _tunnelSecure; set => RaiseAndSetIfChanged(ref _tunnelSecure, value); }
+        public SSLCertState RootCAState { get => _rootCAState; set => RaiseAndSetIfChanged(ref _rootCAState, value); }
+        public Security Secure { get => _secure; set => RaiseAndSetIfChanged(ref _secure, value); }
+
+        /// <summary>Whether the meter's certificate lets the connection of the settings through.</summary>
+        public bool GetCertState(ConnectionBuilder connection) => RootCAState == SSLCertState.Installed || connection.Security != Security.SslRequired;
+
+        /// <summary>Has the meter's connection use the method (its protocol).</summary>
+        public void GetSetMethod(string method)
+        {
+            if (Connection != null && method != null)
+                Connection.Protocol = method;
         }
     }
 }

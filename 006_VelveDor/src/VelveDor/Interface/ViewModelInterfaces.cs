@@ -1,29 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Threading.Tasks;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.VelveDor.Utilities;
+
 namespace BrireTo.SDK.VelveDor.Interface
 {
-    public interface IMeterViewModel
+    public interface IMeterViewModel : ITabViewModel, IDisposable
     {
-        bool IsSelected { get; set; }
-        BrireTo.SDK.LorvaDex.Interface.IMeterModel MeterModel { get; set; }
+        CommunicationState CurrentState { get; set; }
+        bool isHidden { get; }
+        IMeterModel MeterModel { get; set; }
+        float? BatteryStrength { set; }
         string HeaderText { get; }
+        bool MeterDead { set; }
+        bool IsConnectBtnEnabled { set; }
+        string MultiSelectFirmwareFile { set; }
+        string MultiSelectPreparedFirmwareFile { set; }
+        string FirmwareVersion { get; }
+        string ViewModelName { get; }
     }
-    public interface ITabViewModel { }
-    public interface IDeviceContainer { }
+    public interface ITabViewModel : IHasId
+    {
+        new int Id { get; set; }
+        string Name { get; set; }
+        ICollectionViewModel Parent { get; set; }
+        int ParentId { get; }
+        MeterType Type { get; }
+        bool IsSelected { get; set; }
+        bool IsDisposed { set; }
+        bool Visible { set; }
+        string FolderName { get; }
+        bool FileNameIsMatch { get; }
+        int FileId { get; }
+        bool? FileIdIsMatch { get; }
+        ObservableCollection<ITabViewModel> MeterChildren { get; }
+    }
+    public interface IDeviceContainer
+    {
+        bool IsRefreshing { set; }
+    }
     public interface IShowMessage { }
-    public interface IOwnMeterCollection { }
+    public interface IOwnMeterCollection
+    {
+        Task<(ITabViewModel Entry, ICollectionViewModel Parent)> GetKnownMeterEntryAndParentFromMasterListAsync(string name);
+        Task<IList<(KnownMeterEntry Entry, ICollectionViewModel Parent)>> AllNonInGroupsKnownMetersAsync();
+        Task<IList<ProjectEntry>> GetProjectsFromMasterListAsync();
+        Task<bool> RemoveEntryAsync(int id, bool keepChildren);
+        ProjectEntry CreateEntryFromCollection(ICollectionViewModel collection);
+    }
     public interface IHasFiles
     {
-        int Id { get; }
+        int MeterId { get; }
         int ParentId { get; }
         string FolderPath { get; }
-        IFileManagerViewModel FileMgr { get; }
+        IFileManagerViewModel FileManager { get; }
     }
     public interface IFileManagerViewModel
     {
-        event System.EventHandler FileCountChanged;
-        event System.EventHandler<int> DownloadsComplete;
+        event EventHandler FileCountChanged;
+        event EventHandler<int> DownloadsComplete;
         IHasFiles Target { get; }
         int LastId();
-        System.Threading.Tasks.Task<int> DownloadMeterFiles(System.Func<System.Uri, bool> filter);
+        Task<int> DownloadMeterFiles(Func<Uri, bool> filter);
     }
     public interface IFileViewLayout
     {
@@ -34,17 +76,27 @@ namespace BrireTo.SDK.VelveDor.Interface
     }
     public interface IHtmlViewLayout { }
     public interface IFileViewModelBase { }
-    public interface ICollectionViewModel { }
-    public interface IProjectViewModel { }
-    public interface IAutomatedDownloadManager : System.IDisposable
+    public interface ICollectionViewModel : ITabViewModel
     {
-        BrireTo.SDK.LorvaDex.Interface.IPersistenceManager Options { get; set; }
-        System.Collections.Generic.IReadOnlyDictionary<int, BrireTo.SDK.VelveDor.Utilities.DownloadHistoryEntry> DownloadHistory { get; }
+        int Depth { get; }
+        string Order { set; }
+        IObservable<ITabViewModel> SelectedItemObservable { get; }
+        MenuIndexService MenuIndexService { get; }
+        Task InitializeChildrenAsync();
+        int RemoveMeter(ITabViewModel item);
+        Task MovingItemInto(int index, ITabViewModel item, bool select);
+    }
+    public interface IProjectViewModel : ICollectionViewModel { }
+    public interface IAutomatedDownloadManager : IDisposable
+    {
+        IPersistenceManager Options { get; set; }
+        IReadOnlyDictionary<int, DownloadHistoryEntry> DownloadHistory { get; }
+        event EventHandler<Newtonsoft.Json.Linq.JObject> DownloadProgress;
+        bool IsDownloadEnabled { get; set; }
         void StartMonitoring(IHasFiles connection);
         void StopMonitoring(IHasFiles connection);
-        void AddToDownloadListForAutoDelete(int id, bool add);
+        void AddToDownloadListForAutoDelete(int id, bool deleteAfterDownload);
         void UpdateStoredHistoryForMeter(int oldId, int newId);
-        bool IsDownloadEnabled { get; set; }
     }
     public interface INewMeterViewModel { }
     public interface ILegacyCompliant { }
@@ -57,7 +109,7 @@ namespace BrireTo.SDK.VelveDor.Interface
     {
         string FileResult { get; }
         bool IsPushEnabled { get; set; }
-        System.Threading.Tasks.Task Load(string filePathName);
+        Task Load(string filePathName);
     }
     public interface ISpartanMeterViewModel { }
     public interface ISlmMeterViewModel { }
@@ -68,4 +120,17 @@ namespace BrireTo.SDK.VelveDor.Interface
     public interface I831CMeterViewModel { }
     public interface ILxTMeterViewModel { }
     public interface IMx21MeterViewModel { }
+    public interface IDeviceBB : ITabViewModel
+    {
+        ITabViewModel Clone();
+    }
+    public interface IDeviceBE : ITabViewModel { }
+
+    /// <summary>Whether the root certificate of a meter's secure connection is installed.</summary>
+    public enum SSLCertState
+    {
+        None = 0,
+        Installed
+    }
+
 }

@@ -4,10 +4,12 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Timers;
+using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.ViewModels;
+using Newtonsoft.Json.Linq;
 
 namespace BrireTo.SDK.VelveDor.Utilities
 {
@@ -51,11 +53,11 @@ namespace BrireTo.SDK.VelveDor.Utilities
         {
             if (viewModel != null)
             {
-                if (!collection.ContainsKey(viewModel.Id))
+                if (!collection.ContainsKey(viewModel.MeterId))
                 {
-                    collection[viewModel.Id] = viewModel.FileMgr;
-                    viewModel.FileMgr.FileCountChanged += FileManager_FileCountChanged;
-                    viewModel.FileMgr.DownloadsComplete += FileManager_DownloadsComplete;
+                    collection[viewModel.MeterId] = viewModel.FileManager;
+                    viewModel.FileManager.FileCountChanged += FileManager_FileCountChanged;
+                    viewModel.FileManager.DownloadsComplete += FileManager_DownloadsComplete;
                 }
             }
         }
@@ -133,9 +135,9 @@ namespace BrireTo.SDK.VelveDor.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void StopMonitoring(IHasFiles connection)
         {
-            Remove(this._fileManagers, connection.Id);
+            Remove(this._fileManagers, connection.MeterId);
 
-            this._deviceSource.TryGetDeviceInformation(connection.Id, out _, refresh: false);
+            this._deviceSource.TryGetDeviceInformation(connection.MeterId, out _, refresh: false);
         }
 
 
@@ -160,5 +162,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
             _paused = false;
             CheckDownloadQueue();
         }
+
+        public event EventHandler<JObject> DownloadProgress;
     }
 }

@@ -23,7 +23,6 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         }
 
         /// <summary>The meter's connection.</summary>
-        public IWelnoVo Connection => MeterModel?.Connection;
 
         /// <summary>
         /// Besides the SLM values, the panel's: the readings LEQ, LPEAK, EVENTNUMBER and RUNTIME (a value the meter did not

@@ -148,5 +148,8 @@ namespace BrireTo.SDK.LorvaDex.Interface
 
         [MethodImpl(MethodImplOptions.NoInlining)] bool ShouldShowInSetupManager();
         [MethodImpl(MethodImplOptions.NoInlining)] void ResetProtocol();
+
+        /// <summary>This model, taking over the source model's connection.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)] IMeterModel Clone(IMeterModel source);
 	}
 }

@@ -33,9 +33,9 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         /// <summary>The meter's settings as last read (<see cref="IMx21MeterModel.ReadSettingsAsync"/>).</summary>
         public MeterSettings MeterSettings => md?.ConnectionManager.Connection?.Settings;
-        public FilterSettings MagneticRead => MeterSettings?.Filter("MAGREAD");
-        public FilterSettings EddyRead => MeterSettings?.Filter("EDDYREAD");
-        public FilterSettings EddyWidth => MeterSettings?.Filter("EDDYWIDTH");
+        public BrireTo.SDK.ObviRa.Base.FilterSettings MagneticRead => MeterSettings?.Filter("MAGREAD");
+        public BrireTo.SDK.ObviRa.Base.FilterSettings EddyRead => MeterSettings?.Filter("EDDYREAD");
+        public BrireTo.SDK.ObviRa.Base.FilterSettings EddyWidth => MeterSettings?.Filter("EDDYWIDTH");
 
         public int ShowUnits => MeterSettings?.ShowUnits ?? 0;
         public int NumberUnits => MeterSettings?.NumberUnits ?? 0;
