@@ -293,6 +293,11 @@ namespace BrireTo.Tests
             public string GetContent(Stream stream) => new StreamReader(stream).ReadToEnd();
             public void WriteContentToFile(string fileName, string content) { }
             public void StoreLastSearch() { }
+            public bool? AreProjectsExpanded => null;
+            public bool AreIgnoredDevicesHidden => false;
+            public bool ArePowerBridgeDevicesHidden => false;
+            public string ModelName => null;
+            public void SaveDebug() { }
         }
 
         static JObject MeterListEntry(string serialNumber, MeterType type) => new JObject
