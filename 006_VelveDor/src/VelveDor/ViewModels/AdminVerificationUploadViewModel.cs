@@ -45,7 +45,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
             //Okay Command
 
-            _okayCommand = ReactiveCommand.Create ( OkayHandler, this.WhenAnyValue(x => x.FileName, f => f != null && f != Strs.FileNameNotSet));
+            _okayCommand = ReactiveCommand.Create ( OkayHandler, this.WhenAnyValue(x => x.FilePath, p => p != null && GetFileName ( p ) != Strs.FileNameNotSet));
 
             _cancelCommand = ReactiveCommand.Create ( CancelHandler);
 

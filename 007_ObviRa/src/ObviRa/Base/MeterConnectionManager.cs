@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.ObviRa.Models;
 using Splat;
@@ -139,6 +140,8 @@ namespace BrireTo.SDK.ObviRa.Base
                     _model.OnMissingPacket(sequence);
                     reply = await _model.UploadBinaryDataAsync(block, block.Length, sequence, "resend", token).ConfigureAwait(false);
                 }
+                if (reply.Success)
+                    _model.OnUpdateProgress(new ProgressEventArgs(Path.GetFileName(filePath), (int)(100L * (offset + block.Length) / data.Length)));
             }
             if (reply.Success)
                 reply = await _model.EndUploadAsync("complete").ConfigureAwait(false);

@@ -46,6 +46,7 @@ namespace BrireTo.SDK.ObviRa.Base
         public EventHandler<CommErrorEventArgs> OnDeviceCommunicationError { get; set; }
         public EventHandler Disposed { get; set; }
         public event EventHandler<ProgressEventArgs> UpdateProgress;
+        internal void OnUpdateProgress(ProgressEventArgs e) => UpdateProgress?.Invoke(this, e);
         public event EventHandler<AudioStreamKillCause> AudioStreamEnded;
 
         public virtual Task Initialization => Task.CompletedTask;

@@ -220,7 +220,7 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
                 }
             });
 
-            _pushToMetersCommand = new RelayCommand(PushToMeters, () => _pushButtonEnabled);
+            _pushToMetersCommand = new RelayCommand(PushToMeters, () => _fileSelected && _meterSelected);
             _checkAllCommand = new RelayCommand(CheckAllMeters);
             _clearAllCommand = new RelayCommand(ClearAllMeters);
 
