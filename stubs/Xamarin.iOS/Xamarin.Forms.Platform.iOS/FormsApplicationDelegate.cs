@@ -1,19 +1,20 @@
-// Stand-in for Xamarin.Forms.Platform.iOS: Forms.Init (nothing to set up without a device) and the app delegate base.
+// Stand-in for Xamarin.Forms.Platform.iOS.FormsApplicationDelegate: the app delegate base that loads the Forms application:
+// LoadApplication makes it Application.Current, starts it (OnStart) and shows its MainPage once the main queue runs.
+using System;
+using Foundation;
 using UIKit;
-
-namespace Xamarin.Forms
-{
-    public static class Forms
-    {
-        public static void Init()
-        {
-        }
-    }
-}
 
 namespace Xamarin.Forms.Platform.iOS
 {
     public class FormsApplicationDelegate : UIApplicationDelegate
     {
+        protected void LoadApplication(Application application)
+        {
+            if (application == null)
+                throw new ArgumentNullException(nameof(application));
+            Application.Current = application;
+            application.SendStart();
+            MainQueue.Post(() => application.MainPage?.SendAppearing());
+        }
     }
 }
