@@ -1,0 +1,28 @@
+// Stand-in for Syncfusion.ListView.XForms' SelectionMode, DragStartMode (Default: items drag at a touch; OnHold: after
+// a hold), DragAction and SwipeDirection.
+namespace Syncfusion.ListView.XForms
+{
+    public enum SelectionMode
+    {
+        None,
+        Single,
+        Multiple
+    }
+
+    public enum DragStartMode
+    {
+        Default,
+        OnHold
+    }
+
+    public enum DragAction
+    {
+        StartDrag
+    }
+
+    public enum SwipeDirection
+    {
+        Left,
+        Right
+    }
+}

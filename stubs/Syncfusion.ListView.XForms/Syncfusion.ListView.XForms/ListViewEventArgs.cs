@@ -1,0 +1,63 @@
+// Stand-in for Syncfusion.ListView.XForms' event arguments: ItemTappedEventArgs, SwipeStartedEventArgs,
+// SwipeEndedEventArgs (its direction also as SwipeDirection, as the app reads it) and ItemDraggingEventArgs.
+using System;
+
+namespace Syncfusion.ListView.XForms
+{
+    public class ItemTappedEventArgs : EventArgs
+    {
+        public ItemTappedEventArgs(object itemData)
+        {
+            ItemData = itemData;
+        }
+
+        public object ItemData { get; }
+    }
+
+    public class SwipeStartedEventArgs : EventArgs
+    {
+        public SwipeStartedEventArgs(object itemData, int itemIndex)
+        {
+            ItemData = itemData;
+            ItemIndex = itemIndex;
+        }
+
+        public object ItemData { get; }
+
+        public int ItemIndex { get; }
+    }
+
+    public class SwipeEndedEventArgs : EventArgs
+    {
+        public SwipeEndedEventArgs(object itemData, int itemIndex, SwipeDirection direction, double swipeOffset)
+        {
+            ItemData = itemData;
+            ItemIndex = itemIndex;
+            Direction = direction;
+            SwipeOffset = swipeOffset;
+        }
+
+        public object ItemData { get; }
+
+        public int ItemIndex { get; }
+
+        public SwipeDirection Direction { get; }
+
+        public SwipeDirection SwipeDirection => Direction;
+
+        public double SwipeOffset { get; }
+    }
+
+    public class ItemDraggingEventArgs : EventArgs
+    {
+        public ItemDraggingEventArgs(object itemData, DragAction action)
+        {
+            ItemData = itemData;
+            Action = action;
+        }
+
+        public object ItemData { get; }
+
+        public DragAction Action { get; }
+    }
+}
