@@ -1,7 +1,6 @@
 using System;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Contracts;
-using BrireTo.SDK.LorvaDex.Buffers;
 using BrireTo.SDK.LorvaDex.Utilities;
 
 namespace DrariTec.BLE
@@ -28,10 +27,11 @@ namespace DrariTec.BLE
         /// </summary>
         /// <param name="device">Device belonging to class</param>
         /// <param name="record">Advertising record creating this information</param>
-        public BLEAdvertisedDevice(IDevice device, AdvertisementRecord record)
+        public BLEAdvertisedDevice(IDevice device, AdvertisementRecord record = null)
 	    {
             Device = device;
-            AdvertiseInfo = new LDBleAdvData(record);
+            AdvertiseInfo = new LDBleAdvData(device.Id.ToString());
+            ManufacturerData = record?.Data ?? new byte[0];
             LastUpdated = 0;
 	    }
 
@@ -86,7 +86,7 @@ namespace DrariTec.BLE
         /// <param name="newDevice">New device information (null to not update)</param>
         /// <param name="record">New advertising information (null to not update)</param>
         /// <param name="new_rssi">New RSSI value</param>
-        public void Update(IDevice newDevice = null, AdvertisementRecord record = null, int new_rssi = 0)
+        public bool Update(IDevice newDevice = null, AdvertisementRecord record = null, int new_rssi = 0)
         {
             if (newDevice != null)
             {
@@ -96,10 +96,42 @@ namespace DrariTec.BLE
             if (record != null)
             {
                 LDBleAdvData toRemove = AdvertiseInfo;
-                AdvertiseInfo = new LDBleAdvData(record);
-                toRemove.Dispose();
+                AdvertiseInfo = new LDBleAdvData(Device.Id.ToString());
+                ManufacturerData = record.Data;
+                (toRemove as IDisposable)?.Dispose();
                 LastUpdated = 0;
             }
+
+            return Device.IsAlive;
+        }
+
+        /// <summary>
+        /// Gets the identifier of this device as text
+        /// </summary>
+        public string ID => Id.ToString();
+
+        /// <summary>
+        /// Gets or sets how the device was last heard of (Discovered, Advertised, Updated)
+        /// </summary>
+        public string State { get; set; }
+
+        /// <summary>
+        /// Gets or sets the transmit power level the device advertised
+        /// </summary>
+        public int TxPower { get; set; }
+
+        /// <summary>
+        /// Gets the data of the advertising record the device was last heard by
+        /// </summary>
+        public byte[] ManufacturerData { get; private set; }
+
+        /// <summary>
+        /// Sets the device information for this class
+        /// </summary>
+        /// <param name="device">New device information</param>
+        public void SetDevice(IDevice device)
+        {
+            Device = device;
         }
     }
 }

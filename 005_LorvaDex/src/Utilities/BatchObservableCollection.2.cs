@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
@@ -23,5 +24,15 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             RemoveRange(items);
             return items.Count;
         }
+
+        /// <summary>
+        /// The names of the item properties a list of the collection shows, in their order
+        /// </summary>
+        public IReadOnlyList<string> Columns { get; set; }
+
+        /// <summary>
+        /// The columns a list of connections shows: the meter's name, serial number, type, how it is connected and where
+        /// </summary>
+        public static IReadOnlyList<string> StandardColumns { get; } = new[] { "Name", "SerialNumber", "MeterType", "ConnectionType", "Host" };
     }
 }

@@ -200,6 +200,12 @@ namespace BrireTo.SDK.BraviRa.Utilities
                 device.Id = match.Id;
             match.ActiveHost = device.Host;
             match.ActivePort = device.Port;
+            Resolved?.Invoke(this, match);
         }
+
+        /// <summary>
+        /// Raised when a known entry is given the address of the meter found
+        /// </summary>
+        public event EventHandler<KnownMeterEntry> Resolved;
     }
 }

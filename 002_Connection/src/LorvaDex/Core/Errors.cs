@@ -11,6 +11,28 @@ namespace BrireTo.SDK.LorvaDex.Core
     {
         [DataMember]
         public List<Error> Error { get; set; }
+
+        /// <summary>
+        /// The errors the program met on this device
+        /// </summary>
+        public static Errors Device { get; } = new Errors { Error = new List<Error>() };
+
+        /// <summary>
+        /// Records an error the program met
+        /// </summary>
+        public void RecordError(ErrorLevel level, string source, string code, string message)
+        {
+            lock (Error)
+                Error.Add(new Error { Message = message, Description = $"{level} {source} {code}" });
+        }
+    }
+
+    /// <summary>
+    /// How grave a recorded error is
+    /// </summary>
+    public enum ErrorLevel
+    {
+        Warning,
     }
 
     [DataContract]

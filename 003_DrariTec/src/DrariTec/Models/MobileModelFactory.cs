@@ -9,8 +9,8 @@ using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.ObviRa.Models;
 using BrireTo.SDK.ObviRa.Utilities;
 using BrireTo.SDK.BraviRa.Utilities;
-using BrireTo.SDK.ObviRa.Hvm200;
 using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.LorvaDex.Legacy;
 using DrariTec.Connection;
 
 namespace BrireTo.Models
@@ -19,17 +19,17 @@ namespace BrireTo.Models
     {
         public async Task<IMeterModel> CreateMeterImpl(IWelnoVo conn)
         {
-            KnownMeterReader reader = conn.Reader;
+            MeterType type = conn.MeterType;
 
-            if (reader.HasTag(KnownMeterReader.DeviceCommands.MODEL_831A))
+            if (type == MeterType.M831)
             {
                 return await M831AMeterModel.CreateModelFromModelReader(conn);
             }
-            else if (reader.HasTag(KnownMeterReader.DeviceCommands.MODEL_HVM200))
+            else if (type == MeterType.HVM200)
             {
                 return await Hvm200MeterModel.CreateModelFromModelReader(conn);
             }
-            else if (reader.HasTag(KnownMeterReader.DeviceCommands.MODEL_831C))
+            else if (type == MeterType.M831C)
             {
                 return await M831CMeterModel.CreateModelFromModelReader(conn);
             }

@@ -2,6 +2,7 @@ namespace DrariTec.Utilities
 {
     using BrireTo.SDK.LorvaDex.Utilities;
     using System;
+    using System.Threading.Tasks;
 
     using GalaSoft.MvvmLight.Messaging;
 
@@ -28,7 +29,7 @@ namespace DrariTec.Utilities
         }
         public void InjectObjectIntoJavascript(string name, object target)
         {
-            this.Bridge.Inject(name, target);
+            this.Bridge.InjectObjectIntoJavascript(name, target, true);
         }
 
         public event EventHandler<string> EvaluateJavascript;
@@ -64,10 +65,19 @@ namespace DrariTec.Utilities
 
         private class MobileBridge : JavascriptBridgeBase
         {
-            public MobileBridge(HybridWebView parent) : base(parent)
+            private readonly HybridWebView _parent;
+
+            public MobileBridge(HybridWebView parent)
             {
+                _parent = parent;
             }
 
+            // The platform's web view runs the script it is handed through EvaluateJavascript
+            protected override Task EvaluateScript(string script)
+            {
+                _parent.JavascriptFunction = script;
+                return Task.CompletedTask;
+            }
         }
     }
 }

@@ -4,6 +4,8 @@ namespace DrariTec.Utilities
     using BrireTo.SDK.LorvaDex.Utilities;
     using Plugin.SimpleAudioPlayer;
     using System;
+    using System.IO;
+    using System.Reflection;
     using Xamarin.Forms;
 
     public class MobileAudioPlayer : AudioPlayer
@@ -50,6 +52,34 @@ namespace DrariTec.Utilities
             sampleTimer = new System.Timers.Timer(Math.Max(delayStartRedDotSeconds * 1000, 1));
             sampleTimer.Interval = 1; // 1 ms
             sampleTimer.Elapsed += Timer_Tick;
+            WavePlayer.TickUpdate += (sender, e) => UpdateTimes(e);
+        }
+
+        /// <summary>
+        /// The name of the program playing the sound
+        /// </summary>
+        static string SoftwareName => Assembly.GetEntryAssembly()?.GetName().Name;
+
+        /// <summary>
+        /// The phone's audio player, which the wave player plays through
+        /// </summary>
+        ISimpleAudioPlayer Player => CrossSimpleAudioPlayer.Current;
+
+        /// <summary>
+        /// The wave player the sound is loaded into
+        /// </summary>
+        public MobileWavePlayer WavePlayer { get; } = new MobileWavePlayer();
+
+        public override bool Load(byte[] buffer)
+        {
+            return Load(new MemoryStream(buffer));
+        }
+
+        public override bool Load(Stream source)
+        {
+            WavePlayer.Init(source, false);
+            _player = WavePlayer;
+            return WavePlayer.CanAccess;
         }
 
        

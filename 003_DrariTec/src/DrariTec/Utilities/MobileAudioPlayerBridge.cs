@@ -29,11 +29,16 @@ namespace DrariTec.Utilities
 
         DateTime lastSoundMove = DateTime.Now;
 
+        /// <summary>
+        /// The wave player of the file view model's audio player
+        /// </summary>
+        MobileWavePlayer WavePlayer => ((MobileAudioPlayer)_spartanFileVM.Player).WavePlayer;
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MobileAudioPlayerBridge(SpartanFileViewModel vm)
         {
             _spartanFileVM = vm;
-            _spartanFileVM.Model.WavePlayer.TickUpdate += _player_TimesUpdated;
+            WavePlayer.TickUpdate += _player_TimesUpdated;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -53,14 +58,15 @@ namespace DrariTec.Utilities
         public void SelectSoundRecord(
                int recordNumber)
         {
-            _spartanFileVM.Model.PlayWave(recordNumber-1);
+            _spartanFileVM.IndexSoundRec = recordNumber-1;
             _raiseAll();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void SelectSoundRecordAndPos(
               int recordNumber, double offset)
         {
-            _spartanFileVM.Model.PlayWave(recordNumber-1, offset);
+            _spartanFileVM.IndexSoundRec = recordNumber-1;
+            Position = offset;
             _raiseAll();
         }
 
@@ -69,7 +75,7 @@ namespace DrariTec.Utilities
         {
             MeterDispatcher.BeginInvoke(() =>
             {
-                _spartanFileVM.Model.StartSound();
+                _spartanFileVM.Play();
             });
         }
 
@@ -78,7 +84,7 @@ namespace DrariTec.Utilities
         {
             MeterDispatcher.BeginInvoke(() =>
             {
-                _spartanFileVM.Model.Stop();
+                _spartanFileVM.Stop();
 
                 _raiseAll();
             });
@@ -88,19 +94,19 @@ namespace DrariTec.Utilities
         {
             MeterDispatcher.BeginInvoke(() =>
             {
-                _spartanFileVM.Model.Pause();
+                _spartanFileVM.Pause();
             });
         }
 
-        public int Count { get => _spartanFileVM.Model.NumberOfSoundRecords; } // 0 based SOUND RECORD COUNT first record is 0
+        public int Count { get => _spartanFileVM.Count; } // 0 based SOUND RECORD COUNT first record is 0
 
         public double Position
         {
-            set => _spartanFileVM.Model.WavePlayer.CurrentTime = TimeSpan.FromMilliseconds(value);
-            get => _spartanFileVM.Model.WavePlayer.CurrentTime.TotalMilliseconds;
+            set => WavePlayer.CurrentTime = TimeSpan.FromMilliseconds(value);
+            get => WavePlayer.CurrentTime.TotalMilliseconds;
         }
 
-        public double Length { get => _spartanFileVM.Model.WavePlayer.TotalTime.TotalMilliseconds; }
+        public double Length { get => WavePlayer.TotalTime.TotalMilliseconds; }
 
         public double Volume
         {
@@ -109,7 +115,7 @@ namespace DrariTec.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         void _player_SetVolume(double val)
         {
-            _spartanFileVM.Model.WavePlayer.Volume = (float)val;
+            WavePlayer.Volume = (float)val;
         }
     }
 }

@@ -22,26 +22,26 @@ namespace DrariTec.Utilities
             _player.PlaybackEnded += _player_PlaybackEnded;
         }
 
-        event EventHandler<EventArgs> _tickUpdate;
-        public event EventHandler<EventArgs> TickUpdate { add { _tickUpdate += value; } remove { _tickUpdate -= value; } }
+        event EventHandler<TimeUpdateEventArgs> _tickUpdate;
+        public event EventHandler<TimeUpdateEventArgs> TickUpdate { add { _tickUpdate += value; } remove { _tickUpdate -= value; } }
 
         private void _player_PlaybackEnded(object sender, EventArgs e)
         {
-            _tickUpdate?.Invoke(this, new TimeUpdateEventArgs(TimeSpan.Zero, _player.Duration));
+            _tickUpdate?.Invoke(this, new TimeUpdateEventArgs(TimeSpan.Zero, TotalTime));
 
             _playbackStopped?.Invoke(this, new EventArgs());
         }
 
         public float Volume { set => _player.Volume = value; }
 
-        public LDPlaybackState PlaybackState
+        public PlaybackState PlaybackState
         {
             get
             {
                 if (_player.IsPlaying)
-                    return LDPlaybackState.Playing;
+                    return PlaybackState.Playing;
 
-                return LDPlaybackState.Ready;
+                return PlaybackState.Ready;
             }
         }
 
@@ -63,28 +63,30 @@ namespace DrariTec.Utilities
 
         public bool CanAccess { get; private set; }
         event EventHandler<EventArgs> _playbackStopped;
-        public event EventHandler<EventArgs> PlaybackStopped { add { _playbackStopped += value; } remove { _playbackStopped -= value; } }
+        public event EventHandler<EventArgs> PlayerStopped { add { _playbackStopped += value; } remove { _playbackStopped -= value; } }
 
         public void Init(Stream source, bool dynamicGain)
         {
             CanAccess = false;
 
+            _player.PlaybackEnded -= _player_PlaybackEnded;
             _player = CrossSimpleAudioPlayer.Current;
+            _player.PlaybackEnded += _player_PlaybackEnded;
             _dynamicGainValue = dynamicGain;
 
             CanAccess = _player.Load(source);
         }
 
 
-        public void Pause()
+        public void PlayerPause()
         {
             _player?.Pause();
         }
-        public void Play()
+        public void PlayerPlay()
         {
             _ = Play_Async();
         }
-        public void Stop()
+        public void PlayerStop()
         {
             if ( _player.IsPlaying == false )
                 return;
@@ -94,7 +96,7 @@ namespace DrariTec.Utilities
             Log.WriteLine("calling _player.Stop()");
 
             _player.Stop();
-            _tickUpdate?.Invoke(this, new TimeUpdateEventArgs(TimeSpan.Zero, _player.Duration));
+            _tickUpdate?.Invoke(this, new TimeUpdateEventArgs(TimeSpan.Zero, TotalTime));
 
             Log.WriteLine("after calling _player.Stop()");
 

@@ -8,9 +8,10 @@ using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 using Plugin.Messaging;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Buffers;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.LDDialogServiceStd.Core;
+using BrireTo.SDK.LDDialogServiceStd.ViewModels;
 using LDStrings;
 using Xamarin.Forms;
 
@@ -192,8 +193,8 @@ namespace DrariTec.Utilities
                             }
                         }
                         var successString = success ? "SUCCESS" : "FAILURE";
-                        LDDialogServices.Dialog.ShowInfo("Sending Email: " + successString,
-                            Strings.OK);
+                        _ = DialogService.ShowMessage(new MessageDialogViewModel(null, "Sending Email: " + successString), false, null,
+                            (LDMessageBoxResult.ok, Strings.OK));
                     }
                     catch (Exception ex2)
                     {

@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using BrireTo.SDK.LorvaDex.Buffers;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Data;
 using BrireTo.SDK.LorvaDex.Extensions;
+using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
+using Newtonsoft.Json;
 
 namespace DrariTec.Utilities
 {
@@ -13,13 +15,15 @@ namespace DrariTec.Utilities
     /// </summary>
     public class TrustedCerts : ITrustCerts
     {
-        private LDDataStore _dataSource;
+        private IPersistenceManager _dataSource;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="TrustedCerts"/> class.
         /// </summary>
         public TrustedCerts()
         {
+            _dataSource = new PersistenceManagerMobile();
+            CertList = ReadCerts();
         }
 
         /// <summary>
@@ -63,6 +67,26 @@ namespace DrariTec.Utilities
         private void SaveCerts()
         {
             WriteCerts();
+        }
+
+        /// <summary>
+        /// Read the trusted certificates saved to disk
+        /// </summary>
+        private List<byte[]> ReadCerts()
+        {
+            string saved;
+            try
+            {
+                saved = JsonConvert.DeserializeObject<string>(_dataSource.GetContent(Path.Combine("KnownDevices", "trustedcertlist.json")));
+            }
+            catch (IOException)
+            {
+                return new List<byte[]>();
+            }
+            byte[] decompressed = LZMAStream.Decompress(System.Convert.FromBase64String(saved));
+            var saveData = JsonConvert.DeserializeObject<Dictionary<string, string>>(System.Text.Encoding.UTF8.GetString(decompressed));
+            return saveData.OrderBy(entry => int.Parse(entry.Key.Substring("position-".Length)))
+                .Select(entry => System.Convert.FromBase64String(entry.Value.Trim())).ToList();
         }
 
         /// <summary>

@@ -1,14 +1,16 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Timers;
-using BrireTo.SDK.LorvaDex.Buffers;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.BraviRa.Base;
-using BrireTo.SDK.BraviRa.Connections.TCPConnections;
 using BrireTo.SDK.BraviRa.Monitors;
+using BrireTo.SDK.BraviRa.Services;
 using BrireTo.SDK.BraviRa.Utilities;
 using DrariTec.BLE;
 using Plugin.BLE.Abstractions;
@@ -120,7 +122,7 @@ namespace DrariTec.Connection
         /// <summary>
         /// Gets or sets BatchObservableCollection of connections in the app
         /// </summary>
-        public BatchObservableCollection<IWelnoVo> Connections { get; set; }
+        public BatchObservableCollection<IWelnoVo> Connections { get; set; } = new BatchObservableCollection<IWelnoVo>();
 
         /// <summary>
         /// Gets or sets a sync lock to be used by anyone
@@ -145,6 +147,13 @@ namespace DrariTec.Connection
         /// <param name="e">The device information</param>
         private void Monitor_DeviceFound(object sender, ConnectionEventArgs e)
         {
+            if (_pause || e.Connection == null) return;
+
+            if (!Connections.Contains(e.Connection))
+            {
+                Connections.Add(e.Connection);
+            }
+            _connections.FoundConnection(e.Connection);
         }
 
         /// <summary>
@@ -157,17 +166,18 @@ namespace DrariTec.Connection
 
             Connections.Columns = BatchObservableCollection<string>.StandardColumns;
 
-            _bleMonitor = new MobileBLEMonitor();
-            _bleMonitor.BleAdapter.DeviceDiscovered += (sender, e) => { Monitor_DeviceFound(sender, new ConnectionEventArgs() { Connection = new BLEConnection(e.Device) }); };
+            _deviceManager = new BrireTo.SDK.BraviRa.Utilities.KnownMeterManager();
+            _bleMonitor = new MobileBLEMonitor(_deviceManager);
+            _bleMonitor.Adapter.DeviceDiscovered += (sender, e) => { Monitor_DeviceFound(sender, new ConnectionEventArgs() { Connection = new BLEConnection(new BLEAdvertisedDevice(e.Device)) }); };
 
-            _deviceManager = new BrireTo.SDK.BraviRa.Utilities.KnownMeterManager(this._bleMonitor);
-            _deviceManager.Discovered += _deviceManager_Discovered;
+            _deviceManager.DeviceLearned += _deviceManager_Discovered;
             _deviceManager.Resolved += _deviceManager_Resolved;
 
-            _connections = new ConnectionAggregator(this);
+            _connections = new ConnectionAggregator();
             _connections.ConnectionChange += _connections_ConnectionChange;
 
-            _udpMonitor = new UdpMonitor();
+            _udpMonitor = new UdpMonitor(_deviceManager);
+            _udpMonitor.DeviceFound += Monitor_DeviceFound;
 
             _initialized = true;
         }
@@ -199,6 +209,135 @@ namespace DrariTec.Connection
         public DrariTecConnectionService()
         {
             
+        }
+
+        /// <summary>
+        /// Initializes the service and starts looking for meters over Bluetooth and the network
+        /// </summary>
+        public void Activate()
+        {
+            Initialize();
+
+            _bleMonitor.StartMonitoring();
+            _udpMonitor.StartMonitoring();
+        }
+
+        /// <summary>
+        /// Gets the known meters, by id
+        /// </summary>
+        public ConcurrentDictionary<int, KnownMeterEntry> KnownMeters => ConnectionManager.Instance.KnownMeters;
+
+        /// <summary>
+        /// Gets the ids of the meters selected
+        /// </summary>
+        public ICollection<int> Selected { get; } = new HashSet<int>();
+
+        public KnownMeterEntry GetKnownMeterEntryById(int id) => KnownMeters.TryGetValue(id, out var entry) ? entry : null;
+
+        public void ChangeKnownMeterName(int id, string newName)
+        {
+            var entry = GetKnownMeterEntryById(id);
+            if (entry != null)
+                entry.Nickname = newName;
+        }
+
+        public void RemoveResolved(KnownMeterEntry entry)
+        {
+            KnownMeters.TryRemove(entry.Id, out _);
+        }
+
+        public void RemoveSelected(int id)
+        {
+            Selected.Remove(id);
+        }
+
+        public void ClearSelectedDevices()
+        {
+            Selected.Clear();
+        }
+
+        /// <summary>
+        /// Connects to the meter again
+        /// </summary>
+        public Task StartServices(int id)
+        {
+            var connection = Connections.FirstOrDefault(c => c.Id == id);
+            return connection == null || connection.IsConnected ? Task.CompletedTask : connection.ConnectAsync();
+        }
+
+        public async Task<bool> WaitForAsyncVariable(Func<bool> condition, int timeoutMs)
+        {
+            var until = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!condition())
+            {
+                if (DateTime.Now > until)
+                    return false;
+                await Task.Delay(50).ConfigureAwait(false);
+            }
+            return true;
+        }
+
+        public void DisonnectAll()
+        {
+            foreach (var conn in Connections.ToList())
+                conn.Disconnect();
+            Connections.Clear();
+            Selected.Clear();
+        }
+
+        /// <summary>
+        /// Disconnects the meter and drops it from the selection
+        /// </summary>
+        public void ResetDevice(IHasId device)
+        {
+            Selected.Remove(device.Id);
+            Connections.FirstOrDefault(c => c.Id == device.Id)?.Disconnect();
+        }
+
+        public void InsertSelectedDevice(IHasId device)
+        {
+            Selected.Add(device.Id);
+        }
+
+        /// <summary>
+        /// Whether the duplicate is still one of the known meters
+        /// </summary>
+        public Task<bool> ResolveAgainstService(KnownMeterEntry duplicate, KnownMeterEntry original, bool resend, CancellationToken token)
+        {
+            return Task.FromResult(KnownMeters.ContainsKey(duplicate.Id));
+        }
+
+        /// <summary>
+        /// Has the meter's connection report its state; whether the meter is connected
+        /// </summary>
+        public async Task<bool> UpdateDeviceStatus(int id, CommunicationState state)
+        {
+            var connection = Connections.FirstOrDefault(c => c.Id == id);
+            if (connection == null)
+                return false;
+            if (state == CommunicationState.Refreshing)
+                await connection.Communication();
+            return connection.IsConnected;
+        }
+
+        /// <summary>
+        /// Forgets the meter; the ids of the projects that held it
+        /// </summary>
+        public IEnumerable<int> RemoveMeter(int id)
+        {
+            var projects = KnownMeters.TryRemove(id, out var entry) && entry.ProjectId != 0 ? new[] { entry.ProjectId } : Array.Empty<int>();
+            Selected.Remove(id);
+            return projects;
+        }
+
+        /// <summary>
+        /// Tells of the known meters (of all of them when ids is null) again, from which their models are built
+        /// </summary>
+        public Task BuildKnownMeterModels(IEnumerable<int> ids)
+        {
+            foreach (var entry in KnownMeters.Values.Where(e => ids == null || ids.Contains(e.Id)).ToList())
+                _resolved?.Invoke(this, entry);
+            return Task.CompletedTask;
         }
 
         /// <summary>

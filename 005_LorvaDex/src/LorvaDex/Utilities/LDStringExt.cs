@@ -1,5 +1,7 @@
 using System.IO;
 using System.Text.RegularExpressions;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace BrireTo.SDK.LorvaDex.Utilities
 {
@@ -25,6 +27,13 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 stream.CopyTo(ms);
                 return ms.ToArray();
             }
+        }
+
+        /// <summary>The json text indented, one member a line.</summary>
+        public static string Formatjson(this string json)
+        {
+            using (var reader = new JsonTextReader(new StringReader(json)) { DateParseHandling = DateParseHandling.None })
+                return JToken.Load(reader).ToString(Formatting.Indented);
         }
     }
 }

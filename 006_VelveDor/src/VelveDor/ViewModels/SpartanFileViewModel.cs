@@ -59,6 +59,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         #region Properties
         public AudioPlayer Player
         {
+            [MethodImpl(MethodImplOptions.NoInlining)]get { return _player; }
             [MethodImpl(MethodImplOptions.NoInlining)]set { _player = value; }
         }
 

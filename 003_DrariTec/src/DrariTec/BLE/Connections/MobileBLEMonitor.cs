@@ -13,6 +13,7 @@ using Xamarin.Forms;
 using BrireTo.SDK.BraviRa;
 using System.Collections.ObjectModel;
 using System.Threading;
+using System.Threading.Tasks;
 using Plugin.Permissions.Abstractions;
 using Plugin.Permissions;
 using System.Reactive;
@@ -193,7 +194,7 @@ namespace DrariTec.BLE
                 Debug.Log("OnDeviceFound: " + (device == null ? args.Device.Name : device.Name) );
 
 				if (device != null && device.AdvertisementRecords.Any(a => a.Type == AdvertisementRecordType.UuidsComplete128Bit
-												&& a.Data.Any(guid => spartanGuid.Equals(new Guid(guid))))) //check if it contains spartanGuid
+												&& a.Data.Chunk(16).Any(guid => spartanGuid.Equals(new Guid(guid))))) //check if it contains spartanGuid
 				{
                     AddOrUpdateDevice(device);
                     saved_device.SetDevice( device );
@@ -222,7 +223,7 @@ namespace DrariTec.BLE
                 {
                     var saved_device = Devices.First(d => d.ID == device.Id.ToString());
                     saved_device.SetDevice(device);
-                    DeviceLostHandler(this, new ConnectionEventArgs(saved_device));
+                    DeviceLostHandler(this, new ConnectionEventArgs(new BLEConnection(saved_device), this));
                     Debug.Log("DISCONNECTED: " + device.Name);
                 }
             } catch( Exception exc)
@@ -316,7 +317,7 @@ namespace DrariTec.BLE
                         {
                             saved_device.State = "Updated";
                             Debug.Log("Found Valid Device: " + saved_device.ID);
-                            DeviceFoundHandler(this, new ConnectionEventArgs(saved_device));
+                            DeviceFoundHandler(this, new ConnectionEventArgs(new BLEConnection(saved_device), this));
 
                         }
                     }
@@ -362,7 +363,7 @@ namespace DrariTec.BLE
 
                 try 
 				{
-					var connectedGUIDs = Adapter.ConnectedDevices.Where(d => d.AdvertisementRecords.Any(a => a.Type == AdvertisementRecordType.UuidsComplete128Bit && a.Data.Any(guid => spartanGuid.Equals(new Guid(guid)))));
+					var connectedGUIDs = Adapter.ConnectedDevices.Where(d => d.AdvertisementRecords.Any(a => a.Type == AdvertisementRecordType.UuidsComplete128Bit && a.Data.Chunk(16).Any(guid => spartanGuid.Equals(new Guid(guid)))));
                     if(connectedGUIDs != null) {
 						foreach (IDevice device in connectedGUIDs)
                         {
@@ -434,6 +435,13 @@ namespace DrariTec.BLE
 			ScanForDevices();
 		}
 
+		public Task StopMonitoring()
+		{
+			_stopScanning = true;
+
+			return Adapter.StopScanningForDevicesAsync();
+		}
+
 		public void Refresh()
 		{
             Debug.Log( "Monitor was asked to refresh...stopping" );
@@ -443,6 +451,17 @@ namespace DrariTec.BLE
 			if (Adapter.IsScanning)
 				Adapter.StopScanningForDevicesAsync();
 		}
+
+        /// <summary>
+        /// Writes the monitor's progress to the debug output
+        /// </summary>
+        static class Debug
+        {
+            public static void Log(string message)
+            {
+                System.Diagnostics.Debug.WriteLine("MobileBLEMonitor: " + message);
+            }
+        }
 
         #region IDisposable Support
         private bool disposedValue = false;

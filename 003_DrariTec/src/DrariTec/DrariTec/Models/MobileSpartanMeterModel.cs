@@ -1,10 +1,12 @@
+using System;
 using System.ComponentModel;
+using System.Threading.Tasks;
 
-using BrireTo.SDK.LorvaDex.Constants;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.Interface;
+using Newtonsoft.Json.Linq;
 
 namespace DrariTec.Models
 {
@@ -16,6 +18,10 @@ namespace DrariTec.Models
         private string connectionKind = "none";
         public string BleAuthKey { set; private get; } // Set in ConnectionPanelViewModel
 
+        public MobileSpartanMeterModel(IWelnoVo connection) : base(connection)
+        {
+        }
+
         public override IWelnoVo Connection
         {
             set
@@ -23,7 +29,7 @@ namespace DrariTec.Models
                 base.Connection = value;
                 if (Connection != null)
                 {
-                    connectionKind = Connection.Kind;
+                    connectionKind = Connection.ConnectionType.ToString();
                     BleConn.PropertyChanged += BleConn_PropertyChanged;
                     BleConn.PropertyChanged += TcpConn_PropertyChanged;
                     BleConn.PropertyChanged += SerialConn_PropertyChanged;
@@ -34,6 +40,33 @@ namespace DrariTec.Models
         private void BleConn_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
         }     
+
+        private void TcpConn_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+        }
+
+        private void SerialConn_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The model's connection, which carries its BLE, TCP or serial traffic
+        /// </summary>
+        private INotifyPropertyChanged BleConn => Connection as INotifyPropertyChanged;
+        private INotifyPropertyChanged TcpConn => Connection as INotifyPropertyChanged;
+        private INotifyPropertyChanged SerialConn => Connection as INotifyPropertyChanged;
+
+        private bool isDisposed;
+
+        /// <summary>
+        /// Reads a block of a file on the dosimeter
+        /// </summary>
+        protected override async Task<byte[]> GetDataBlock(string filename, int offset, int blockSize)
+        {
+            var reply = await Connection.MakeJsonRequest("block", new JObject { ["name"] = filename, ["offset"] = offset, ["size"] = blockSize });
+            var data = reply?.ResponseAsJson()?["data"]?.ToString();
+            return data == null ? new byte[0] : Convert.FromBase64String(data);
+        }
 
         protected override void Dispose(bool disposing)
         {

@@ -9,8 +9,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
-using BrireTo.SDK.LorvaDex.Enums;
-using BrireTo.SDK.LorvaDex.Utils;
 using BrireTo.SDK.BraviRa.Base;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -292,7 +290,7 @@ namespace DrariTec.BLE
         void NackDownload(ushort blockId)
         {
             var command = new byte[] { NACK, (byte)(blockId & 0xff), (byte)(blockId >> 8), (byte)NACK };
-            command = command.Concat(BitConverter.GetBytes(checksumCalc(command))).ToArray();
+            command = command.Concat(BitConverter.GetBytes((short)checksumCalc(command))).ToArray();
 
             SendCommandRaw(command);
         }
@@ -300,7 +298,7 @@ namespace DrariTec.BLE
         void AckDownload(int blockId)
         {
             var command = new byte[] { ACK, (byte)(blockId & 0xff), (byte)(blockId >> 8), (byte)ACK };
-            command = command.Concat(BitConverter.GetBytes(checksumCalc(command))).ToArray();
+            command = command.Concat(BitConverter.GetBytes((short)checksumCalc(command))).ToArray();
 
             SendCommandRaw(command);
         }

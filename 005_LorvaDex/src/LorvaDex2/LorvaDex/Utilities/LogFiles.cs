@@ -176,6 +176,11 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         /// </summary>
         MeterComm = 22,
         Exceptions = 23,
+
+        /// <summary>
+        /// log type DEBUGONLY: written to the debug output only.
+        /// </summary>
+        DEBUGONLY = 0x800,
         Connections = ConnectionsLog,
         AudioSegExport = AudioExportLog,
         FileExport = FileExportLog,

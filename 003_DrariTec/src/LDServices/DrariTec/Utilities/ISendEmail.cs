@@ -1,0 +1,9 @@
+using Newtonsoft.Json.Linq;
+
+namespace DrariTec.Utilities
+{
+    public interface ISendEmail
+    {
+        void SendEmailWithAttachment(JObject info);
+    }
+}
