@@ -1,40 +1,29 @@
 using System;
-using System.Runtime.InteropServices;
+using System.IO;
+using SharpCompress.Compressors.LZMA;
 
 namespace BrireTo.SDK.LorvaDex.Buffers
 {
     /// <summary>
-    /// LZMA compression of whole buffers, in the .xz container, by the system's liblzma
+    /// LZMA compression of whole buffers: the encoder properties (5 bytes), the uncompressed size (64-bit) and the LZMA data
     /// </summary>
     public static class LZMAStream
     {
-        const string LibLzma = "liblzma.so.5";
-        const uint Preset = 6;
-        const int CheckCrc64 = 4;
-        const int LzmaOk = 0;
-        const int LzmaBufError = 10;
-
-        [DllImport(LibLzma)]
-        static extern UIntPtr lzma_stream_buffer_bound(UIntPtr uncompressedSize);
-
-        [DllImport(LibLzma)]
-        static extern int lzma_easy_buffer_encode(uint preset, int check, IntPtr allocator, byte[] inBuf, UIntPtr inSize, byte[] outBuf, ref UIntPtr outPos, UIntPtr outSize);
-
-        [DllImport(LibLzma)]
-        static extern int lzma_stream_buffer_decode(ref ulong memlimit, uint flags, IntPtr allocator, byte[] inBuf, ref UIntPtr inPos, UIntPtr inSize, byte[] outBuf, ref UIntPtr outPos, UIntPtr outSize);
-
         /// <summary>
         /// Compresses the bytes
         /// </summary>
         public static byte[] Compress(byte[] data)
         {
-            var output = new byte[(int)lzma_stream_buffer_bound((UIntPtr)data.Length)];
-            var outPos = UIntPtr.Zero;
-            var result = lzma_easy_buffer_encode(Preset, CheckCrc64, IntPtr.Zero, data, (UIntPtr)data.Length, output, ref outPos, (UIntPtr)output.Length);
-            if (result != LzmaOk)
-                throw new InvalidOperationException("LZMA compression failed: " + result);
-            Array.Resize(ref output, (int)outPos);
-            return output;
+            using (var output = new MemoryStream())
+            {
+                using (var lzma = LzmaStream.Create(new LzmaEncoderProperties(), false, output))
+                {
+                    output.Write(lzma.Properties, 0, lzma.Properties.Length);
+                    output.Write(BitConverter.GetBytes((long)data.Length), 0, sizeof(long));
+                    lzma.Write(data, 0, data.Length);
+                }
+                return output.ToArray();
+            }
         }
 
         /// <summary>
@@ -42,22 +31,22 @@ namespace BrireTo.SDK.LorvaDex.Buffers
         /// </summary>
         public static byte[] Decompress(byte[] data)
         {
-            for (var size = Math.Max(data.Length * 4, 256); size > 0; size *= 2)
+            const int header = 5 + sizeof(long);
+            var size = BitConverter.ToInt64(data, 5);
+            var properties = new byte[5];
+            Array.Copy(data, properties, properties.Length);
+            using (var input = new MemoryStream(data, header, data.Length - header))
+            using (var lzma = LzmaStream.Create(properties, input, input.Length, size, false))
             {
-                var output = new byte[size];
-                var memlimit = ulong.MaxValue;
-                var inPos = UIntPtr.Zero;
-                var outPos = UIntPtr.Zero;
-                var result = lzma_stream_buffer_decode(ref memlimit, 0, IntPtr.Zero, data, ref inPos, (UIntPtr)data.Length, output, ref outPos, (UIntPtr)output.Length);
-                if (result == LzmaOk)
-                {
-                    Array.Resize(ref output, (int)outPos);
-                    return output;
-                }
-                if (result != LzmaBufError)
-                    throw new InvalidOperationException("LZMA data is not valid: " + result);
+                var result = new byte[size];
+                var read = 0;
+                int n;
+                while (read < size && (n = lzma.Read(result, read, (int)(size - read))) > 0)
+                    read += n;
+                if (read != size)
+                    throw new InvalidDataException("LZMA data is not valid");
+                return result;
             }
-            throw new InvalidOperationException("LZMA data is too large");
         }
     }
 }
