@@ -6,10 +6,8 @@ using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Logging;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.BraviRa.Interface;
-using BrireTo.SDK.BraviRa.LDHardwareTransport.Bluetooth;
 using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.LDDialogServiceStd;
-using BrireTo.SDK.LDDialogServiceStd.Dialog;
 using BrireTo.SDK.ObviRa.Models;
 using BrireTo.SDK.ObviRa.Utilities;
 using BrireTo.SDK.VelveDor.ViewModels;
@@ -33,18 +31,18 @@ namespace DrariTec
         {
             InitializeComponent();
 
-            KeyedResourceProvider.SetResources(LDStrings.ResourceManager);
-            KeyedResourcesModel.SetResources(LDStrings.ResourceManager);
-            KeyedResourcesTransport.SetResources(LDStrings.ResourceManager);
-            KeyedResourceDownloader.SetResources(LDStrings.ResourceManager);
-            KeyedResourceRecycleBin.SetResources(LDStrings.ResourceManager);
-            KeyedResourcesCommand.SetResources(LDStrings.ResourceManager);
-            KeyedResourceConnection.SetResources(LDStrings.ResourceManager);
-            KeyedResourceCommon.SetResources(LDStrings.ResourceManager);
+            KeyedResourceProvider.SetResources(ResourceProxy.ResourceManager);
+            KeyedResourcesModel.SetResources(ResourceProxy.ResourceManager);
+            KeyedResourcesTransport.SetResources(ResourceProxy.ResourceManager);
+            KeyedResourceDownloader.SetResources(ResourceProxy.ResourceManager);
+            KeyedResourceRecycleBin.SetResources(ResourceProxy.ResourceManager);
+            KeyedResourcesCommand.SetResources(ResourceProxy.ResourceManager);
+            KeyedResourceConnection.SetResources(ResourceProxy.ResourceManager);
+            KeyedResourceCommon.SetResources(ResourceProxy.ResourceManager);
 
             if (_navPage == null)
             {
-                _navPage = new NavigationPage(new MainPage());
+                _navPage = new NavigationPage(new MainPage(new MainPageViewModel(SimpleIoc.Default)));
             }
 
             KnownMeterReader reader = new KnownMeterReader();

@@ -3,7 +3,7 @@ using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using static BrireTo.SDK.LorvaDex.Utilities.GalneRo;
+using static BrireTo.SDK.LorvaDex.Core.GalneRo;
 using static BrireTo.SDK.ObviRa.Utilities.ModelConstants;
 
 using BrireTo.SDK.VelveDor.Base;
@@ -18,8 +18,6 @@ using BrireTo.SDK.LorvaDex.Utilities;
 using Plugin.BLE;
 using Plugin.SimpleAudioPlayer;
 
-using BrireTo.SDK.ObviRa.Models831B;
-using BrireTo.SDK.ObviRa.Models831C;
 
 using DrariTec.Services;
 

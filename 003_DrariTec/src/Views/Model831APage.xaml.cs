@@ -6,10 +6,9 @@ using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using DrariTec.CustomControls;
 using DrariTec.HelperOverrideClasses;
 
-using static BrireTo.SDK.LorvaDex.Utilities.GalneRo;
+using static BrireTo.SDK.LorvaDex.Core.GalneRo;
 using static BrireTo.SDK.ObviRa.Utilities.ModelConstants;
 
 using BrireTo.SDK.VelveDor.Base;
@@ -19,8 +18,6 @@ using BrireTo.SDK.ObviRa.BleDeviceWrapper;
 
 using BrireTo.SDK.LorvaDex.Localization;
 
-using BrireTo.SDK.LorvaDex.Messages;
-using BrireTo.SDK.ObviRa.Models729;
 using Plugin.BLE;
 using BrireTo.SDK.LorvaDex.Utilities;
 

@@ -5,6 +5,7 @@ using System.ComponentModel;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
+using Xamarin.Essentials;
 
 using DrariTec.ViewModels;
 using DrariTec.Services;
@@ -12,19 +13,15 @@ using DrariTec.Views;
 
 using BrireTo.SDK.LorvaDex.Localization;
 using BrireTo.SDK.LorvaDex.Utilities;
-using BrireTo.SDK.BraviRa.DorraRa;
-using BrireTo.SDK.BraviRa.ValreRo;
-using BrireTo.SDK.BraviRa.BelvaVio;
 using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.ObviRa.BleDeviceWrapper;
 using BrireTo.SDK.ObviRa.Interface;
-using BrireTo.SDK.ObviRa.Models831B;
 using BrireTo.SDK.ObviRa.Utilities;
 using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.ViewModels;
 
-using static BrireTo.SDK.LorvaDex.Utilities.GalneRo;
+using static BrireTo.SDK.LorvaDex.Core.GalneRo;
 using static BrireTo.SDK.ObviRa.Utilities.ModelConstants;
 
 using Acr.UserDialogs;

@@ -11,5 +11,19 @@ namespace DrariTec.Utilities
         public ImagePathConverter()
         {
         }
+
+        /// <summary>
+        /// The image of the id, from the file its mapping names
+        /// </summary>
+        public object Convert(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            string path;
+            return value is ImageId id && ImageMapping.TryGetValue(id, out path) ? ImageSource.FromFile(path) : null;
+        }
+
+        public object ConvertBack(object value, System.Type targetType, object parameter, System.Globalization.CultureInfo culture)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

@@ -40,5 +40,15 @@ namespace DrariTec.Utilities
         public NamedSourceExtension() { }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public NamedSourceExtension(string source) { Source = source; }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public object ProvideValue(IServiceProvider serviceProvider)
+        {
+            WeakReference<object> reference;
+            object target = null;
+            if (_sources.TryGetValue(_source, out reference))
+                reference.TryGetTarget(out target);
+            return target;
+        }
     }
 }

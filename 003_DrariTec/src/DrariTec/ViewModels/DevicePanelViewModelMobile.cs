@@ -1,4 +1,5 @@
 using BrireTo.SDK.VelveDor.ViewModels;
+using GalaSoft.MvvmLight.Ioc;
 using System;
 using System.Threading.Tasks;
 
@@ -6,6 +7,10 @@ namespace DrariTec.ViewModels
 {
     public class DevicePanelViewModelMobile : DevicePanelViewModel
     {
+        public DevicePanelViewModelMobile(SimpleIoc container) : base(container)
+        {
+        }
+
         public async new Task RestartForLanguage(string newLanguage)
         {
             await base.RestartForLanguage(newLanguage);

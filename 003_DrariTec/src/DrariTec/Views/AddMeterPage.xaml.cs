@@ -31,7 +31,7 @@ namespace DrariTec.Views
             this.lview.ItemsSource = _devicePanelViewModel.KnownMeterEntryInitialized.Where(
                 item => {
                     return
-                        !(item.Name.Contains("BLE") && item.DeviceClass == LDDeviceClass.FileManager);
+                        !(item.DisplayName.Contains("BLE") && item.DeviceClass == LDDeviceClass.FileManager);
                 });
 
             this.dlgIP.Changed += dlgIpAddress_Changed;

@@ -35,5 +35,10 @@ namespace DrariTec.Utilities
         /// Gets or sets the double value
         /// </summary>
         public double Double { set => _value = value; }
+
+        /// <summary>
+        /// The value set, of its type
+        /// </summary>
+        public object ProvideValue(IServiceProvider serviceProvider) => _value;
     }
 }

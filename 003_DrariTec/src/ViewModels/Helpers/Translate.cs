@@ -293,5 +293,13 @@ namespace DrariTec.Helpers
         /// Gets or sets the text to translate
         /// </summary>
         public string Text { get; set; }
+
+        /// <summary>
+        /// The text in the current language, or the text itself where the language has none for it
+        /// </summary>
+        public object ProvideValue(IServiceProvider serviceProvider)
+        {
+            return Strings.RESOURCES.TryGetValue(Text, out string translated) ? translated : Text;
+        }
     }
 }

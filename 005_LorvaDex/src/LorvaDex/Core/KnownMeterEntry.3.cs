@@ -43,5 +43,10 @@ namespace BrireTo.SDK.LorvaDex.Core {
         }
 
         public object Clone() => MemberwiseClone();
+
+        /// <summary>
+        /// What the device is to the app: a meter, or a device that only hands over files
+        /// </summary>
+        public LDDeviceClass DeviceClass { get; set; }
     }
 }

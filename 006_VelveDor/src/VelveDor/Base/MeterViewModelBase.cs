@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Reactive;
 using System.Reactive.Disposables;
@@ -15,7 +16,7 @@ using BrireTo.SDK.VelveDor.Interface;
 
 namespace BrireTo.SDK.VelveDor.Base
 {
-    public abstract partial class MeterViewModelBase : TabViewModelBase, IMeterViewModel
+    public abstract partial class MeterViewModelBase : TabViewModelBase, IMeterViewModel, IModel
     {
         string _block1String;
         string _block2String;
@@ -219,5 +220,34 @@ namespace BrireTo.SDK.VelveDor.Base
             if (Connection != null && method != null)
                 Connection.Protocol = method;
         }
+
+        LogType _recordingLogType;
+        bool _isKioskVisible;
+
+        /// <summary>The meter as the mobile app lists it: this view model.</summary>
+        public IModel Device => this;
+
+        /// <summary>The name the app shows for the meter: its name.</summary>
+        public string DeviceNickname { get => Name; set => Name = value; }
+
+        /// <summary>The dosimeter family of the meter; the dosimeters' view models say theirs.</summary>
+        public virtual Interface.MeterModel DeviceModel => Interface.MeterModel.Unknown;
+
+        public LogType RecordingLogType { get => _recordingLogType; set => RaiseAndSetIfChanged(ref _recordingLogType, value); }
+        public bool IsKioskVisible { get => _isKioskVisible; set => RaiseAndSetIfChanged(ref _isKioskVisible, value); }
+
+        /// <summary>The rows of the meter's info page, from what the view model shows of the meter.</summary>
+        public IList<KeyValuePair<string, string>> InfoPageTitles => new List<KeyValuePair<string, string>>
+        {
+            new KeyValuePair<string, string>("Name", Name),
+            new KeyValuePair<string, string>("Serial Number", SerialNumber),
+            new KeyValuePair<string, string>("Model", ModelName),
+            new KeyValuePair<string, string>("Firmware Version", FirmwareVersion),
+            new KeyValuePair<string, string>("Address", Url),
+            new KeyValuePair<string, string>("Port", Port.ToString()),
+            new KeyValuePair<string, string>("Run State", RunState.ToString()),
+            new KeyValuePair<string, string>("Battery", BatteryStrength?.ToString()),
+            new KeyValuePair<string, string>("Connection", CurrentState.ToString())
+        };
     }
 }

@@ -111,7 +111,11 @@ namespace BrireTo.SDK.VelveDor.Interface
         bool IsPushEnabled { get; set; }
         Task Load(string filePathName);
     }
-    public interface ISpartanMeterViewModel { }
+    public interface ISpartanMeterViewModel : System.ComponentModel.INotifyPropertyChanged
+    {
+        IModel Device { get; }
+        bool IsFileSelectedByBindingContext { get; }
+    }
     public interface ISlmMeterViewModel { }
     public interface IHvmMeterViewModel { }
     public interface IHvm100MeterViewModel { }

@@ -708,6 +708,125 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         }
 
         #endregion
+
+        #region mobile app
+
+        private string _ipAddress;
+        private string _port;
+        private bool _bulkModeValue;
+
+        /// <summary>The address typed on the add-meter page, for a meter reached over TCP/IP</summary>
+        public string IpAddress
+        {
+            get => _ipAddress;
+            set => SetProperty(ref _ipAddress, value);
+        }
+
+        /// <summary>The port typed with it</summary>
+        public string Port
+        {
+            get => _port;
+            set => SetProperty(ref _port, value);
+        }
+
+        /// <summary>Whether the meters a scan found are added together rather than one by its address</summary>
+        public bool BulkModeValue
+        {
+            get => _bulkModeValue;
+            set => SetProperty(ref _bulkModeValue, value);
+        }
+
+        /// <summary>
+        /// The meters a scan found that are not in the panel yet
+        /// </summary>
+        public List<KnownMeterEntry> buildingScanKnownListResult = new List<KnownMeterEntry>();
+
+        /// <summary>
+        /// The scan's meters as the add-meter page lists them, by name
+        /// </summary>
+        public ObservableCollection<KnownMeterEntry> KnownMeterEntryInitialized { get; } = new ObservableCollection<KnownMeterEntry>();
+
+        /// <summary>
+        /// Lists the scan's meters again, by name
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void _arrangeBuildingScanMeters()
+        {
+            KnownMeterEntryInitialized.Clear();
+            foreach (var entry in buildingScanKnownListResult.OrderBy(e => e.DisplayName))
+                KnownMeterEntryInitialized.Add(entry);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void __RaiseKnown() => OnPropertyChanged(nameof(KnownMeterEntryInitialized));
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void __RaiseAdded() => OnPropertyChanged(nameof(FlatTabHeaderList));
+
+        /// <summary>
+        /// Adds the meters to the panel's meters and to the known meters, and takes them off the scan's list
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public async Task __BeginAddKnownMeter(IEnumerable<KnownMeterEntry> entries)
+        {
+            var root = TabHeaderList.First();
+            foreach (var entry in entries.ToList())
+            {
+                _connectionService.KnownMeters[entry.Id] = entry;
+                var mvm = await CreateMvmFromEntryAsync(entry);
+                root.InsertItem(mvm, root.MeterChildren.Count);
+                FlatTabHeaderList.Add(mvm);
+                buildingScanKnownListResult.Remove(entry);
+            }
+            _connectionService.SerializeKnownMeters();
+            CorrectEmptyNode();
+
+            _arrangeBuildingScanMeters();
+            __RaiseKnown();
+            __RaiseAdded();
+        }
+
+        /// <summary>
+        /// Puts the language in force for the texts and builds the meters' tree again in it
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Task RestartForLanguage(string newLanguage)
+        {
+            var culture = System.Globalization.CultureInfo.GetCultureInfo(newLanguage);
+            System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = culture;
+            System.Globalization.CultureInfo.CurrentUICulture = culture;
+            InitializeUi();
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Shows only the active meters, or all of them
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Task FilterMetersForMeterMode(bool onlyActive)
+        {
+            OnlyActiveMode = onlyActive;
+            foreach (var meter in FlatTabHeaderList.CaseWhereType<MeterViewModelBase>())
+                meter.Visible = !onlyActive || meter.CurrentState != CommunicationState.Inactive;
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Shows or hides the inactive meters; clearing takes them out of the panel
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public Task FilterMetersForActivity(bool showInactive, bool clearInactive)
+        {
+            foreach (var meter in FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().Where(m => m.CurrentState == CommunicationState.Inactive).ToList())
+            {
+                meter.Visible = showInactive;
+                if (clearInactive)
+                    PurgeMeter(meter);
+            }
+            return Task.CompletedTask;
+        }
+
+        #endregion
     }
 
     public class WakeUpMsg { }

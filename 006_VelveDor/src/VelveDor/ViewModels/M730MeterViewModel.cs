@@ -15,5 +15,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         public virtual Task<JsonResponse> SetFrequencyAsync(int freq) => ConnectionManager.SetFrequencyAsync(freq);
         public virtual Task<JsonResponse> SetShowUnitsAsync(int showUnits) => ConnectionManager.SetShowUnitsAsync(showUnits);
         public virtual Task<JsonResponse> SetNumberUnitsAsync(int units) => ConnectionManager.SetNumberUnitsAsync(units);
+
+        public override Interface.MeterModel DeviceModel => Interface.MeterModel.Mx25;
     }
 }

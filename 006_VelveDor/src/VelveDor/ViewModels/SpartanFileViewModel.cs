@@ -233,5 +233,14 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         bool IFileViewLayout.HvmGraphsVisible { [MethodImpl(MethodImplOptions.NoInlining)]set => HvmGraphsVisible = value;}
         bool IFileViewLayout.UseHtmlGraphs { [MethodImpl(MethodImplOptions.NoInlining)]get => UseHtmlGraphs;}
         #endregion IFileViewLayout
+
+        /// <summary>
+        /// The meter's link is gone (its Bluetooth is off): stop playing the file's sound.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public void Disconnect()
+        {
+            Stop();
+        }
     }
 }

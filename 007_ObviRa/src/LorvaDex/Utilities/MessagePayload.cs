@@ -19,5 +19,14 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 
         /// <summary>The event of the first checked row.</summary>
         public MultiSelectEvent Event => Messages.FirstOrDefault(m => m.isChecked)?.Message ?? MultiSelectEvent.None;
+
+        /// <summary>What the message asks its recipient to do.</summary>
+        public string Message { get; set; }
+
+        /// <summary>The notification the message carries (e.g. that a meter was deselected).</summary>
+        public string NotificationMessage { get; set; }
+
+        /// <summary>What the recipient needs to act on the message.</summary>
+        public object Details { get; set; }
     }
 }

@@ -4,7 +4,7 @@ using Syncfusion.ListView.XForms;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using static BrireTo.SDK.LorvaDex.Utilities.GalneRo;
+using static BrireTo.SDK.LorvaDex.Core.GalneRo;
 using static BrireTo.SDK.ObviRa.Utilities.ModelConstants;
 
 using BrireTo.SDK.VelveDor.Base;
@@ -14,14 +14,11 @@ using BrireTo.SDK.ObviRa.BleDeviceWrapper;
 
 using BrireTo.SDK.LorvaDex.Localization;
 
-using BrireTo.SDK.ObviRa.Models831B;
-using BrireTo.SDK.ObviRa.Models831C;
 using BrireTo.SDK.ObviRa.Utilities;
 using Plugin.SimpleAudioPlayer;
 using DrariTec.ViewModels;
 using Plugin.BLE;
 using BrireTo.SDK.LorvaDex.Utilities;
-using BrireTo.SDK.ObviRa.Models729;
 
 namespace DrariTec.Views
 {

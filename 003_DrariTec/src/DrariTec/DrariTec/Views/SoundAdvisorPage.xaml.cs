@@ -4,12 +4,9 @@ namespace DrariTec.Views
 {
     using System;
 
-    using GalaSoft.MvvmLight.Helpers;
-
     using BrireTo.SDK.LorvaDex.Interface;
     using BrireTo.SDK.LorvaDex.Utilities;
     using BrireTo.SDK.VelveDor.ViewModels;
-    using BrireTo.SDK.ObviRa.Scripting;
 
     using Xamarin.Forms;
     using Xamarin.Forms.Xaml;

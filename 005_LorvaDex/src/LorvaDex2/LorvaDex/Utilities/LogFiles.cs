@@ -185,6 +185,11 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         Error = 0x100,
         Verbose = 0x200,
         Raw = 0x400,
-        DEFAULT = Error
+        DEFAULT = Error,
+
+        /// <summary>
+        /// log type Setup: a meter recording its setup.
+        /// </summary>
+        Setup = 24
     } // End enum LogType
 }

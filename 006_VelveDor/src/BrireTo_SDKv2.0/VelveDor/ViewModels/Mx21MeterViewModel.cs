@@ -84,5 +84,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         protected override void Dispose(bool disposing) { }
 
         private bool _isDisposed = false;
+
+        public override Interface.MeterModel DeviceModel => Interface.MeterModel.Mx21;
     }
 }

@@ -1144,5 +1144,10 @@ namespace BrireTo.SDK.VelveDor.Base
             return evaluateBleVersion;
         }
         #endregion
+
+        bool _isFileSelectedByBindingContext;
+
+        /// <summary>Whether the page of the meter shows one of its files (a file was chosen as its binding context).</summary>
+        public bool IsFileSelectedByBindingContext { get => _isFileSelectedByBindingContext; set => this.RaiseAndSetIfChanged(ref _isFileSelectedByBindingContext, value); }
     }
 }
