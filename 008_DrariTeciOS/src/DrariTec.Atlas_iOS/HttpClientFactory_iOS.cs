@@ -1,6 +1,5 @@
 using System.Net.Http;
 using Foundation;
-using ObjCRuntime;
 using BrireTo.SDK.LorvaDex.Interface;
 using System.Runtime.CompilerServices;
 

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using Foundation;
-using ObjCRuntime;
 using WebKit;
 using System.Runtime.CompilerServices;
 

@@ -1,4 +1,5 @@
 using DrariTec.Utilities;
+using Foundation;
 using UIKit;
 using System.Runtime.CompilerServices;
 
@@ -9,6 +10,12 @@ namespace DrariTec.iOS
         [MethodImpl(MethodImplOptions.NoInlining)]
         public BaseURL_iOS()
         {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public string Get()
+        {
+            return NSBundle.MainBundle.BundlePath;
         }
     }
 }

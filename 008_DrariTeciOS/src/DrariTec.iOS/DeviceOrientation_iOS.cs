@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using DrariTec.Utilities;
+using UIKit;
 
 namespace DrariTec.iOS
 {
@@ -8,6 +9,22 @@ namespace DrariTec.iOS
         [MethodImpl(MethodImplOptions.NoInlining)]
         public DeviceOrientationiOS()
         {
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public DeviceOrientations GetOrientation()
+        {
+            switch (UIDevice.CurrentDevice.Orientation)
+            {
+                case UIDeviceOrientation.Portrait:
+                case UIDeviceOrientation.PortraitUpsideDown:
+                    return DeviceOrientations.Portrait;
+                case UIDeviceOrientation.LandscapeLeft:
+                case UIDeviceOrientation.LandscapeRight:
+                    return DeviceOrientations.Landscape;
+                default:
+                    return DeviceOrientations.Undefined;
+            }
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using DrariTec.Utilities;
-using ObjCRuntime;
 using UIKit;
 using Xamarin.Forms.Platform.iOS;
 using WebKit;

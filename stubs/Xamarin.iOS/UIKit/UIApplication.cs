@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
+using CoreGraphics;
 using Foundation;
 
 namespace UIKit
@@ -31,6 +32,18 @@ namespace UIKit
                 ((UIApplicationDelegate)Activator.CreateInstance(type)).FinishedLaunching(app, new NSDictionary());
                 MainQueue.Run(stop.Token);
             }
+        }
+
+        // The window on the screen, and the status bar's place on it: there is no screen here, so no window is key and
+        // the status bar takes no room.
+        public UIWindow KeyWindow { get; private set; }
+
+        public CGRect StatusBarFrame { get; }
+
+        // Hands the URL to the app that opens it; no app here opens URLs, so it answers that none did.
+        public bool OpenUrl(NSUrl url)
+        {
+            return false;
         }
     }
 

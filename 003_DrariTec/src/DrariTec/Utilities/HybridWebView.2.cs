@@ -1,6 +1,8 @@
 namespace DrariTec.Utilities
 {
     using BrireTo.SDK.LorvaDex.Utilities;
+    using System;
+    using Xamarin.Forms;
 
     public partial class HybridWebView
     {
@@ -27,6 +29,29 @@ namespace DrariTec.Utilities
         public void NavigateTo(string url)
         {
             Url = url;
+        }
+
+        /// <summary>
+        /// The HTML of the page shown, when it is given as HTML
+        /// </summary>
+        public string Html { get; set; }
+
+        /// <summary>
+        /// The source of the page shown
+        /// </summary>
+        public WebViewSource Source { get; set; }
+
+        /// <summary>
+        /// Raised when the device turns (true for landscape): the platform's web view redraws the page
+        /// </summary>
+        public event Action<bool> OnOrientationChanged;
+
+        /// <summary>
+        /// Hands what the page dispatched to the callback registered with RegisterAction
+        /// </summary>
+        public void FireEvent(string name, string data)
+        {
+            this.action.Invoke(data);
         }
     }
 }

@@ -35,6 +35,14 @@ namespace DrariTec.Utilities
         }
 
         /// <summary>
+        /// Gets the certificate last added to the trusted list, base64 encoded (null when the list is empty)
+        /// </summary>
+        public string SelfSignedCert
+        {
+            get { return CertList.Count == 0 ? null : System.Convert.ToBase64String(CertList[CertList.Count - 1]); }
+        }
+
+        /// <summary>
         /// Add a certificate to the trusted list
         /// </summary>
         /// <param name="cert">Certificate to add</param>

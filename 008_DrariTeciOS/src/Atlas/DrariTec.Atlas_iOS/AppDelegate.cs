@@ -24,6 +24,18 @@ namespace DrariTec.iOS
         {
             InitThaiCalendarCrashFix();
             global::Xamarin.Forms.Forms.Init();
+
+            //the platform services the app gets through DependencyService
+            DependencyService.Register<BaseURL_iOS>();
+            DependencyService.Register<DeviceHelperiOS>();
+            DependencyService.Register<DeviceOrientationiOS>();
+            DependencyService.Register<LDCheckWifiiOS>();
+            DependencyService.Register<HttpClientFactoryiOS>();
+            DependencyService.Register<OpenPDFiOS>();
+            DependencyService.Register<DispatcherHelperEx>();
+            DependencyService.Register<LocalizeiOS>();
+
+            LoadApplication(new App());
             return base.FinishedLaunching(app, options);
         }
 
