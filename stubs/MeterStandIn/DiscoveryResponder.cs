@@ -1,6 +1,7 @@
 // Stand-in for the meters' UDP discovery: answers a query [0x53][0x05][first id][last id] with
-// [0x73] + the meter's identity as JSON (SN, TYPE, PORT, FW, SSL, ENCR) when its id is in the range.
+// [0x73] + the meter's identity as JSON (SN, TYPE, PORT, FW, SSL, ENCR), one reply a meter whose id is in the range.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -16,14 +17,16 @@ namespace MeterStandIn
         const byte Query = 0x53;
         const byte Reply = 0x73;
 
-        readonly MeterState _meter;
-        readonly int _httpPort;
+        readonly List<(MeterState Meter, int HttpPort)> _meters;
         readonly UdpClient _socket;
 
-        public DiscoveryResponder(MeterState meter, int httpPort, int udpPort)
+        public DiscoveryResponder(MeterState meter, int httpPort, int udpPort) : this(new[] { (meter, httpPort) }, udpPort)
         {
-            _meter = meter;
-            _httpPort = httpPort;
+        }
+
+        public DiscoveryResponder(IEnumerable<(MeterState Meter, int HttpPort)> meters, int udpPort)
+        {
+            _meters = meters.ToList();
             _socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, udpPort));
             Port = ((IPEndPoint)_socket.Client.LocalEndPoint).Port;
             _ = Task.Run(Serve);
@@ -52,20 +55,23 @@ namespace MeterStandIn
                 if (q.Length < 6 || q[0] != Query)
                     continue;
                 int first = q[2] << 8 | q[3], last = q[4] << 8 | q[5];
-                int id = int.Parse(new string(_meter.SerialNumber.Where(char.IsDigit).ToArray()));
-                if (id < first || id > last)
-                    continue;
-                var identity = new JObject
+                foreach (var (meter, httpPort) in _meters)
                 {
-                    ["SN"] = _meter.SerialNumber,
-                    ["TYPE"] = _meter.Type,
-                    ["PORT"] = _httpPort,
-                    ["FW"] = _meter.Firmware,
-                    ["SSL"] = false,
-                    ["ENCR"] = "Off",
-                };
-                var answer = new[] { Reply }.Concat(Encoding.UTF8.GetBytes(identity.ToString(Formatting.None))).ToArray();
-                await _socket.SendAsync(answer, answer.Length, packet.RemoteEndPoint);
+                    int id = int.Parse(new string(meter.SerialNumber.Where(char.IsDigit).ToArray()));
+                    if (id < first || id > last)
+                        continue;
+                    var identity = new JObject
+                    {
+                        ["SN"] = meter.SerialNumber,
+                        ["TYPE"] = meter.Type,
+                        ["PORT"] = httpPort,
+                        ["FW"] = meter.Firmware,
+                        ["SSL"] = false,
+                        ["ENCR"] = "Off",
+                    };
+                    var answer = new[] { Reply }.Concat(Encoding.UTF8.GetBytes(identity.ToString(Formatting.None))).ToArray();
+                    await _socket.SendAsync(answer, answer.Length, packet.RemoteEndPoint);
+                }
             }
         }
 

@@ -1,5 +1,7 @@
 // Stand-in for the meter, the connection-server program and the USB daemon, as one program on 127.0.0.1.
-//   MeterStandIn meter STATE.json [HTTPPORT UDPPORT SERVERPORT]  a meter (its HTTP interface and UDP discovery) and a connection server
+//   MeterStandIn meter STATE.json [HTTPPORT UDPPORT SERVERPORT]  the meters of STATE.json (each its HTTP interface, the first on
+//                                                                HTTPPORT, the next ones on the ports after it; one UDP discovery
+//                                                                port answering for all) and a connection server
 //   MeterStandIn daemon -C=DIR -P=PORT -D=USBID                  the USB daemon: serves the meter of DIR/meters.json whose UsbId is
 //                                                                USBID on PORT; ends at once (code 2) when no such meter is attached
 using System;
@@ -20,16 +22,25 @@ namespace MeterStandIn
                 Console.Error.WriteLine("usage: MeterStandIn meter STATE.json [HTTPPORT UDPPORT SERVERPORT] | daemon -C=DIR -P=PORT -D=USBID");
                 return 1;
             }
-            var meter = MeterState.LoadAll(args[1]).First();
+            var meters = MeterState.LoadAll(args[1]);
             int Arg(int i) => args.Length > i ? int.Parse(args[i]) : 0;
-            using (var http = new MeterHttp(meter, Arg(2)))
-            using (var udp = new DiscoveryResponder(meter, http.Port, Arg(3)))
-            using (var server = new ConnectionServer(Arg(4)))
+            var https = meters.Select((meter, i) => new MeterHttp(meter, Arg(2) == 0 ? 0 : Arg(2) + i)).ToList();
+            try
             {
-                Console.WriteLine($"meter {meter.SerialNumber}: http 127.0.0.1:{http.Port}, udp {udp.Port}, connection server {server.Port}");
-                var done = new ManualResetEventSlim();
-                Console.CancelKeyPress += (s, e) => { e.Cancel = true; done.Set(); };
-                done.Wait();
+                using (var udp = new DiscoveryResponder(meters.Zip(https, (meter, http) => (meter, http.Port)), Arg(3)))
+                using (var server = new ConnectionServer(Arg(4)))
+                {
+                    foreach (var (meter, http) in meters.Zip(https))
+                        Console.WriteLine($"meter {meter.SerialNumber} ({meter.Type}): http 127.0.0.1:{http.Port}");
+                    Console.WriteLine($"udp {udp.Port}, connection server {server.Port}");
+                    var done = new ManualResetEventSlim();
+                    Console.CancelKeyPress += (s, e) => { e.Cancel = true; done.Set(); };
+                    done.Wait();
+                }
+            }
+            finally
+            {
+                https.ForEach(http => http.Dispose());
             }
             return 0;
         }

@@ -6,12 +6,17 @@ using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Logging;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.BraviRa.Interface;
+using BrireTo.SDK.BraviRa.Monitors;
 using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.LDDialogServiceStd;
+using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.ObviRa.Models;
 using BrireTo.SDK.ObviRa.Utilities;
+using BrireTo.SDK.VelveDor.Interface;
+using BrireTo.SDK.VelveDor.Utilities;
 using BrireTo.SDK.VelveDor.ViewModels;
 using BrireTo.SDK.VelveDor.ViewModels.Dispatchers;
+using DrariTec.Services;
 using DrariTec.Utilities;
 using DrariTec.ViewModels;
 using DrariTec.Connection;
@@ -40,14 +45,31 @@ namespace DrariTec
             KeyedResourceConnection.SetResources(ResourceProxy.ResourceManager);
             KeyedResourceCommon.SetResources(ResourceProxy.ResourceManager);
 
-            if (_navPage == null)
-            {
-                _navPage = new NavigationPage(new MainPage(new MainPageViewModel(SimpleIoc.Default)));
-            }
-
             KnownMeterReader reader = new KnownMeterReader();
             NavigationService nav = new NavigationService();
             RecycleBinMobile bin = new RecycleBinMobile();
+            PersistenceManagerMobile options = new PersistenceManagerMobile();
+
+            // where the meters are looked for: the app's options, when set, point discovery at them
+            NetworkStatusInfo.BroadcastAddress = options.BroadcastAddress ?? NetworkStatusInfo.BroadcastAddress;
+            UdpMonitor.UDP_PORT = options.DiscoveryPort ?? UdpMonitor.UDP_PORT;
+
+            SimpleIoc.Default.Register(() => reader);
+            SimpleIoc.Default.Register<INavigationService>(() => (INavigationService)nav);
+            SimpleIoc.Default.Register<IRecycleBin>(() => (IRecycleBin)bin);
+            SimpleIoc.Default.Register<IPersistenceManager>(() => options);
+            SimpleIoc.Default.Register<DrariTecConnectionService>();
+            SimpleIoc.Default.Register<IConnectionService>(() => SimpleIoc.Default.GetInstance<DrariTecConnectionService>());
+            SimpleIoc.Default.Register<IModelFactory, MobileModelFactory>();
+            SimpleIoc.Default.Register<IAutomatedDownloadManager, AutomatedDownloadManager>();
+            SimpleIoc.Default.Register<IOwnMeterCollection>(() => new KnownMeterCollection(SimpleIoc.Default));
+            SimpleIoc.Default.Register<DevicePanelViewModel>(() => new DevicePanelViewModelMobile(SimpleIoc.Default));
+            SimpleIoc.Default.Register(() => new MainPageViewModel(SimpleIoc.Default));
+
+            if (_navPage == null)
+            {
+                _navPage = new NavigationPage(new MainPage(SimpleIoc.Default.GetInstance<MainPageViewModel>()));
+            }
 
             SpartaDispatcher.BeginInvoke(() =>
             {
@@ -65,10 +87,15 @@ namespace DrariTec
 
                 nav.Initialize(_navPage);
                 nav.Configure("MainPage", typeof(MainPage));
+                nav.Configure(SpartanPageLocator.DosimeterPage, typeof(DosimeterPage));
+                nav.Configure(SpartanPageLocator.AddMeterPage, typeof(AddMeterPage));
+                nav.Configure(SpartanPageLocator.DosimeterFilePage, typeof(DosimeterFilePage));
+                nav.Configure(SpartanPageLocator.HVMPage, typeof(HVMPage));
+                nav.Configure(SpartanPageLocator.Model831APage, typeof(Model831APage));
+                nav.Configure(SpartanPageLocator.SoundAdvisorPage, typeof(SoundAdvisorPage));
+                nav.Configure(SpartanPageLocator.SettingsPage, typeof(SettingsPage));
 
-                SimpleIoc.Default.Register(() => reader);
-                SimpleIoc.Default.Register<INavigationService>(() => (INavigationService)nav);
-                SimpleIoc.Default.Register<IRecycleBin>(() => (IRecycleBin)bin);
+                SimpleIoc.Default.GetInstance<MainPageViewModel>().Initialize();
             }, 0);
 
             MainPage = _navPage;

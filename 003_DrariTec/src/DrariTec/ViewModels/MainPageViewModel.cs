@@ -3,6 +3,7 @@ using GalaSoft.MvvmLight.Ioc;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
 using BrireTo.SDK.LDDialogServiceStd;
+using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.ObviRa.Models;
 using BrireTo.SDK.VelveDor.ViewModels;
 using DrariTec.Connection;
@@ -13,6 +14,10 @@ using Xamarin.Forms;
 using BrireTo.SDK.LorvaDex.Logging;
 using System;
 using System.Collections.ObjectModel;
+using System.Linq;
+using System.Threading.Tasks;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.Utilities;
 using DrariTec.Services;
@@ -31,6 +36,13 @@ namespace DrariTec.ViewModels
 
         List<SpartanFileViewModel> openFileVMs = new List<SpartanFileViewModel>();
 
+        readonly IModelFactory _modelFactory;
+
+        /// <summary>
+        /// The ids of the meters listed or being added
+        /// </summary>
+        readonly HashSet<int> _meterIds = new HashSet<int>();
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Initialize()
         {
@@ -44,16 +56,78 @@ namespace DrariTec.ViewModels
 
             mobileConnService = (DrariTecConnectionService)container.GetInstance<DrariTec.Connection.DrariTecConnectionService>();
             mobileConnService.Activate();
+            _navigationService = container.GetInstance<GalaSoft.MvvmLight.Views.INavigationService>();
+            _modelFactory = container.GetInstance<IModelFactory>();
         }
 
+        /// <summary>
+        /// A meter's connection the connection service has: the meter is connected and joins the device panel's meters
+        /// (its model made by the model factory, its view model for the model), then the app's lists
+        /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProcessMessage(MessagePayload notificationMessage)
         {
+            if (notificationMessage.Payload is IWelnoVo connection)
+                _ = AddMeterAsync(connection);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void _beginConnectionChecking()
         {
+            mobileConnService.ConnectionChange -= MobileConnService_ConnectionChange;
+            mobileConnService.ConnectionChange += MobileConnService_ConnectionChange;
+
+            foreach (var connection in mobileConnService.Connections.ToList())
+                ProcessMessage(new MessagePayload(connection));
+
+            RaisePropertyChanged(MainPageConstants.PropertyMetersList);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void MobileConnService_ConnectionChange(object sender, ConnectionAggregationEventArgs e)
+        {
+            ProcessMessage(new MessagePayload(e.Connection));
+        }
+
+        /// <summary>
+        /// Connects the meter, makes its model, has the device panel make its view model, and, once the view model has read
+        /// the meter, lists it and tells the page (the panel and the lists change on the main thread)
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private async Task AddMeterAsync(IWelnoVo connection)
+        {
+            lock (_meterIds)
+            {
+                if (!_meterIds.Add(connection.Id))
+                    return;
+            }
+            try
+            {
+                if (!connection.IsConnected && !(await connection.ConnectAsync()).Success)
+                    throw new InvalidOperationException($"{connection.SerialNumber} at {connection.Host}:{connection.Port} does not connect");
+
+                var entry = new KnownMeterEntry { Id = connection.Id, SerialNumber = connection.SerialNumber, Type = connection.MeterType, ActiveHost = connection.Host, ActivePort = connection.Port };
+                entry.M831MeterModel = await _modelFactory.CreateMeterImpl(connection);
+                await Device.InvokeOnMainThreadAsync(() => _devicePanelViewModel.__BeginAddKnownMeter(new[] { entry }));
+
+                var meter = (MeterViewModelBase)_devicePanelViewModel.ViewModelDictionary[connection.Id];
+                await meter.Initialization;
+
+                await Device.InvokeOnMainThreadAsync(() =>
+                {
+                    LocalFileStorage.Meters.Add(meter);
+                    LocalFileStorage.SortedMetersList.Add(meter);
+                    if (meter is Hvm200MeterViewModel)
+                        LocalFileStorage.Hvm200List.Add(meter);
+                    RaisePropertyChanged(MainPageConstants.PropertyMetersList);
+                });
+            }
+            catch (Exception ex)
+            {
+                lock (_meterIds)
+                    _meterIds.Remove(connection.Id);
+                Log.WriteLine($"Meter {connection.SerialNumber} not listed: {ex.Message}");
+            }
         }
 
         ObservableCollection<IModel> _listItemSource = new ObservableCollection<IModel>();

@@ -27,6 +27,7 @@ namespace DrariTec.Views
         {
             _devicePanelViewModel = devicePanelViewModel;
             InitializeComponent();
+            BindingContext = _devicePanelViewModel;
 
             this.lview.ItemsSource = _devicePanelViewModel.KnownMeterEntryInitialized.Where(
                 item => {

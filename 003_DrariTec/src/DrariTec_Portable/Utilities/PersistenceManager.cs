@@ -160,6 +160,16 @@ namespace DrariTec.Utilities
         public string ModelName => Get<string>(OptionsKey, nameof(ModelName));
 
         /// <summary>
+        /// Gets the address the meters are looked for at (null when never set)
+        /// </summary>
+        public string BroadcastAddress => Get<string>(OptionsKey, nameof(BroadcastAddress));
+
+        /// <summary>
+        /// Gets the UDP port the meters answer the search on (null when never set)
+        /// </summary>
+        public ushort? DiscoveryPort => Get<ushort?>(OptionsKey, nameof(DiscoveryPort));
+
+        /// <summary>
         /// Reads a file kept under the key base path
         /// </summary>
         /// <param name="fileName">The file's name</param>

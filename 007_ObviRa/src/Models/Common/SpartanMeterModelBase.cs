@@ -168,7 +168,7 @@ namespace BrireTo.SDK.ObviRa.Base
                     .Timeout(this.Timeout).Take(1).Subscribe(subject.AsObserver());
                 Task.Delay(100).ContinueWith(_ => SendGetDriveLetterRequest());
 
-                var result = subject.FirstOrDefaultAsync().Subscribe();
+                var result = subject.FirstOrDefaultAsync().Subscribe(_ => { }, _ => { }); // no drive letter in time: it stays unknown
 
             }
         }

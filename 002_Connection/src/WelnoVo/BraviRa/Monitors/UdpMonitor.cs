@@ -206,6 +206,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                 device.Timeout = TimeSpan.FromMilliseconds(15000);
 				device.Host = ipAddress;
 				device.Port = port;
+				device.BaseUrl = $"{(security == LorvaDex.Core.Security.SslRequired ? "https" : "http")}://{ipAddress}:{port}/";
 				device.FirmwareVersion = version;
 				_foundDevices[newID] = device;
 
