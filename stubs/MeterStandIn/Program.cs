@@ -25,23 +25,17 @@ namespace MeterStandIn
             var meters = MeterState.LoadAll(args[1]);
             int Arg(int i) => args.Length > i ? int.Parse(args[i]) : 0;
             var https = meters.Select((meter, i) => new MeterHttp(meter, Arg(2) == 0 ? 0 : Arg(2) + i)).ToList();
-            try
+            using (var udp = new DiscoveryResponder(meters.Zip(https, (meter, http) => (meter, http.Port)), Arg(3)))
+            using (var server = new ConnectionServer(Arg(4)))
             {
-                using (var udp = new DiscoveryResponder(meters.Zip(https, (meter, http) => (meter, http.Port)), Arg(3)))
-                using (var server = new ConnectionServer(Arg(4)))
-                {
-                    foreach (var (meter, http) in meters.Zip(https))
-                        Console.WriteLine($"meter {meter.SerialNumber} ({meter.Type}): http 127.0.0.1:{http.Port}");
-                    Console.WriteLine($"udp {udp.Port}, connection server {server.Port}");
-                    var done = new ManualResetEventSlim();
-                    Console.CancelKeyPress += (s, e) => { e.Cancel = true; done.Set(); };
-                    done.Wait();
-                }
+                foreach (var (meter, http) in meters.Zip(https))
+                    Console.WriteLine($"meter {meter.SerialNumber} ({meter.Type}): http 127.0.0.1:{http.Port}");
+                Console.WriteLine($"udp {udp.Port}, connection server {server.Port}");
+                var done = new ManualResetEventSlim();
+                Console.CancelKeyPress += (s, e) => { e.Cancel = true; done.Set(); };
+                done.Wait();
             }
-            finally
-            {
-                https.ForEach(http => http.Dispose());
-            }
+            https.ForEach(http => http.Dispose());
             return 0;
         }
 

@@ -76,7 +76,7 @@ namespace BrireTo.Tests
             _app = app;
         }
 
-        /// <summary>Runs the function on the app's main thread.</summary>
+        /// <summary>Runs the function on the app's main thread (which answers within the wait).</summary>
         static Task<T> OnMain<T>(Func<T> function)
         {
             var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
@@ -85,7 +85,7 @@ namespace BrireTo.Tests
                 try { done.SetResult(function()); }
                 catch (Exception ex) { done.SetException(ex); }
             });
-            return done.Task;
+            return done.Task.WaitAsync(Wait);
         }
 
         /// <summary>Waits until the condition, looked at on the main thread, holds.</summary>
@@ -135,7 +135,7 @@ namespace BrireTo.Tests
         }
 
         [Fact]
-        public async Task App_StartedAsAppDelegateDoes_ListsTheMetersTheConnectionServiceFinds()
+        public async Task App_StartedAsAppDelegateDoes_AsksForMetersThenListsTheMetersFound()
         {
             var (running, app) = await OnMain(() =>
             {

@@ -25,6 +25,13 @@ namespace BrireTo.Tests
         static Task<T> Within<T>(Task<T> task) => ConnectionTests.Within(task);
         static Task Within(Task task) => Within(task.ContinueWith(t => { t.GetAwaiter().GetResult(); return true; }));
 
+        // The shown state follows the model's changes, which may arrive on another thread.
+        static async Task Follows(Func<bool> shown, string what)
+        {
+            for (var until = DateTime.Now.AddSeconds(10); !shown(); await Task.Delay(50))
+                Assert.True(DateTime.Now < until, what + " does not show the meter's state");
+        }
+
         static async Task<MeterViewModelBase> ViewModelFor(IMeterModel model)
         {
             var viewModel = ViewModelFactory.CreateViewModel(model);
@@ -62,12 +69,12 @@ namespace BrireTo.Tests
 
                 await Within(viewModel.SendRunStateAsync(RunState.Running));
                 Assert.Equal("Running", state.RunState);
-                Assert.Equal(RunState.Running, viewModel.RunState);
+                await Follows(() => viewModel.RunState == RunState.Running, type);
 
                 viewModel.ChangeStateMeters = 0;
                 await Within(viewModel.ChangeStateModel());
                 Assert.Equal("Paused", state.RunState);
-                Assert.Equal(RunState.Paused, viewModel.RunState);
+                await Follows(() => viewModel.RunState == RunState.Paused, type);
             }
         }
 

@@ -91,7 +91,7 @@ namespace DrariTec.ViewModels
 
         /// <summary>
         /// Connects the meter, makes its model, has the device panel make its view model, and, once the view model has read
-        /// the meter, lists it and tells the page (the panel and the lists change on the main thread)
+        /// the meter, lists it and tells the page (the panel, under its lock, and the lists change on the main thread)
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private async Task AddMeterAsync(IWelnoVo connection)
@@ -108,7 +108,11 @@ namespace DrariTec.ViewModels
 
                 var entry = new KnownMeterEntry { Id = connection.Id, SerialNumber = connection.SerialNumber, Type = connection.MeterType, ActiveHost = connection.Host, ActivePort = connection.Port };
                 entry.M831MeterModel = await _modelFactory.CreateMeterImpl(connection);
-                await Device.InvokeOnMainThreadAsync(() => _devicePanelViewModel.__BeginAddKnownMeter(new[] { entry }));
+                await Device.InvokeOnMainThreadAsync(() =>
+                {
+                    using (_devicePanelViewModel.SyncLock.Lock())
+                        return _devicePanelViewModel.__BeginAddKnownMeter(new[] { entry });
+                });
 
                 var meter = (MeterViewModelBase)_devicePanelViewModel.ViewModelDictionary[connection.Id];
                 await meter.Initialization;
