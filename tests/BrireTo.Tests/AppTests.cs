@@ -98,7 +98,7 @@ namespace BrireTo.Tests
         [Fact]
         public async Task EachPage_IsMadeWithItsViewModel_ItsBoundLabelShowsTheViewModelsValue()
         {
-            var app = await OnMain(() => { Forms.Init(); return new App(); });
+            var app = await OnMain(() => { new DrariTec.iOS.AppDelegate().FinishedLaunching(new UIApplication(), new NSDictionary()); return Application.Current; });
             var navPage = (NavigationPage)app.MainPage;
             var nav = SimpleIoc.Default.GetInstance<INavigationService>();
             var panel = SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
