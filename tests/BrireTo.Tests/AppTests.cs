@@ -50,6 +50,34 @@ namespace BrireTo.Tests
 
         public int DiscoveryPort { get; }
 
+        public static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+
+        /// <summary>Starts the app as UIApplication.Main does (AppDelegate.FinishedLaunching) on the main thread; returns the new app.</summary>
+        public static Task<Application> Launch()
+            => OnMain(() => { new DrariTec.iOS.AppDelegate().FinishedLaunching(new UIApplication(), new NSDictionary()); return Application.Current; });
+
+        /// <summary>The running app: the one started before, else the app started now (one app a process, as on a device).</summary>
+        public static async Task<Application> Running() => await OnMain(() => Application.Current) ?? await Launch();
+
+        /// <summary>Runs the function on the app's main thread (which answers within the wait).</summary>
+        public static Task<T> OnMain<T>(Func<T> function)
+        {
+            var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+            MainQueue.Post(() =>
+            {
+                try { done.SetResult(function()); }
+                catch (Exception ex) { done.SetException(ex); }
+            });
+            return done.Task.WaitAsync(Wait);
+        }
+
+        /// <summary>Waits until the condition, looked at on the main thread, holds.</summary>
+        public static async Task Until(Func<bool> condition, TimeSpan timeout)
+        {
+            for (var until = DateTime.Now + timeout; !await OnMain(condition); await Task.Delay(50))
+                Assert.True(DateTime.Now < until, "timed out");
+        }
+
         public void Dispose()
         {
             _stop.Cancel();
@@ -64,11 +92,12 @@ namespace BrireTo.Tests
     /// <summary>
     /// The mobile app started: its pages made through its navigation with their view models, and MainPage's list of the
     /// meters the connection service finds (one app a process: the app keeps its main page and container for good).
+    /// The collection's classes run in the order of their files, this one first: the app's other tests add meters to it.
     /// </summary>
     [Collection(nameof(AppCollection))]
     public class AppTests
     {
-        static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+        static readonly TimeSpan Wait = AppFixture.Wait;
         readonly AppFixture _app;
 
         public AppTests(AppFixture app)
@@ -76,29 +105,14 @@ namespace BrireTo.Tests
             _app = app;
         }
 
-        /// <summary>Runs the function on the app's main thread (which answers within the wait).</summary>
-        static Task<T> OnMain<T>(Func<T> function)
-        {
-            var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
-            MainQueue.Post(() =>
-            {
-                try { done.SetResult(function()); }
-                catch (Exception ex) { done.SetException(ex); }
-            });
-            return done.Task.WaitAsync(Wait);
-        }
+        static Task<T> OnMain<T>(Func<T> function) => AppFixture.OnMain(function);
 
-        /// <summary>Waits until the condition, looked at on the main thread, holds.</summary>
-        static async Task Until(Func<bool> condition, TimeSpan timeout)
-        {
-            for (var until = DateTime.Now + timeout; !await OnMain(condition); await Task.Delay(50))
-                Assert.True(DateTime.Now < until, "timed out");
-        }
+        static Task Until(Func<bool> condition, TimeSpan timeout) => AppFixture.Until(condition, timeout);
 
         [Fact]
         public async Task EachPage_IsMadeWithItsViewModel_ItsBoundLabelShowsTheViewModelsValue()
         {
-            var app = await OnMain(() => { new DrariTec.iOS.AppDelegate().FinishedLaunching(new UIApplication(), new NSDictionary()); return Application.Current; });
+            var app = await AppFixture.Launch();
             var navPage = (NavigationPage)app.MainPage;
             var nav = SimpleIoc.Default.GetInstance<INavigationService>();
             var panel = SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
