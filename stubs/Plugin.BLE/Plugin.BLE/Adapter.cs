@@ -1,5 +1,5 @@
 // Stand-in for Plugin.BLE's platform adapter: with no radio a scan hears nothing, runs for ScanTimeout and then
-// times out as Plugin.BLE's does; no device is ever found or connected.
+// times out as Plugin.BLE's does; no device is ever found or connected. It tells of the Bluetooth state's changes.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -57,6 +57,11 @@ namespace Plugin.BLE
         public Task<IDevice> ConnectToKnownDeviceAsync(Guid deviceGuid, ConnectParameters connectParameters = default, CancellationToken cancellationToken = default)
         {
             return Task.FromException<IDevice>(new DeviceConnectionException(deviceGuid, null, "Bluetooth is unavailable: no device can be connected."));
+        }
+
+        internal void SendStateChanged(BluetoothStateChangedArgs args)
+        {
+            BluetoothStateChanged?.Invoke(this, args);
         }
     }
 }

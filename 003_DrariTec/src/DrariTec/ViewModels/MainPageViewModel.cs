@@ -47,6 +47,8 @@ namespace DrariTec.ViewModels
         public void Initialize()
         {
             _beginConnectionChecking();  // to connect meter and create modelview
+            if (Plugin.BLE.CrossBluetoothLE.Current.State != Plugin.BLE.Abstractions.BluetoothState.On)
+                ShowDisabledBluetoothAlert?.Invoke();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
