@@ -1,8 +1,11 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Utilities;
 using DrariTec;
 using DrariTec.Connection;
 using DrariTec.Utilities;
@@ -13,6 +16,8 @@ using Newtonsoft.Json.Linq;
 using Plugin.BLE;
 using Plugin.BLE.Abstractions;
 using Plugin.Messaging;
+using UIKit;
+using Xamarin.Forms;
 using Xunit;
 using BrireTo.SDK.VelveDor.ViewModels;
 
@@ -126,6 +131,79 @@ namespace BrireTo.Tests
             {
                 Directory.Delete(dir, true);
             }
+        }
+
+        /// <summary>A view model a web page shows: a value the page reads and a method its script calls back.</summary>
+        public class M2WebViewModel : INotifyPropertyChanged
+        {
+            string _status = "idle";
+
+            public event PropertyChangedEventHandler PropertyChanged;
+
+            [JavascriptMember]
+            public string Status
+            {
+                get => _status;
+                set { _status = value; PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(nameof(Status))); }
+            }
+
+            [JavascriptMember, JavascriptDelegateMember]
+            public void Refresh(string serial) => Status = "M2 refreshed " + serial;
+        }
+
+        [Fact]
+        public async Task WebView_ServesTheAppsPageByItsScheme_TakesTheScriptsMessageAndAnswersIt_OpensAPdf()
+        {
+            await AppFixture.Running();
+            var folder = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "M2web")).FullName;
+            var page = Path.Combine(folder, "index.html");
+            File.WriteAllText(page, "<html><body>M2 page</body></html>");
+            var target = new M2WebViewModel();
+
+            // the page of the app's files, asked for by the ldatlas scheme, is served by LDCustomSchemeHandler
+            var renderer = await OnMain(() =>
+            {
+                var view = new HybridWebView { Uri = "ldatlas://file://" + page };
+                view.InjectObjectIntoJavascript("meterData", target);
+                view.RegisterAction(data =>
+                {
+                    var message = JObject.Parse(data);
+                    if ((string)message["@@target"] == "meterData" && (string)message["@@method"] == nameof(target.Refresh))
+                        target.Refresh((string)message["serial"]);
+                });
+                var shown = new DrariTec.iOS.HybridWebViewRenderer();
+                shown.SetElement(view);
+                return shown;
+            });
+            Assert.IsType<DrariTec.iOS.LDWKNavigationDelegate>(renderer.Control.NavigationDelegate);
+            var served = Assert.Single(renderer.Control.SchemeTasks);
+            Assert.True(served.IsFinished);
+            Assert.Equal(File.ReadAllBytes(page), served.Data);
+            Assert.Equal(new FileInfo(page).Length, served.Response.ExpectedContentLength);
+
+            // the page's script calls the injected method: its message, through the renderer, reaches the view model,
+            // whose new value the bridge hands back to the page's script
+            await OnMain(() => renderer.Control.Configuration.UserContentController.SendScriptMessage("eventDispatcher",
+                "{'serial': 'M2-W1', '@@target': 'meterData', '@@method': 'Refresh'}"));
+            await Until(() => renderer.Control.EvaluatedScripts.Contains("meterData.Status = 'M2 refreshed M2-W1';"), Wait);
+
+            // a file that is not there: the request is not answered
+            var other = await OnMain(() =>
+            {
+                var shown = new DrariTec.iOS.HybridWebViewRenderer();
+                shown.SetElement(new HybridWebView { Uri = "ldatlas://file://" + Path.Combine(folder, "missing.html") });
+                return shown;
+            });
+            var unanswered = Assert.Single(other.Control.SchemeTasks);
+            Assert.False(unanswered.IsFinished);
+            Assert.Null(unanswered.Response);
+
+            // a PDF the app wrote opens in the platform's preview, over the screen in use
+            var pdf = Path.Combine(folder, "M2report.pdf");
+            File.WriteAllBytes(pdf, System.Text.Encoding.ASCII.GetBytes("%PDF-1.4\n%%EOF\n"));
+            await OnMain(() => { DependencyService.Get<IOpenPDF>().OpenPDF(pdf); return true; });
+            Assert.Contains(UIDocumentInteractionController.Presented, c => c.Url.ToString() == pdf);
+            Assert.NotNull(UIApplication.SharedApplication.KeyWindow.RootViewController.PresentedViewController);
         }
     }
 }

@@ -20,11 +20,13 @@ namespace DrariTec.iOS
             if (e.OldElement != null)
             {
                 e.OldElement.OnOrientationChanged -= ReRenderIosWebview;
+                e.OldElement.EvaluateJavascript -= EvaluateJavascript;
             }
 
             if (e.NewElement != null)
             {
                 e.NewElement.OnOrientationChanged += ReRenderIosWebview;
+                e.NewElement.EvaluateJavascript += EvaluateJavascript;
             }
 
             if (Control == null)

@@ -47,5 +47,7 @@ namespace DrariTec.iOS
         {
             ownerVC = vc;
         }
+
+        public override UIViewController ViewControllerForPreview(UIDocumentInteractionController controller) => ownerVC;
     }
 }

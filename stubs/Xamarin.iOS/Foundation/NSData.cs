@@ -35,6 +35,8 @@ namespace Foundation
 
         public nuint Length => (nuint)bytes.Length;
 
+        public byte[] ToArray() => (byte[])bytes.Clone();
+
         // The file's bytes, or null when there is no such file.
         public static NSData FromFile(string path)
         {

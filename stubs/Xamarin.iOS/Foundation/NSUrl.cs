@@ -39,7 +39,13 @@ namespace Foundation
     {
         public NSUrlResponse(NSUrl url, string mimetype, nint expectedContentLength, string textEncodingName)
         {
+            Url = url;
+            ExpectedContentLength = expectedContentLength;
         }
+
+        public NSUrl Url { get; }
+
+        public long ExpectedContentLength { get; }
     }
 
     public class NSUrlProtectionSpace : NSObject

@@ -1,4 +1,5 @@
-// Stand-in for Xamarin.iOS UIKit.UIApplication: starts the registered app delegate and runs the main queue.
+// Stand-in for Xamarin.iOS UIKit.UIApplication: starts the registered app delegate and runs the main queue; the
+// application made is the shared one, and its key window the one made key and visible.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +13,11 @@ namespace UIKit
     public class UIApplication : NSObject
     {
         public static UIApplication SharedApplication { get; private set; }
+
+        public UIApplication()
+        {
+            SharedApplication = this;
+        }
 
         // Creates the class registered under delegateClassName, calls its FinishedLaunching,
         // then runs queued main-thread work until the process is interrupted (SIGINT or SIGTERM).
@@ -34,9 +40,9 @@ namespace UIKit
             }
         }
 
-        // The window on the screen, and the status bar's place on it: there is no screen here, so no window is key and
-        // the status bar takes no room.
-        public UIWindow KeyWindow { get; private set; }
+        // The window made key and visible, and the status bar's place on it: there is no screen here, so the status bar
+        // takes no room.
+        public UIWindow KeyWindow { get; internal set; }
 
         public CGRect StatusBarFrame { get; }
 

@@ -21,6 +21,11 @@ namespace UIKit
     public class UIWindow : UIView
     {
         public UIViewController RootViewController { get; set; }
+
+        public void MakeKeyAndVisible()
+        {
+            UIApplication.SharedApplication.KeyWindow = this;
+        }
     }
 
     public class UIViewController : NSObject

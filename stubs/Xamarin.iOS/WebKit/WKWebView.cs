@@ -1,7 +1,10 @@
 // Stand-in for Xamarin.iOS WebKit: the web view, its configuration, user scripts, script message and URL scheme handlers,
-// and its navigation and UI delegates. There is no web engine here: pages, scripts and handlers handed to a web view are
-// kept by no one, nothing loads or runs, and the engine never makes a navigation, a script message or a scheme task.
+// and its navigation and UI delegates. There is no web engine here: nothing is drawn and no script runs. A request for a
+// URL whose scheme has a handler is handed to it as a scheme task (kept in SchemeTasks, with what the handler answered),
+// then the navigation delegate is told the navigation finished; the scripts the app evaluates are kept in
+// EvaluatedScripts; SendScriptMessage stands for the page's script posting a message to a script message handler.
 using System;
+using System.Collections.Generic;
 using CoreGraphics;
 using Foundation;
 using UIKit;
@@ -25,6 +28,11 @@ namespace WebKit
 
     public class WKScriptMessage : NSObject
     {
+        public WKScriptMessage(NSObject body)
+        {
+            Body = body;
+        }
+
         public NSObject Body { get; }
     }
 
@@ -53,23 +61,73 @@ namespace WebKit
 
     public class WKUserContentController : NSObject
     {
+        readonly Dictionary<string, IWKScriptMessageHandler> handlers = new Dictionary<string, IWKScriptMessageHandler>();
+
         public void AddUserScript(WKUserScript userScript)
         {
         }
 
         public void AddScriptMessageHandler(IWKScriptMessageHandler scriptMessageHandler, string name)
         {
+            handlers[name] = scriptMessageHandler;
+        }
+
+        // The page's script posts the message (window.webkit.messageHandlers[name].postMessage(body)); false when no
+        // handler has that name
+        public bool SendScriptMessage(string name, string body)
+        {
+            if (!handlers.TryGetValue(name, out var handler))
+                return false;
+            handler.DidReceiveScriptMessage(this, new WKScriptMessage((NSString)body));
+            return true;
         }
     }
 
     public class WKWebViewConfiguration : NSObject
     {
+        internal readonly Dictionary<string, IWKUrlSchemeHandler> SchemeHandlers = new Dictionary<string, IWKUrlSchemeHandler>();
+
         public bool AllowsInlineMediaPlayback { get; set; }
 
         public WKUserContentController UserContentController { get; set; }
 
         public void SetUrlSchemeHandler(IWKUrlSchemeHandler urlSchemeHandler, string urlScheme)
         {
+            SchemeHandlers[urlScheme] = urlSchemeHandler;
+        }
+    }
+
+    // A request handed to a URL scheme handler, with what the handler answered
+    public class WKUrlSchemeTask : NSObject, IWKUrlSchemeTask
+    {
+        readonly List<byte> data = new List<byte>();
+
+        public WKUrlSchemeTask(NSUrlRequest request)
+        {
+            Request = request;
+        }
+
+        public NSUrlRequest Request { get; }
+
+        public NSUrlResponse Response { get; private set; }
+
+        public byte[] Data => data.ToArray();
+
+        public bool IsFinished { get; private set; }
+
+        public void DidReceiveResponse(NSUrlResponse response)
+        {
+            Response = response;
+        }
+
+        public void DidReceiveData(NSData data)
+        {
+            this.data.AddRange(data.ToArray());
+        }
+
+        public void DidFinish()
+        {
+            IsFinished = true;
         }
     }
 
@@ -94,9 +152,34 @@ namespace WebKit
 
     public class WKWebView : UIView
     {
+        readonly WKWebViewConfiguration configuration;
+        readonly List<WKUrlSchemeTask> schemeTasks = new List<WKUrlSchemeTask>();
+        readonly List<string> evaluatedScripts = new List<string>();
+
         public WKWebView(CGRect frame, WKWebViewConfiguration configuration)
         {
             Frame = frame;
+            this.configuration = configuration;
+        }
+
+        public WKWebViewConfiguration Configuration => configuration;
+
+        public IReadOnlyList<WKUrlSchemeTask> SchemeTasks
+        {
+            get
+            {
+                lock (schemeTasks)
+                    return schemeTasks.ToArray();
+            }
+        }
+
+        public IReadOnlyList<string> EvaluatedScripts
+        {
+            get
+            {
+                lock (evaluatedScripts)
+                    return evaluatedScripts.ToArray();
+            }
         }
 
         public WKNavigationDelegate NavigationDelegate { get; set; }
@@ -111,10 +194,22 @@ namespace WebKit
 
         public void LoadRequest(NSUrlRequest request)
         {
+            var url = request.Url.ToString();
+            var colon = url.IndexOf(':');
+            if (colon < 0 || !configuration.SchemeHandlers.TryGetValue(url.Substring(0, colon), out var handler))
+                return;
+            var task = new WKUrlSchemeTask(request);
+            lock (schemeTasks)
+                schemeTasks.Add(task);
+            handler.StartUrlSchemeTask(this, task);
+            NavigationDelegate?.DidFinishNavigation(this, new WKNavigation());
         }
 
         public void EvaluateJavaScript(string javascript, WKJavascriptEvaluationResult completionHandler)
         {
+            lock (evaluatedScripts)
+                evaluatedScripts.Add(javascript);
+            completionHandler?.Invoke(null, null);
         }
     }
 }

@@ -245,6 +245,11 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 _usCult = new CultureInfo("en-US");
 
             _scriptQueue.Enqueue(script.ToString(_usCult));
+
+            //send the queued scripts to the other side of the js bridge
+            _lastQueueSendTime = DateTime.Now;
+            while (_scriptQueue.TryDequeue(out var queued))
+                EvaluateScript(queued);
         }
         #endregion
 
