@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
@@ -8,6 +9,7 @@ using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
 using DrariTec;
 using DrariTec.Connection;
+using Localizer = DrariTec.Helpers.Localizer;
 using DrariTec.Utilities;
 using DrariTec.ViewModels;
 using GalaSoft.MvvmLight.Ioc;
@@ -18,6 +20,7 @@ using Plugin.BLE.Abstractions;
 using Plugin.Messaging;
 using UIKit;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 using Xunit;
 using BrireTo.SDK.VelveDor.ViewModels;
 
@@ -204,6 +207,66 @@ namespace BrireTo.Tests
             await OnMain(() => { DependencyService.Get<IOpenPDF>().OpenPDF(pdf); return true; });
             Assert.Contains(UIDocumentInteractionController.Presented, c => c.Url.ToString() == pdf);
             Assert.NotNull(UIApplication.SharedApplication.KeyWindow.RootViewController.PresentedViewController);
+        }
+
+        /// <summary>A page that uses the app's XAML extensions and converter, as the app's pages would.</summary>
+        const string TranslatedPage = @"<ContentPage xmlns=""http://xamarin.com/schemas/2014/forms""
+             xmlns:x=""http://schemas.microsoft.com/winfx/2009/xaml""
+             xmlns:u=""clr-namespace:DrariTec.Utilities;assembly=DrariTec""
+             xmlns:h=""clr-namespace:DrariTec.Helpers;assembly=DrariTec"">
+    <ContentPage.Resources>
+        <u:ImagePathConverter x:Key=""ImagePath"" />
+    </ContentPage.Resources>
+    <StackLayout>
+        <Label x:Name=""title"" Text=""{h:Translate IDS_UNAMBIG_M2_TITLE}"" u:NamedSourceExtension.Key=""M2Title"" />
+        <Label x:Name=""count"" Text=""{h:Translate Text=IDS_UNAMBIG_M2_COUNT}"" />
+        <Label x:Name=""untranslated"" Text=""{h:Translate M2 no such text}"" />
+        <Label x:Name=""copy"" BindingContext=""{u:NamedSource M2Title}"" Text=""{Binding Text}""
+               MaxLines=""{u:Primative Int=3}"" Opacity=""{u:Primative Double=0.25}"" IsVisible=""{u:Primative Bool=False}"" />
+        <Image x:Name=""icon"" Source=""{Binding Converter={StaticResource ImagePath}}"" />
+    </StackLayout>
+</ContentPage>";
+
+        [Fact]
+        public async Task Translations_InXaml_GiveTheLanguagesTextsAndTheirValuesToThePage()
+        {
+            var dir = Directory.CreateTempSubdirectory("m2lang").FullName;
+            var culture = CultureInfo.CurrentUICulture;
+            var strings = LDStrings.Strings.RESOURCES;
+            try
+            {
+                File.WriteAllText(Path.Combine(dir, "fr-FR.md"), "# M2\nIDS_UNAMBIG_M2_TITLE=Fichiers du dosimètre\nIDS_UNAMBIG_M2_COUNT=%1 fichiers {M2}\n");
+                File.WriteAllText(Path.Combine(dir, "de-DE.md"), "IDS_UNAMBIG_M2_TITLE=Dosimeterdateien\n");
+                CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
+
+                // the phone's language is the one the localizer starts with
+                Localizer.InitLocalizer(dir, null);
+                var page = await OnMain(() => new ContentPage { BindingContext = ImageId.Stop }.LoadFromXaml(TranslatedPage));
+                Assert.Equal("Fichiers du dosimètre", page.FindByName<Label>("title").Text);
+                Assert.Equal("{1} fichiers {{M2}}", page.FindByName<Label>("count").Text);
+                Assert.Equal("M2 no such text", page.FindByName<Label>("untranslated").Text);
+
+                // the element named by NamedSourceExtension.Key is another's source; Primative gives values of their types
+                var copy = page.FindByName<Label>("copy");
+                Assert.Same(page.FindByName<Label>("title"), copy.BindingContext);
+                Assert.Equal("Fichiers du dosimètre", copy.Text);
+                Assert.Equal((3, 0.25, false), (copy.MaxLines, copy.Opacity, copy.IsVisible));
+                // no image file is mapped to an image id: the image has none
+                Assert.Null(page.FindByName<Image>("icon").Source);
+
+                // another language chosen: the pages made then show its texts
+                Localizer.SetCurrentLanguage("de-");
+                var german = await OnMain(() => new ContentPage().LoadFromXaml(TranslatedPage));
+                Assert.Equal("Dosimeterdateien", german.FindByName<Label>("title").Text);
+                Assert.Equal("IDS_UNAMBIG_M2_COUNT", german.FindByName<Label>("count").Text);
+                Assert.Throws<InvalidOperationException>(() => Localizer.SetCurrentLanguage("xx-"));
+            }
+            finally
+            {
+                CultureInfo.CurrentUICulture = culture;
+                LDStrings.Strings.RESOURCES = strings;
+                Directory.Delete(dir, true);
+            }
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for Xamarin.Forms.Xaml.Extensions: LoadFromXaml, which InitializeComponent calls to build a page's tree from the
-// .xaml embedded in its assembly (found through the assembly's XamlResourceId for the page's type).
+// .xaml embedded in its assembly (found through the assembly's XamlResourceId for the page's type), or from the XAML text given.
 using System;
 using System.IO;
 using System.Reflection;
@@ -24,6 +24,12 @@ namespace Xamarin.Forms.Xaml
                 using (var reader = new StreamReader(stream))
                     XamlLoader.Load(view, reader.ReadToEnd(), callingType);
             }
+            return view;
+        }
+
+        public static TXaml LoadFromXaml<TXaml>(this TXaml view, string xaml)
+        {
+            XamlLoader.Load(view, xaml, view.GetType());
             return view;
         }
     }
