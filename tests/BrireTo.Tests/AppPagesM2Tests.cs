@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
@@ -6,6 +7,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.VelveDor.Utilities;
 using BrireTo.SDK.LorvaDex.Utilities;
 using DrariTec;
 using DrariTec.Connection;
@@ -13,6 +16,7 @@ using Localizer = DrariTec.Helpers.Localizer;
 using DrariTec.Utilities;
 using DrariTec.ViewModels;
 using GalaSoft.MvvmLight.Ioc;
+using GalaSoft.MvvmLight.Views;
 using MeterStandIn;
 using Newtonsoft.Json.Linq;
 using Plugin.BLE;
@@ -266,6 +270,57 @@ namespace BrireTo.Tests
                 CultureInfo.CurrentUICulture = culture;
                 LDStrings.Strings.RESOURCES = strings;
                 Directory.Delete(dir, true);
+            }
+        }
+
+        /// <summary>A 16-bit mono PCM WAV sound of the given length at 8000 samples a second.</summary>
+        static byte[] Wave(double seconds)
+        {
+            int rate = 8000, dataSize = (int)(rate * seconds) * 2;
+            var ms = new MemoryStream();
+            var w = new BinaryWriter(ms);
+            w.Write(System.Text.Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + dataSize); w.Write(System.Text.Encoding.ASCII.GetBytes("WAVE"));
+            w.Write(System.Text.Encoding.ASCII.GetBytes("fmt ")); w.Write(16); w.Write((short)1); w.Write((short)1);
+            w.Write(rate); w.Write(rate * 2); w.Write((short)2); w.Write((short)16);
+            w.Write(System.Text.Encoding.ASCII.GetBytes("data")); w.Write(dataSize); w.Write(new byte[dataSize]);
+            return ms.ToArray();
+        }
+
+        [Fact]
+        public async Task DosimeterFile_OpensOnItsPage_ItsSoundRecordPlaysThroughTheAppsPlayer_WithPositionUpdates()
+        {
+            var app = await AppFixture.Running();
+            var navPage = (NavigationPage)app.MainPage;
+            var nav = SimpleIoc.Default.GetInstance<INavigationService>();
+            var record = new SpartanRecord { DataFileName = "M2-Shift.spd", SoundRecords = new List<SpartanSoundRecord> { new SpartanSoundRecord(new MemoryStream(Wave(0.8))) } };
+            var file = new SpartanFileViewModel(record, new MobileAudioPlayer(), "");
+
+            var page = await OnMain(() => { nav.NavigateTo(SpartanPageLocator.DosimeterFilePage, file); return navPage.CurrentPage; });
+            try
+            {
+                Assert.IsType<DrariTec.Views.DosimeterFilePage>(page);
+                Assert.Same(file, page.BindingContext);
+                await Until(() => page.FindByName<Label>("fileNameLabel").Text == "M2-Shift.spd", Wait);
+
+                // the page's audio bridge plays the file's sound record; its position advances, and is told when it ends
+                var bridge = new MobileAudioPlayerBridge(file);
+                var changes = new List<string>();
+                bridge.PropertyChanged += (s, e) => { lock (changes) changes.Add(e.PropertyName); };
+                await OnMain(() => { bridge.SelectSoundRecord(1); return true; });
+                Assert.Equal(0, file.IndexSoundRec);
+                lock (changes) changes.Clear();
+                bridge.Play();
+                await Until(() => file.Player.STState == PlaybackState.Playing, Wait);
+                Assert.Equal(800, bridge.Length, 0);
+                await Until(() => bridge.Position > 0, Wait);
+                await Until(() => file.Player.STState != PlaybackState.Playing, Wait);
+                lock (changes)
+                    Assert.Contains(nameof(bridge.Position), changes);
+                Assert.Equal(0, bridge.Position);
+            }
+            finally
+            {
+                await OnMain(() => { nav.GoBack(); return true; });
             }
         }
     }
