@@ -1,6 +1,9 @@
 using BrireTo.SDK.VelveDor.ViewModels;
 using GalaSoft.MvvmLight.Ioc;
 using System;
+using System.IO;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Utilities;
 using System.Threading.Tasks;
 
 namespace DrariTec.ViewModels
@@ -9,6 +12,7 @@ namespace DrariTec.ViewModels
     {
         public DevicePanelViewModelMobile(SimpleIoc container) : base(container)
         {
+            ProjectSource = new LDDataStore(Path.Combine(container.GetInstance<IPersistenceManager>().KeyBasePath, "Projects.json"));
         }
 
         public async new Task RestartForLanguage(string newLanguage)

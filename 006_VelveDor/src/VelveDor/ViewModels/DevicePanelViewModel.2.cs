@@ -153,6 +153,14 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
                 InitializeUi();
                 ApplyViewOptions();
+                RefreshCommand = new GalaSoft.MvvmLight.Command.RelayCommand(() => _ = UpdateMeterStatusesAsync());
+                Disposables.Add(this.WhenAnyValue(x => x.StatusInterval)
+                    .Select(ms => Observable.Interval(TimeSpan.FromMilliseconds(ms)))
+                    .Switch()
+                    .Where(_ => IsStatusUpdateAllowed && !_isSleeping)
+                    .Select(_ => Observable.FromAsync(UpdateMeterStatusesAsync))
+                    .Concat()
+                    .Subscribe());
             }
             _isActivated = true;
         }
@@ -239,6 +247,45 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         #endregion
 
         #region commands
+
+        /// <summary>
+        /// Refreshes the state of each connected meter of the panel (RefreshCommand, and the status poll every StatusInterval)
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private async Task UpdateMeterStatusesAsync()
+        {
+            List<MeterViewModelBase> meters;
+            using (SyncLock.Lock())
+                meters = FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().Where(m => m.MeterModel != null).Distinct().ToList();
+            foreach (var meter in meters)
+                await UpdateMeterStatusAsync(meter);
+        }
+
+        /// <summary>
+        /// Reads the meter's status through its model (the view model follows the model), the connection service connecting
+        /// it again first when it was not connected; a meter that does not answer is shown as not connected (the connection
+        /// service resets it), one that answers again as connected
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private async Task UpdateMeterStatusAsync(MeterViewModelBase meter)
+        {
+            bool connected;
+            try
+            {
+                if (meter.CurrentState != CommunicationState.Active)
+                    await _connectionService.StartServices(meter.Id);
+                connected = (await meter.MeterModel.RefreshStatus(StatusInfo.Fast)).Success;
+            }
+            catch (Exception ex)
+            {
+                UpdateLogFile($"Status of {meter.Name}: {ex.Message}");
+                connected = false;
+            }
+            if (!connected)
+                _connectionService.ResetDevice(meter);
+            meter.IsOnline = connected;
+            meter.CurrentState = connected ? CommunicationState.Active : CommunicationState.Inactive;
+        }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RemoveProject(ProjectTabViewModel project) => DeleteNestedProject(project);
@@ -591,6 +638,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             var id = Math.Min(0, MasterProjectList.Select(p => p.Id).DefaultIfEmpty(0).Min()) - 1;
             var project = new ProjectTabViewModel(this) { Id = id, Name = TextResourcesKey.New, TabType = TabType.Project, DevPanelVM = this };
             parent.InsertItem(project, 0);
+            TabHeaderList.Add(project);
+            CorrectEmptyNode();
             MasterProjectList.Add(new ProjectEntry { Id = id, ParentId = parentId, Name = project.Name });
             return Task.FromResult(true);
         }

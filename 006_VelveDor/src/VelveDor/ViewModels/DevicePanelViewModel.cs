@@ -1419,6 +1419,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                 if (await ProjectSource.DeleteProject(vm.Id)) {
                     FlatTabHeaderList.Remove(vm);
                     TabHeaderList.Remove(vm);
+                    vm.Parent?.RemoveMeter(vm);
+                    await _meterCollection.RemoveEntryAsync(vm.Id, true);
 
                     var children = vm.MeterChildren.CaseWhereType<MeterViewModelBase>();
                     var selectedTVMs = from cm in children
