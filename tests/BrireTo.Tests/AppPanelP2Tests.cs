@@ -110,7 +110,7 @@ namespace BrireTo.Tests
                 await Until(() => File.ReadAllText(store).Contains($"\"Id\": {second.Id}"));
                 int Index(ITabViewModel tab) => root.MeterChildren.IndexOf(tab);
                 Assert.True(await OnMain(() => Index(second) < Index(project)));
-                await OnMain(() => { panel.MoveProject(project, second, false); return true; });
+                await OnMain(() => { panel.MoveProject(project, second, true); return true; });
                 Assert.True(await OnMain(() => Index(project) < Index(second)));
 
                 int Header(ITabViewModel tab) => panel.TabHeaderList.IndexOf((CollectionTabViewModel)tab);
