@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -13,6 +14,8 @@ using BrireTo.SDK.BraviRa.Monitors;
 using BrireTo.SDK.BraviRa.Services;
 using BrireTo.SDK.BraviRa.Utilities;
 using DrariTec.BLE;
+using GalaSoft.MvvmLight.Ioc;
+using Newtonsoft.Json;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Exceptions;
 
@@ -179,6 +182,9 @@ namespace DrariTec.Connection
             _udpMonitor = new UdpMonitor(_deviceManager);
             _udpMonitor.DeviceFound += Monitor_DeviceFound;
 
+            foreach (var entry in ReadKnownMeters(_store))
+                KnownMeters.TryAdd(entry.Id, entry);
+
             _initialized = true;
         }
 
@@ -209,6 +215,40 @@ namespace DrariTec.Connection
         public DrariTecConnectionService()
         {
             
+        }
+
+        /// <summary>
+        /// A service keeping its known meters in the store
+        /// </summary>
+        [PreferredConstructor]
+        public DrariTecConnectionService(IPersistenceManager store)
+        {
+            _store = store;
+        }
+
+        /// <summary>
+        /// Where the known meters are kept
+        /// </summary>
+        private readonly IPersistenceManager _store;
+
+        /// <summary>
+        /// The store's file of the known meters
+        /// </summary>
+        public const string KnownMetersFile = "knownMeters.json";
+
+        /// <summary>
+        /// The known meters kept in the store (none when it keeps none), as the service reads them when it starts
+        /// </summary>
+        public static List<KnownMeterEntry> ReadKnownMeters(IPersistenceManager store)
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject<List<KnownMeterEntry>>(store.GetContent(KnownMetersFile));
+            }
+            catch (FileNotFoundException)
+            {
+                return new List<KnownMeterEntry>();
+            }
         }
 
         /// <summary>
@@ -345,6 +385,8 @@ namespace DrariTec.Connection
         /// </summary>
         public void SerializeKnownMeters()
         {
+            lock (_store)
+                _store.WriteContentToFile(KnownMetersFile, JsonConvert.SerializeObject(KnownMeters.Values.OrderBy(e => e.Id).ToList(), Formatting.Indented));
         }
 
         #region Dispose Handling

@@ -17,6 +17,8 @@ using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.BraviRa.Base;
+using BrireTo.SDK.BraviRa.Models;
 using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.LDDialogServiceStd.Core;
 using BrireTo.SDK.LDDialogServiceStd.ViewModels;
@@ -397,6 +399,35 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
         #region meters
 
+        /// <summary>
+        /// Connects the entry's meter unless it has its model or a connection of the connection service: a TCP/IP connection
+        /// to the entry's address, the meter's identity taken from its answer, the connection then the connection service's
+        /// and the program's aggregator's; whether the meter answered
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private async Task<bool> ConnectEntryAsync(KnownMeterEntry entry)
+        {
+            if (entry.M831MeterModel != null || _connectionService.Connections.Any(c => c.Id == entry.Id && c.IsConnected))
+                return true;
+            var connection = new Connection(new ConnectionParams { ConnectionType = ConnectionType.Tcp, DeviceType = DeviceType.SoundLevelMeter, MeterType = entry.Type, Host = entry.ActiveHost, Port = entry.ActivePort, TcpHost = entry.ActiveHost, Protocol = "http", SerialNumber = entry.SerialNumber ?? string.Empty });
+            try
+            {
+                if (!(await connection.ConnectAsync()).Success)
+                    return false;
+            }
+            catch (ApplicationException)
+            {
+                return false;
+            }
+            entry.SerialNumber = (string)connection.ConnectJsonObject["SN"] ?? entry.SerialNumber;
+            entry.Type = Enum.TryParse((string)connection.ConnectJsonObject["TYPE"], true, out MeterType type) ? type : entry.Type;
+            entry.Id = Utils.SerialNumberToId(entry.SerialNumber);
+            (connection.Id, connection.SerialNumber, connection.MeterType) = (entry.Id, entry.SerialNumber, entry.Type);
+            _connectionService.Connections.Add(connection);
+            ConnectionAggregator.OurInstance.FoundConnection(connection);
+            return true;
+        }
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Task CloseMeterForm(MeterViewModelBase mvm)
         {
@@ -675,6 +706,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             public const string DestroyMeterMsg = nameof(DestroyMeterMsg);
             public const string PushSettings = nameof(PushSettings);
             public const string SaveProject = nameof(SaveProject);
+            public const string UnableToConnect = "GIDS_UNABLE_TO_CONNECT";
         }
 
         private static class GlobalVariables
@@ -770,8 +802,16 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         public async Task __BeginAddKnownMeter(IEnumerable<KnownMeterEntry> entries)
         {
             var root = TabHeaderList.First();
+            if (!string.IsNullOrEmpty(IpAddress))
+                entries = entries.Append(new KnownMeterEntry { ActiveHost = IpAddress, ActivePort = ushort.TryParse(Port, out var port) ? port : EndpointEntry.DefaultPort });
+            (IpAddress, Port) = (null, null);
             foreach (var entry in entries.ToList())
             {
+                if (!await ConnectEntryAsync(entry))
+                {
+                    ShowUserMessage($"{entry.ActiveHost}:{entry.ActivePort}", TextResourcesKey.UnableToConnect, LDMessageBoxImage.Warning);
+                    continue;
+                }
                 _connectionService.KnownMeters[entry.Id] = entry;
                 var mvm = await CreateMvmFromEntryAsync(entry);
                 root.InsertItem(mvm, root.MeterChildren.Count);

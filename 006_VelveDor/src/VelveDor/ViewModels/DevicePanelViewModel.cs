@@ -658,7 +658,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             _downloadManager.AddToDownloadListForAutoDelete(mvm.Id, false);
 
             RemoveFromTabHeaderList(mvm);
-            HiddenMeterList = new ObservableCollection<KnownMeterEntry>(_oldVMs.Where(m => m.Value.isHidden).Select(m => _connectionService.KnownMeters.ContainsKey(m.Value.Id) ? _connectionService.KnownMeters[m.Value.Id] : _connectionService.GetKnownMeterEntryById(m.Value.Id)));
+            HiddenMeterList = new ObservableCollection<KnownMeterEntry>(ViewModelDictionary.Where(m => m.Value.isHidden).Select(m => _connectionService.KnownMeters.ContainsKey(m.Value.Id) ? _connectionService.KnownMeters[m.Value.Id] : _connectionService.GetKnownMeterEntryById(m.Value.Id)));
         }
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         public void UpdateTCPSettings(int id, string host, ushort port, bool? secure, bool fixedSite)
@@ -1596,6 +1596,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                         case LDMessageBoxResult.first:
                             {
                                 _connectionService.KnownMeters.TryRemove(meter.Id, out var project);
+                                SimpleIoc.Default.GetInstance<IRecycleBin>().Add(project);
 
                                 foreach (int tabPairId in _connectionService.RemoveMeter(meter.Id))
                                 {

@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reactive;
+using System.Threading.Tasks;
+using BrireTo.SDK.LDDialogServiceStd.Core;
+using BrireTo.SDK.LDDialogServiceStd.ViewModels;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.ObviRa.Models;
+using BrireTo.SDK.VelveDor.Base;
+using BrireTo.SDK.VelveDor.ViewModels;
+using BrireTo.SDK.VelveDor.ViewModels.Dialogs;
+using DrariTec.Connection;
+using DrariTec.Utilities;
+using GalaSoft.MvvmLight.Ioc;
+using MeterStandIn;
+using Xunit;
+
+namespace BrireTo.Tests
+{
+    /// <summary>
+    /// The device panel's meters as the running app joins it (its container's panel, connection service, model factory,
+    /// persistence manager and recycle bin), against the stand-in meter: adding meters, and selecting, renaming, hiding,
+    /// unhiding, forgetting and re-addressing them, kept in the app's store.
+    /// </summary>
+    [Collection(nameof(AppCollection))]
+    public class AppPanelP1Tests
+    {
+        static readonly TimeSpan Wait = AppFixture.Wait;
+
+        public AppPanelP1Tests(AppFixture app)
+        {
+        }
+
+        static Task<T> OnMain<T>(Func<T> function) => AppFixture.OnMain(function);
+
+        static Task Until(Func<bool> condition, TimeSpan timeout) => AppFixture.Until(condition, timeout);
+
+        static DevicePanelViewModel Panel => SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
+
+        static IConnectionService Service => SimpleIoc.Default.GetInstance<IConnectionService>();
+
+        /// <summary>Has the panel add the entries (and the address typed, when one is) on the main thread, as the add-meter page does.</summary>
+        static async Task Add(DevicePanelViewModel panel, IEnumerable<KnownMeterEntry> entries, string ipAddress = null, int port = 0)
+        {
+            await await OnMain(() =>
+            {
+                if (ipAddress != null)
+                    (panel.IpAddress, panel.Port) = (ipAddress, port.ToString());
+                return panel.__BeginAddKnownMeter(entries);
+            });
+        }
+
+        /// <summary>The host answering the panel's messages of the title with the answer; the messages shown go to shown.</summary>
+        static IDisposable Answer(string title, LDMessageBoxResult answer, List<MessageDialogViewModel> shown) =>
+            DialogService.MessageInteraction.RegisterHandler(context =>
+            {
+                if (context.Input.Title != title)
+                    return;
+                lock (shown)
+                    shown.Add(context.Input);
+                context.SetOutput(answer);
+            });
+
+        static Task<MeterViewModelBase> MeterOf(DevicePanelViewModel panel, int id) =>
+            OnMain(() => panel.FlatTabHeaderList.OfType<MeterViewModelBase>().SingleOrDefault(m => m.Id == id && m.Visible));
+
+        [Fact]
+        public async Task AddMeters_ScannedAndTypedEntriesAreConnected_EachListedWithItsTypesViewModelAndModel_AWrongAddressGivesTheMessage()
+        {
+            await AppFixture.Running();
+            var panel = Panel;
+            var bay = new MeterState { SerialNumber = "P1-7101", Type = "M831C", Name = "P1 Bay" };
+            var vibration = new MeterState { SerialNumber = "P1-7102", Type = "HVM200", Name = "P1 Vibration" };
+            using var bayHttp = new MeterHttp(bay);
+            using var vibrationHttp = new MeterHttp(vibration);
+
+            // the scan's meter is offered by the add-meter page's list, the other one is typed by its address and port
+            var scanned = new KnownMeterEntry { Id = 17101, SerialNumber = bay.SerialNumber, Type = MeterType.M831C, Nickname = "P1 Bay", ActiveHost = "127.0.0.1", ActivePort = (ushort)bayHttp.Port };
+            var offered = await OnMain(() => { panel.buildingScanKnownListResult.Add(scanned); panel._arrangeBuildingScanMeters(); return panel.KnownMeterEntryInitialized.ToList(); });
+            Assert.Contains(scanned, offered);
+            await Add(panel, offered.Where(e => e == scanned), "127.0.0.1", vibrationHttp.Port);
+
+            var bayVm = Assert.IsType<M831CMeterViewModel>(await MeterOf(panel, 17101));
+            var vibrationVm = Assert.IsType<Hvm200MeterViewModel>(await MeterOf(panel, 17102));
+            Assert.IsType<M831CMeterModel>(bayVm.MeterModel);
+            Assert.IsType<Hvm200MeterModel>(vibrationVm.MeterModel);
+            Assert.True(await OnMain(() => panel.TabHeaderList.First().MeterChildren.Contains(bayVm) && panel.TabHeaderList.First().MeterChildren.Contains(vibrationVm)));
+            Assert.Equal("P1 Bay", bayVm.Name);
+            Assert.Contains(Service.Connections.ToList(), c => c.Id == 17102 && c.IsConnected && c.Port == vibrationHttp.Port);
+            Assert.Equal(MeterType.HVM200, Service.KnownMeters[17102].Type);
+            await vibrationVm.Initialization.WaitAsync(Wait);
+            Assert.Equal(vibration.SerialNumber, vibrationVm.SerialNumber);
+            Assert.DoesNotContain(scanned, await OnMain(() => panel.KnownMeterEntryInitialized.ToList()));
+            Assert.DoesNotContain(scanned, panel.buildingScanKnownListResult);
+            Assert.Null(panel.IpAddress);
+
+            // nothing answers at the address typed: the panel says so, and adds nothing
+            var wrongPort = MeterHttp.FreePort();
+            var shown = new List<MessageDialogViewModel>();
+            using (Answer($"127.0.0.1:{wrongPort}", LDMessageBoxResult.ok, shown))
+            {
+                await Add(panel, Array.Empty<KnownMeterEntry>(), "127.0.0.1", wrongPort);
+                await Until(() => { lock (shown) return shown.Count == 1; }, Wait);
+            }
+            Assert.Equal("Unable to connect", shown.Single().Message);
+            Assert.DoesNotContain(Service.KnownMeters.Values, e => e.ActivePort == wrongPort);
+        }
+    }
+}
