@@ -108,5 +108,81 @@ namespace BrireTo.Tests
             Assert.Equal("Unable to connect", shown.Single().Message);
             Assert.DoesNotContain(Service.KnownMeters.Values, e => e.ActivePort == wrongPort);
         }
+
+        /// <summary>The known meter of the id as the app reads it from its store at start (null when the store does not keep it).</summary>
+        static KnownMeterEntry Stored(int id) => DrariTecConnectionService.ReadKnownMeters(new PersistenceManagerMobile()).SingleOrDefault(e => e.Id == id);
+
+        [Fact]
+        public async Task PanelChanges_SelectRenameHideUnhideReaddressForget_AreKeptInTheStoreTheAppStartsFrom()
+        {
+            await AppFixture.Running();
+            var panel = Panel;
+            var service = Service;
+            var bay = new MeterState { SerialNumber = "P1-7201", Type = "M831C", Name = "P1 Bay 2" };
+            var vibration = new MeterState { SerialNumber = "P1-7202", Type = "HVM200", Name = "P1 Vibration 2" };
+            using var bayHttp = new MeterHttp(bay);
+            using var vibrationHttp = new MeterHttp(vibration);
+            await Add(panel, Array.Empty<KnownMeterEntry>(), "127.0.0.1", bayHttp.Port);
+            await Add(panel, Array.Empty<KnownMeterEntry>(), "127.0.0.1", vibrationHttp.Port);
+            var bayVm = Assert.IsType<M831CMeterViewModel>(await MeterOf(panel, 17201));
+            var vibrationVm = Assert.IsType<Hvm200MeterViewModel>(await MeterOf(panel, 17202));
+            Assert.NotNull(Stored(17201));
+
+            // select and clear the selection
+            await OnMain(() => { panel.HandleSelectedDevice(bayVm); return true; });
+            Assert.Same(bayVm, panel.SelectedDevice);
+            Assert.Contains(17201, service.Selected);
+            await OnMain(() => { panel.ClearSelectedDevice(); return true; });
+            Assert.Null(panel.SelectedDevice);
+            Assert.DoesNotContain(17201, service.Selected);
+
+            // rename
+            await OnMain(() => { panel.RenameDevice(17201, "P1 Bay renamed"); return true; });
+            bayVm = (M831CMeterViewModel)await MeterOf(panel, 17201);
+            Assert.Equal("P1 Bay renamed", bayVm.Name);
+            Assert.Equal("P1 Bay renamed", Stored(17201).Nickname);
+
+            // hide, then unhide through the dialog
+            await OnMain(() => { panel.HideMeter(vibrationVm); return true; });
+            Assert.Null(await MeterOf(panel, 17202));
+            Assert.Contains(panel.HiddenMeterList, e => e.Id == 17202);
+            Assert.True(Stored(17202).Hidden);
+            UnhideMeterDialogViewModel unhide = null;
+            using (DialogService.DialogInteraction.RegisterHandler(context =>
+            {
+                if (!(context.Input.Dialog is UnhideMeterDialogViewModel dialog))
+                    return;
+                unhide = dialog;
+                dialog.SelectedItems = dialog.HiddenMetersLocal.Where(e => e.Id == 17202).ToList();
+                dialog.OkayCommand.Execute().Subscribe();
+                context.SetOutput(Unit.Default);
+            }))
+            {
+                await OnMain(() => { panel.UnhideMeterDlgCommand.Execute(null); return true; });
+                await Until(() => panel.FlatTabHeaderList.OfType<Hvm200MeterViewModel>().Any(m => m.Id == 17202 && m.Visible), Wait);
+            }
+            Assert.True(unhide.Result);
+            Assert.DoesNotContain(panel.HiddenMeterList, e => e.Id == 17202);
+            Assert.False(Stored(17202).Hidden);
+
+            // the 831C moves to another port: the panel's TCP settings take it there
+            using var movedHttp = new MeterHttp(bay);
+            await OnMain(() => { panel.UpdateTCPSettings(17201, "127.0.0.1", (ushort)movedHttp.Port, false, false); return true; });
+            Assert.Equal(movedHttp.Port, bayVm.MeterModel.Connection.Port);
+
+            // forget: out of the known meters and the store, into the recycle bin
+            vibrationVm = (Hvm200MeterViewModel)await MeterOf(panel, 17202);
+            var shown = new List<MessageDialogViewModel>();
+            using (Answer(vibrationVm.Name, LDMessageBoxResult.first, shown))
+            {
+                await OnMain(() => { panel.ForgetMeterCommand.Execute(vibrationVm); return true; });
+                await Until(() => !service.KnownMeters.ContainsKey(17202), Wait);
+            }
+            Assert.Null(await MeterOf(panel, 17202));
+            Assert.Contains(SimpleIoc.Default.GetInstance<IRecycleBin>().Items, e => e.Id == 17202);
+            Assert.Contains(new RecycleBinMobile().Items, e => e.Id == 17202);
+            await Until(() => Stored(17202) == null, Wait);
+            Assert.Equal("P1 Bay renamed", Stored(17201).Nickname);
+        }
     }
 }

@@ -279,6 +279,7 @@ namespace DrariTec.Connection
             var entry = GetKnownMeterEntryById(id);
             if (entry != null)
                 entry.Nickname = newName;
+            SerializeKnownMeters();
         }
 
         public void RemoveResolved(KnownMeterEntry entry)
@@ -367,6 +368,7 @@ namespace DrariTec.Connection
         {
             var projects = KnownMeters.TryRemove(id, out var entry) && entry.ProjectId != 0 ? new[] { entry.ProjectId } : Array.Empty<int>();
             Selected.Remove(id);
+            SerializeKnownMeters();
             return projects;
         }
 
