@@ -182,9 +182,6 @@ namespace DrariTec.Connection
             _udpMonitor = new UdpMonitor(_deviceManager);
             _udpMonitor.DeviceFound += Monitor_DeviceFound;
 
-            foreach (var entry in ReadKnownMeters(_store))
-                KnownMeters.TryAdd(entry.Id, entry);
-
             _initialized = true;
         }
 
@@ -218,12 +215,14 @@ namespace DrariTec.Connection
         }
 
         /// <summary>
-        /// A service keeping its known meters in the store
+        /// A service keeping its known meters in the store, starting with those it keeps
         /// </summary>
         [PreferredConstructor]
         public DrariTecConnectionService(IPersistenceManager store)
         {
             _store = store;
+            foreach (var entry in ReadKnownMeters(store))
+                KnownMeters.TryAdd(entry.Id, entry);
         }
 
         /// <summary>
@@ -237,7 +236,7 @@ namespace DrariTec.Connection
         public const string KnownMetersFile = "knownMeters.json";
 
         /// <summary>
-        /// The known meters kept in the store (none when it keeps none), as the service reads them when it starts
+        /// The known meters kept in the store (none when it keeps none), as the service reads them when the app makes it
         /// </summary>
         public static List<KnownMeterEntry> ReadKnownMeters(IPersistenceManager store)
         {
