@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -13,6 +14,8 @@ using BrireTo.SDK.BraviRa.Monitors;
 using BrireTo.SDK.BraviRa.Services;
 using BrireTo.SDK.BraviRa.Utilities;
 using DrariTec.BLE;
+using GalaSoft.MvvmLight.Ioc;
+using Newtonsoft.Json;
 using Plugin.BLE.Abstractions;
 using Plugin.BLE.Abstractions.Exceptions;
 
@@ -212,6 +215,42 @@ namespace DrariTec.Connection
         }
 
         /// <summary>
+        /// A service keeping its known meters in the store, starting with those it keeps
+        /// </summary>
+        [PreferredConstructor]
+        public DrariTecConnectionService(IPersistenceManager store)
+        {
+            _store = store;
+            foreach (var entry in ReadKnownMeters(store))
+                KnownMeters.TryAdd(entry.Id, entry);
+        }
+
+        /// <summary>
+        /// Where the known meters are kept
+        /// </summary>
+        private readonly IPersistenceManager _store;
+
+        /// <summary>
+        /// The store's file of the known meters
+        /// </summary>
+        public const string KnownMetersFile = "knownMeters.json";
+
+        /// <summary>
+        /// The known meters kept in the store (none when it keeps none), as the service reads them when the app makes it
+        /// </summary>
+        public static List<KnownMeterEntry> ReadKnownMeters(IPersistenceManager store)
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject<List<KnownMeterEntry>>(store.GetContent(KnownMetersFile));
+            }
+            catch (FileNotFoundException)
+            {
+                return new List<KnownMeterEntry>();
+            }
+        }
+
+        /// <summary>
         /// Initializes the service and starts looking for meters over Bluetooth and the network
         /// </summary>
         public void Activate()
@@ -239,6 +278,7 @@ namespace DrariTec.Connection
             var entry = GetKnownMeterEntryById(id);
             if (entry != null)
                 entry.Nickname = newName;
+            SerializeKnownMeters();
         }
 
         public void RemoveResolved(KnownMeterEntry entry)
@@ -327,6 +367,7 @@ namespace DrariTec.Connection
         {
             var projects = KnownMeters.TryRemove(id, out var entry) && entry.ProjectId != 0 ? new[] { entry.ProjectId } : Array.Empty<int>();
             Selected.Remove(id);
+            SerializeKnownMeters();
             return projects;
         }
 
@@ -345,6 +386,8 @@ namespace DrariTec.Connection
         /// </summary>
         public void SerializeKnownMeters()
         {
+            lock (_store)
+                _store.WriteContentToFile(KnownMetersFile, JsonConvert.SerializeObject(KnownMeters.Values.OrderBy(e => e.Id).ToList(), Formatting.Indented));
         }
 
         #region Dispose Handling
