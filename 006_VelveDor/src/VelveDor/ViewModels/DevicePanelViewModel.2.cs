@@ -854,18 +854,30 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             if (!string.IsNullOrEmpty(IpAddress))
                 entries = entries.Append(new KnownMeterEntry { ActiveHost = IpAddress, ActivePort = ushort.TryParse(Port, out var port) ? port : EndpointEntry.DefaultPort });
             (IpAddress, Port) = (null, null);
-            foreach (var entry in entries.ToList())
+            foreach (var found in entries.ToList())
             {
+                var entry = found;
                 if (!await ConnectEntryAsync(entry))
                 {
                     ShowUserMessage($"{entry.ActiveHost}:{entry.ActivePort}", TextResourcesKey.UnableToConnect, LDMessageBoxImage.Warning);
                     continue;
                 }
+                if (_connectionService.KnownMeters.TryGetValue(entry.Id, out var known) && known != entry)
+                {
+                    // a meter known before (kept in the store): it keeps its entry (name, hidden, project) and takes the new connection
+                    (known.ActiveHost, known.ActivePort, known.M831MeterModel) = (entry.ActiveHost, entry.ActivePort, entry.M831MeterModel);
+                    if (ViewModelDictionary.TryGetValue(entry.Id, out var shown))
+                        ((MeterViewModelBase)shown).MeterModel = known.M831MeterModel;
+                    buildingScanKnownListResult.Remove(found);
+                    if (known.Hidden || shown != null)
+                        continue;
+                    entry = known;
+                }
                 _connectionService.KnownMeters[entry.Id] = entry;
                 var mvm = await CreateMvmFromEntryAsync(entry);
                 root.InsertItem(mvm, root.MeterChildren.Count);
                 FlatTabHeaderList.Add(mvm);
-                buildingScanKnownListResult.Remove(entry);
+                buildingScanKnownListResult.Remove(found);
             }
             _connectionService.SerializeKnownMeters();
             CorrectEmptyNode();
