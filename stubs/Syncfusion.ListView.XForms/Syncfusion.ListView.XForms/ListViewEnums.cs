@@ -1,5 +1,5 @@
 // Stand-in for Syncfusion.ListView.XForms' SelectionMode, DragStartMode (Default: items drag at a touch; OnHold: after
-// a hold), DragAction and SwipeDirection.
+// a hold), DragAction (the drag starts; the item is dropped) and SwipeDirection.
 namespace Syncfusion.ListView.XForms
 {
     public enum SelectionMode
@@ -17,7 +17,8 @@ namespace Syncfusion.ListView.XForms
 
     public enum DragAction
     {
-        StartDrag
+        StartDrag,
+        Drop
     }
 
     public enum SwipeDirection

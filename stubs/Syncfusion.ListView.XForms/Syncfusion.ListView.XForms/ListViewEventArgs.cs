@@ -1,5 +1,6 @@
 // Stand-in for Syncfusion.ListView.XForms' event arguments: ItemTappedEventArgs, SwipeStartedEventArgs,
-// SwipeEndedEventArgs (its direction also as SwipeDirection, as the app reads it) and ItemDraggingEventArgs.
+// SwipeEndedEventArgs (its direction also as SwipeDirection, as the app reads it) and ItemDraggingEventArgs (the item's
+// index before the drag and where it is dropped).
 using System;
 
 namespace Syncfusion.ListView.XForms
@@ -50,11 +51,17 @@ namespace Syncfusion.ListView.XForms
 
     public class ItemDraggingEventArgs : EventArgs
     {
-        public ItemDraggingEventArgs(object itemData, DragAction action)
+        public ItemDraggingEventArgs(object itemData, DragAction action, int oldIndex = -1, int newIndex = -1)
         {
             ItemData = itemData;
             Action = action;
+            OldIndex = oldIndex;
+            NewIndex = newIndex;
         }
+
+        public int OldIndex { get; }
+
+        public int NewIndex { get; }
 
         public object ItemData { get; }
 

@@ -1,7 +1,8 @@
 // Stand-in for Syncfusion.ListView.XForms.SfListView (a paid control): its properties are bindable properties that
 // store their values and raise PropertyChanged; SelectedItem and SelectedItems follow each other as the selection mode
 // says; a tap, a swipe or a drag that the (absent) renderer reports through SendItemTapped, SendSwipe and
-// SendItemDragging updates the selection and raises ItemTapped, SwipeStarted/SwipeEnded and ItemDragging. No rendering.
+// SendItemDragging updates the selection and raises ItemTapped, SwipeStarted/SwipeEnded and ItemDragging (a dropped item
+// moves in the items source). No rendering.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -147,10 +148,16 @@ namespace Syncfusion.ListView.XForms
             SwipeEnded?.Invoke(this, new SwipeEndedEventArgs(itemData, itemIndex, direction, offset));
         }
 
-        // A step of dragging an item.
-        public void SendItemDragging(object itemData, DragAction action)
+        // A step of dragging an item; dropped at newIndex, the item moves there in the items source (when it is a list).
+        public void SendItemDragging(object itemData, DragAction action, int newIndex = -1)
         {
-            ItemDragging?.Invoke(this, new ItemDraggingEventArgs(itemData, action));
+            int oldIndex = ItemsSource == null ? -1 : ItemsSource.Cast<object>().ToList().IndexOf(itemData);
+            ItemDragging?.Invoke(this, new ItemDraggingEventArgs(itemData, action, oldIndex, newIndex));
+            if (action == DragAction.Drop && oldIndex >= 0 && ItemsSource is IList items)
+            {
+                items.RemoveAt(oldIndex);
+                items.Insert(newIndex, itemData);
+            }
         }
 
         static void OnSelectedItemChanged(BindableObject bindable, object oldValue, object newValue)

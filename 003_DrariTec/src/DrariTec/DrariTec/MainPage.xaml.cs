@@ -58,6 +58,7 @@ namespace DrariTec
             }
 
             vm.ShowDisabledBluetoothAlert += ShowDisabledBluetoothAlert;
+            vm.PoppedToRoot += MainPage_PoppedToRoot;
             BindingContext = vm;
 
             SetSafeArea(DeviceDisplay.MainDisplayInfo.Orientation == DisplayOrientation.Portrait);
@@ -303,6 +304,11 @@ namespace DrariTec
                 });
 #pragma warning restore CS4014 // Because this call is not awaited, execution of the current method continues before the call is completed
             } 
+            else if (e.Action == DragAction.Drop)
+            {
+                LocalFileStorage.SortedMetersList.Remove((IModel)e.ItemData);
+                LocalFileStorage.SortedMetersList.Insert(e.NewIndex, (IModel)e.ItemData);
+            }
         }
 
         void ChangeStateTappedShared(MeterViewModelBase vm, int option)
@@ -329,12 +335,12 @@ namespace DrariTec
 
         void ChangeStateTapped1(object sender, EventArgs e)
         {
-            ChangeStateTappedShared((MeterViewModelBase)BindingContext, (int)ChangeOptions.Dosimeter);
+            ChangeStateTappedShared((MeterViewModelBase)((MainPageViewModel)BindingContext).SelectedMeter, (int)ChangeOptions.Dosimeter);
         }
 
         void ChangeStateTapped2(object sender, EventArgs e)
         {
-            ChangeStateTappedShared((MeterViewModelBase)BindingContext, (int)ChangeOptions.Meter);
+            ChangeStateTappedShared((MeterViewModelBase)((MainPageViewModel)BindingContext).SelectedMeter, (int)ChangeOptions.Meter);
         }
 
         void Info_OnTapped(object sender, EventArgs e)

@@ -57,6 +57,7 @@ namespace DrariTec.ViewModels
             mobileConnService = (DrariTecConnectionService)container.GetInstance<DrariTec.Connection.DrariTecConnectionService>();
             mobileConnService.Activate();
             _navigationService = container.GetInstance<GalaSoft.MvvmLight.Views.INavigationService>();
+            ((NavigationService)_navigationService).PoppedToRoot += (sender, e) => PoppedToRoot?.Invoke(this, e);
             _modelFactory = container.GetInstance<IModelFactory>();
         }
 
@@ -141,6 +142,11 @@ namespace DrariTec.ViewModels
         /// Bluetooth was found off: the page tells the user
         /// </summary>
         public event Action ShowDisabledBluetoothAlert;
+
+        /// <summary>
+        /// A page was closed and the app is back on its list of meters: the page shows the list again
+        /// </summary>
+        public event EventHandler<NavigationEventArgs> PoppedToRoot;
 
         /// <summary>
         /// Runs the page's updates on the main thread

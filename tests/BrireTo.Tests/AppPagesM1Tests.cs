@@ -1,0 +1,196 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using BrireTo.SDK.BraviRa.Utilities;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.VelveDor.Base;
+using BrireTo.SDK.VelveDor.Interface;
+using BrireTo.SDK.VelveDor.Utilities;
+using BrireTo.SDK.VelveDor.ViewModels;
+using DrariTec;
+using DrariTec.Connection;
+using DrariTec.Services;
+using DrariTec.ViewModels;
+using DrariTec.Views;
+using GalaSoft.MvvmLight.Ioc;
+using GalaSoft.MvvmLight.Views;
+using MeterStandIn;
+using Syncfusion.ListView.XForms;
+using Xamarin.Forms;
+using Xunit;
+using Language = BrireTo.SDK.LorvaDex.Localization.Language;
+
+namespace BrireTo.Tests
+{
+    /// <summary>
+    /// The stand-in meters of these tests (serial numbers "M1-44.."), found by the running app through discovery once, while
+    /// the class's tests run (the discovery port is free again afterwards).
+    /// </summary>
+    public sealed class M1Meters : IDisposable
+    {
+        public readonly MeterState Bay = new MeterState { SerialNumber = "M1-4401", Type = "M831C", Name = "M1 Bay" };
+        public readonly MeterState Slm = new MeterState { SerialNumber = "M1-4402", Type = "M831", Name = "M1 831A" };
+        public readonly MeterState Vibration = new MeterState { SerialNumber = "M1-4403", Type = "HVM200", Name = "M1 Vibration" };
+        public readonly MeterState Dosimeter = new MeterState { SerialNumber = "M1-4404", Type = "M821", Name = "M1 Dosimeter" };
+        public readonly MeterState Hidden = new MeterState { SerialNumber = "M1-4406", Type = "M831C", Name = "M1 To Hide" };
+
+        readonly List<MeterHttp> _https = new List<MeterHttp>();
+        DiscoveryResponder _udp;
+        Task _listed;
+
+        public MeterState[] All => new[] { Bay, Slm, Vibration, Dosimeter, Hidden };
+
+        /// <summary>Serves the meters and waits until MainPage's lists have them all (the app searches once a minute).</summary>
+        public Task Listed(int discoveryPort)
+        {
+            lock (_https)
+            {
+                if (_listed == null)
+                {
+                    _https.AddRange(All.Select(m => new MeterHttp(m)));
+                    _udp = new DiscoveryResponder(All.Zip(_https, (m, http) => (m, http.Port)), discoveryPort);
+                    _listed = AppFixture.Until(() => All.All(m => Find(m) != null), TimeSpan.FromSeconds(100));
+                }
+                return _listed;
+            }
+        }
+
+        /// <summary>The meter's view model in the app's list of meters.</summary>
+        public static MeterViewModelBase Find(MeterState meter)
+            => LocalFileStorage.Meters.Concat(LocalFileStorage.HiddenMetersList).OfType<MeterViewModelBase>().FirstOrDefault(m => m.SerialNumber == meter.SerialNumber);
+
+        public void Dispose()
+        {
+            _udp?.Dispose();
+            _https.ForEach(http => http.Dispose());
+        }
+    }
+
+    /// <summary>
+    /// The mobile app's jobs as a user starts them on MainPage (issue 14, jobs 1-5): the pages' own handlers, raised through
+    /// the stand-ins' taps, swipes and drags, against the stand-in meters.
+    /// </summary>
+    [Collection(nameof(AppCollection))]
+    public class AppPagesM1Tests : IClassFixture<M1Meters>
+    {
+        static readonly TimeSpan Wait = AppFixture.Wait;
+        readonly AppFixture _app;
+        readonly M1Meters _meters;
+
+        public AppPagesM1Tests(AppFixture app, M1Meters meters)
+        {
+            _app = app;
+            _meters = meters;
+        }
+
+        static Task<T> OnMain<T>(Func<T> function) => AppFixture.OnMain(function);
+
+        static Task Until(Func<bool> condition, TimeSpan timeout) => AppFixture.Until(condition, timeout);
+
+        static Task OnMain(Action action) => OnMain(() => { action(); return true; });
+
+        /// <summary>The running app's MainPage with the stand-in meters listed.</summary>
+        async Task<(NavigationPage nav, MainPage page, MainPageViewModel vm, SfListView list)> MainPageWithMeters()
+        {
+            var app = await AppFixture.Running();
+            await _meters.Listed(_app.DiscoveryPort);
+            var nav = (NavigationPage)app.MainPage;
+            await OnMain(() => nav.PopToRootAsync());
+            var page = Assert.IsType<MainPage>(nav.RootPage);
+            return (nav, page, (MainPageViewModel)page.BindingContext, page.FindByName<SfListView>("listView"));
+        }
+
+        /// <summary>A tap on the view of the page whose tap gesture the page handles with the handler of that name.</summary>
+        static void Tap(Element root, string handler)
+        {
+            var tapped = typeof(TapGestureRecognizer).GetField("Tapped", BindingFlags.Instance | BindingFlags.NonPublic);
+            var (view, gesture) = Descendants(root).OfType<View>()
+                .SelectMany(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Select(g => (v, g)))
+                .Single(vg => ((Delegate)tapped.GetValue(vg.g))?.GetInvocationList().Any(d => d.Method.Name == handler) == true);
+            gesture.SendTapped(view);
+        }
+
+        static IEnumerable<Element> Descendants(Element element)
+        {
+            yield return element;
+            IEnumerable children = element switch
+            {
+                MultiPage<Page> pages => pages.Children,
+                ContentPage page => new[] { page.Content },
+                ContentView content => new[] { content.Content },
+                Layout<View> layout => layout.Children,
+                _ => Array.Empty<Element>(),
+            };
+            foreach (var child in children.OfType<Element>().SelectMany(Descendants))
+                yield return child;
+        }
+
+        /// <summary>Runs the page's handler that no gesture of the page raises (the swiped meter's menu).</summary>
+        static void Invoke(object page, string method)
+            => page.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
+
+        static string[] Serials(SfListView list) => list.ItemsSource.OfType<MeterViewModelBase>().Select(m => m.SerialNumber).Where(s => s.StartsWith("M1-")).ToArray();
+
+        [Fact]
+        public async Task MainPage_RefreshSortRenameHide_ChangeTheListAndTheMeters()
+        {
+            var (nav, page, vm, list) = await MainPageWithMeters();
+            var info = page.FindByName<Label>("InfoLabel");
+            var sort = page.FindByName<Label>("SortMeters");
+            var nickname = page.FindByName<Entry>("NicknameEntry");
+            var connections = SimpleIoc.Default.GetInstance<DrariTecConnectionService>();
+
+            // the refresh tap lists the app's meters in their order; with meters the info label is hidden
+            await OnMain(() => Tap(page, "RefreshListTapped"));
+            await Until(() => Serials(list).Length == 5 && !info.IsVisible && sort.IsVisible, Wait);
+            Assert.Equal(LocalFileStorage.SortedMetersList, vm.ListItemSource);
+
+            // sort mode: a meter dragged to the top stays there once the sorting ends, and after a refresh
+            await OnMain(() => Tap(page, "SortMeters_Tapped"));
+            await Until(() => list.DragStartMode == DragStartMode.Default && sort.Text == Language.EndSortMeters, Wait);
+            var last = await OnMain(() => vm.ListItemSource.OfType<MeterViewModelBase>().Last(m => m.SerialNumber.StartsWith("M1-")));
+            await OnMain(() => { list.SendItemDragging(last, DragAction.StartDrag); list.SendItemDragging(last, DragAction.Drop, 0); });
+            await OnMain(() => Tap(page, "SortMeters_Tapped"));
+            await Until(() => list.DragStartMode == DragStartMode.OnHold && sort.Text == Language.SortMeters, Wait);
+            Assert.Same(last, await OnMain(() => list.ItemsSource.Cast<object>().First()));
+            await OnMain(() => Tap(page, "RefreshListTapped"));
+            await Until(() => list.ItemsSource.Cast<object>().First() == last, Wait);
+
+            // rename: the swiped meter's name typed into the nickname entry is the meter's name once the entry loses the focus
+            var meter = M1Meters.Find(_meters.Slm);
+            await OnMain(() => list.SendItemTapped(meter));
+            await Until(() => nav.CurrentPage is Model831APage, Wait);
+            await OnMain(() => nav.PopAsync());
+            await OnMain(() => { list.SelectedItem = meter; list.SendSwipe(meter, SwipeDirection.Left, 120); });
+            await Until(() => page.FindByName<StackLayout>("SwipeOpenMeter").IsVisible, Wait);
+            await OnMain(() => Invoke(page, "Rename"));
+            await Until(() => meter.IsHeaderTextEditable, Wait);
+            await OnMain(() => { nickname.Focus(); nickname.Text = "M1 Renamed"; nickname.Unfocus(); });
+            await Until(() => !meter.IsHeaderTextEditable && meter.Name == "M1 Renamed", Wait);
+            Assert.Equal("M1 Renamed", connections.GetKnownMeterEntryById(meter.Id).Nickname);
+            Assert.Contains(await OnMain(() => list.ItemsSource.OfType<IModel>().Select(m => m.DeviceNickname).ToList()), n => n == "M1 Renamed");
+
+            // an empty nickname is refused: the meter keeps the name it is known by
+            await OnMain(() => Invoke(page, "Rename"));
+            await Until(() => meter.IsHeaderTextEditable, Wait);
+            await OnMain(() => { nickname.Focus(); nickname.Text = ""; nickname.Unfocus(); });
+            await Until(() => !meter.IsHeaderTextEditable, Wait);
+            Assert.Equal("M1 Renamed", connections.GetKnownMeterEntryById(meter.Id).Nickname);
+
+            // hide: the meter leaves the list for the hidden meters, and the panel hides it
+            var hidden = M1Meters.Find(_meters.Hidden);
+            await OnMain(() => { list.SelectedItem = hidden; list.SendSwipe(hidden, SwipeDirection.Left, 120); });
+            await OnMain(() => Invoke(page, "Hide"));
+            await Until(() => !list.ItemsSource.Cast<object>().Contains(hidden), Wait);
+            Assert.Contains(hidden, LocalFileStorage.HiddenMetersList);
+            Assert.True(hidden.isHidden);
+            Assert.True(connections.GetKnownMeterEntryById(hidden.Id).Hidden);
+        }
+    }
+}
