@@ -192,5 +192,78 @@ namespace BrireTo.Tests
             Assert.True(hidden.isHidden);
             Assert.True(connections.GetKnownMeterEntryById(hidden.Id).Hidden);
         }
+
+        [Fact]
+        public async Task TappedMeter_OpensItsTypesPageWithItsValues_BackShowsTheList()
+        {
+            var (nav, page, vm, list) = await MainPageWithMeters();
+            var pages = new (MeterState meter, Type page)[]
+            {
+                (_meters.Dosimeter, typeof(DosimeterPage)),
+                (_meters.Vibration, typeof(HVMPage)),
+                (_meters.Slm, typeof(Model831APage)),
+                (_meters.Bay, typeof(SoundAdvisorPage)),
+            };
+            foreach (var (state, pageType) in pages)
+            {
+                var meter = M1Meters.Find(state);
+                await OnMain(() => Tap(page, "RefreshListTapped"));
+                await OnMain(() => list.SendItemTapped(meter));
+                await Until(() => pageType.IsInstanceOfType(nav.CurrentPage), Wait);
+                var shown = await OnMain(() => nav.CurrentPage);
+                Assert.Same(meter, shown.BindingContext);
+                Assert.Same(meter, vm.SelectedMeter);
+                // (the dosimeter's own serial number is its Spartan model's, which the model factory does not make yet)
+                await Until(() => shown.FindByName<Label>("meterNameLabel").Text == meter.Name
+                    && (pageType == typeof(DosimeterPage) || shown.FindByName<Label>("serialNumberLabel").Text == state.SerialNumber), Wait);
+
+                var before = vm.ListItemSource;
+                await OnMain(() => nav.PopAsync());
+                await Until(() => nav.CurrentPage == page && vm.ListItemSource != before && vm.ListItemSource.Contains(meter), Wait);
+                await Until(() => page.FindByName<Label>("SelectedDeviceLabel").Text == $"{Language.SelectedMeter}:\n\n{meter.DeviceNickname}", Wait);
+            }
+        }
+
+        [Fact]
+        public async Task ChangeoverPanel_RunsTheSelectedDosimetersChange_ListsTheFirmwareFiles()
+        {
+            var (nav, page, vm, list) = await MainPageWithMeters();
+            var meter = M1Meters.Find(_meters.Dosimeter);
+            var modal = page.FindByName<Grid>("ChangeoverModal");
+            var changeState = page.FindByName<StackLayout>("dosimeterChangeStateView");
+            var firmware = page.FindByName<FirmwareVersionView>("FirmwareVersionView");
+            await OnMain(() => { list.SendItemTapped(meter); nav.PopAsync(); });
+            await OnMain(() => list.SendSwipe(meter, SwipeDirection.Left, 120));
+
+            // the dosimeter's change-state view: the selected meter is run (it was stopped)
+            _meters.Dosimeter.RunState = "Stopped";
+            await OnMain(() => Tap(page, "ShowChangeStateTapped"));
+            await Until(() => modal.IsVisible && changeState.IsVisible && !firmware.IsVisible, Wait);
+            var dosimeterButton = await OnMain(() => changeState.Children.OfType<Button>().First());
+            await OnMain(() => dosimeterButton.SendClicked());
+            await Until(() => _meters.Dosimeter.RunState == "Running" && meter.RunState == RunState.Running, Wait);
+            await OnMain(() => Tap(page, "CloseMeterStateChangeTapped"));
+            await Until(() => !modal.IsVisible && modal.IsEnabled, Wait);
+
+            // the firmware view: the firmware files there are, and the install progress from its start
+            var folder = Directory.CreateTempSubdirectory("M1-firmware").FullName;
+            var files = new[] { "4011299D01S4.1.0.fw", "4011299D01S4.2.0.fw" }.Select(name => Path.Combine(folder, name)).ToList();
+            files.ForEach(file => File.WriteAllText(file, "firmware"));
+            await OnMain(() => { firmware.allFirmwareFiles.Clear(); firmware.allFirmwareFiles.AddRange(files.Append(Path.Combine(folder, "missing.fw"))); page.FindByName<Label>("Changeover").Text = "Changeover 2"; });
+            try
+            {
+                await OnMain(() => Tap(page, "ShowChangeStateTapped"));
+                await Until(() => modal.IsVisible && !changeState.IsVisible && firmware.FirmwarefileInformation != null, Wait);
+                Assert.Equal(new[] { "4011299D01S4.1.0.fw", "4011299D01S4.2.0.fw" }, firmware.FirmwarefileInformation.Select(f => f.FileName));
+                Assert.Same(firmware.FirmwarefileInformation, firmware.allFilesList.ItemsSource);
+                Assert.Equal(Language.equalSlice, firmware.InstallProgressLabel.Text);
+                Assert.Equal(Color.DodgerBlue, firmware.InstallProgressBar.ProgressColor);
+            }
+            finally
+            {
+                await OnMain(() => { page.FindByName<Label>("Changeover").Text = "Changeover 1"; Tap(page, "CloseMeterStateChangeTapped"); });
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
