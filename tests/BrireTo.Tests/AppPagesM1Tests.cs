@@ -265,5 +265,66 @@ namespace BrireTo.Tests
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public async Task SettingsTap_ToastsWhileAnHvm200OrAHiddenMeterIsThere_ElseOpensSettingsWhoseControlsReachThePanel()
+        {
+            var (nav, page, vm, list) = await MainPageWithMeters();
+            var panel = SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
+            var folder = Directory.CreateTempSubdirectory("M1-log").FullName;
+            string Log() => string.Concat(Directory.GetFiles(folder, "GeneralLog-*.log").Select(File.ReadAllText));
+            var lists = new[] { LocalFileStorage.Meters, LocalFileStorage.Hvm200List, LocalFileStorage.HiddenMetersList };
+            var kept = await OnMain(() => lists.Select(l => l.ToList()).ToList());
+            var culture = System.Globalization.CultureInfo.CurrentUICulture.Name;
+            // the panel's meters shown: only the active ones, or all of them
+            bool Shown(bool onlyActive) => panel.FlatTabHeaderList.OfType<MeterViewModelBase>().All(m => m.Visible == (!onlyActive || m.CurrentState != CommunicationState.Inactive));
+            LogFileStd.FilePath = Path.Combine(folder, "app.log");
+            try
+            {
+                // the app's meters taken away (given back at the end): an HVM200, then a hidden meter, still there is told
+                await OnMain(() => { lists.ToList().ForEach(l => l.Clear()); LocalFileStorage.Hvm200List.Add(M1Meters.Find(_meters.Vibration)); Tap(page, "AppSettingsTapped"); });
+                await Until(() => Log().Contains("Toast: " + Language.PleaseRemoveTheHvm200Meter), Wait);
+                await OnMain(() => { LocalFileStorage.Hvm200List.Clear(); LocalFileStorage.HiddenMetersList.Add(M1Meters.Find(_meters.Hidden)); Tap(page, "AppSettingsTapped"); });
+                await Until(() => Log().Contains("Toast: " + Language.PleaseRemoveTheHiddenMeter), Wait);
+                Assert.Same(page, nav.CurrentPage);
+
+                // none of them: the settings page opens with the device panel
+                await OnMain(() => { LocalFileStorage.HiddenMetersList.Clear(); Tap(page, "AppSettingsTapped"); });
+                await Until(() => nav.CurrentPage is SettingsPage, Wait);
+                var settings = await OnMain(() => nav.CurrentPage);
+                Assert.Same(panel, settings.BindingContext);
+
+                // the language picker restarts the panel in the language chosen (the languages given to it here)
+                var picker = settings.FindByName<Picker>("pkrLanguage");
+                await OnMain(() => picker.ItemsSource = new[] { new LanguageModel { FullName = "de-DE" }, new LanguageModel { FullName = "en-US" } });
+                await OnMain(() => picker.SelectedIndex = 0);
+                await Until(() => System.Globalization.CultureInfo.DefaultThreadCurrentUICulture?.Name == "de-DE", Wait);
+
+                // only the active meters: the inactive ones are not shown; clearing them leaves the mode on
+                var onlyActive = settings.FindByName<Switch>("OnlyActiveMetersModeSwitch");
+                var clear = settings.FindByName<Button>("ClearInactiveMetersBtn");
+                await OnMain(() => Tap(settings, "TapGestureRecognizer_Tapped_1"));
+                Assert.True(onlyActive.IsVisible);
+                await OnMain(() => onlyActive.IsToggled = true);
+                await Until(() => Shown(true), Wait);
+                await OnMain(() => { onlyActive.IsToggled = false; Tap(settings, "TapGestureRecognizer_Tapped"); });
+                await Until(() => Shown(false) && clear.IsVisible, Wait);
+                await OnMain(() => clear.SendClicked());
+                await Until(() => Shown(true) && onlyActive.IsToggled && !clear.IsVisible && !onlyActive.IsVisible, Wait);
+                await OnMain(() => onlyActive.IsToggled = false);
+                await Until(() => Shown(false), Wait);
+            }
+            finally
+            {
+                LogFileStd.FilePath = null;
+                await OnMain(() =>
+                {
+                    for (int i = 0; i < lists.Length; i++) { lists[i].Clear(); lists[i].AddRange(kept[i]); }
+                    nav.PopToRootAsync();
+                    return panel.RestartForLanguage(culture);
+                });
+                Directory.Delete(folder, true);
+            }
+        }
     }
 }
