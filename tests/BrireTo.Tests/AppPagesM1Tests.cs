@@ -267,6 +267,51 @@ namespace BrireTo.Tests
         }
 
         [Fact]
+        public async Task AddDeviceTap_OpensAddMeterPage_ItsListFieldsSwipeCancelAndAddReachThePanel()
+        {
+            var (nav, page, vm, list) = await MainPageWithMeters();
+            var panel = SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
+            var kept = new KnownMeterEntry { Id = 14408, SerialNumber = "M1-4408", Nickname = "M1 Scanned Kept", Type = MeterType.M831C, ActiveHost = "127.0.0.1", ActivePort = 80 };
+            var dropped = new KnownMeterEntry { Id = 14409, SerialNumber = "M1-4409", Nickname = "M1 Scanned Dropped", Type = MeterType.M831C, ActiveHost = "127.0.0.1", ActivePort = 80 };
+            // the scan's meters, as the panel's scan list holds them (nothing in the app fills it yet)
+            await OnMain(() => { panel.buildingScanKnownListResult.AddRange(new[] { kept, dropped }); panel._arrangeBuildingScanMeters(); });
+            try
+            {
+                await OnMain(() => Tap(page, "AddDeviceTapped"));
+                await Until(() => nav.CurrentPage is AddMeterPage, Wait);
+                var add = (AddMeterPage)await OnMain(() => nav.CurrentPage);
+                Assert.Same(panel, add.BindingContext);
+                var lview = add.FindByName<SfListView>("lview");
+                KnownMeterEntry[] Listed() => lview.ItemsSource.Cast<KnownMeterEntry>().Where(e => e.SerialNumber.StartsWith("M1-")).ToArray();
+                Assert.Equal(new[] { dropped, kept }, await OnMain(Listed));
+
+                // the address and port typed reach the panel
+                await OnMain(() => { add.FindByName<ValueEntryView>("dlgIP").FindByName<Entry>("entry").Text = "127.0.0.1"; add.FindByName<ValueEntryView>("dlgPort").FindByName<Entry>("entry").Text = "8080"; });
+                Assert.Equal(("127.0.0.1", "8080", false), (panel.IpAddress, panel.Port, panel.BulkModeValue));
+
+                // a scanned meter swiped to the right leaves the list
+                await OnMain(() => lview.SendSwipe(dropped, SwipeDirection.Right, 120));
+                await Until(() => Listed().SequenceEqual(new[] { kept }), Wait);
+                Assert.DoesNotContain(dropped, panel.buildingScanKnownListResult);
+
+                // a tapped meter shows its details; Cancel drops the choice, Add adds the chosen meter to the panel
+                var buttons = add.FindByName<OrderCancelView>("dlgAddMeter");
+                var (order, cancel) = await OnMain(() => { var b = Descendants(buttons).OfType<Button>().ToList(); return (b[0], b[1]); });
+                await OnMain(() => lview.SendItemTapped(kept));
+                Assert.Same(kept, add.FindByName<StackLayout>("lviewDetail").BindingContext);
+                await OnMain(() => cancel.SendClicked());
+                Assert.Empty(lview.SelectedItems);
+                await OnMain(() => { lview.SendItemTapped(kept); order.SendClicked(); });
+                await Until(() => panel.FlatTabHeaderList.OfType<MeterViewModelBase>().Any(m => m.Id == kept.Id) && !Listed().Any(), Wait);
+                Assert.Empty(lview.SelectedItems);
+            }
+            finally
+            {
+                await OnMain(() => { panel.buildingScanKnownListResult.RemoveAll(e => e == kept || e == dropped); panel._arrangeBuildingScanMeters(); nav.PopToRootAsync(); });
+            }
+        }
+
+        [Fact]
         public async Task SettingsTap_ToastsWhileAnHvm200OrAHiddenMeterIsThere_ElseOpensSettingsWhoseControlsReachThePanel()
         {
             var (nav, page, vm, list) = await MainPageWithMeters();

@@ -747,13 +747,16 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         public ObservableCollection<KnownMeterEntry> KnownMeterEntryInitialized { get; } = new ObservableCollection<KnownMeterEntry>();
 
         /// <summary>
-        /// Lists the scan's meters again, by name
+        /// Arranges the scan's meters by name and lists them again (the list's places are the scan list's)
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void _arrangeBuildingScanMeters()
         {
+            var arranged = buildingScanKnownListResult.OrderBy(e => e.DisplayName).ToList();
+            buildingScanKnownListResult.Clear();
+            buildingScanKnownListResult.AddRange(arranged);
             KnownMeterEntryInitialized.Clear();
-            foreach (var entry in buildingScanKnownListResult.OrderBy(e => e.DisplayName))
+            foreach (var entry in buildingScanKnownListResult)
                 KnownMeterEntryInitialized.Add(entry);
         }
 
