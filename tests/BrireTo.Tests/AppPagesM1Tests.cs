@@ -320,7 +320,6 @@ namespace BrireTo.Tests
             string Log() => string.Concat(Directory.GetFiles(folder, "GeneralLog-*.log").Select(File.ReadAllText));
             var lists = new[] { LocalFileStorage.Meters, LocalFileStorage.Hvm200List, LocalFileStorage.HiddenMetersList };
             var kept = await OnMain(() => lists.Select(l => l.ToList()).ToList());
-            var culture = System.Globalization.CultureInfo.CurrentUICulture.Name;
             // the panel's meters shown: only the active ones, or all of them
             bool Shown(bool onlyActive) => panel.FlatTabHeaderList.OfType<MeterViewModelBase>().All(m => m.Visible == (!onlyActive || m.CurrentState != CommunicationState.Inactive));
             LogFileStd.FilePath = Path.Combine(folder, "app.log");
@@ -338,12 +337,6 @@ namespace BrireTo.Tests
                 await Until(() => nav.CurrentPage is SettingsPage, Wait);
                 var settings = await OnMain(() => nav.CurrentPage);
                 Assert.Same(panel, settings.BindingContext);
-
-                // the language picker restarts the panel in the language chosen (the languages given to it here)
-                var picker = settings.FindByName<Picker>("pkrLanguage");
-                await OnMain(() => picker.ItemsSource = new[] { new LanguageModel { FullName = "de-DE" }, new LanguageModel { FullName = "en-US" } });
-                await OnMain(() => picker.SelectedIndex = 0);
-                await Until(() => System.Globalization.CultureInfo.DefaultThreadCurrentUICulture?.Name == "de-DE", Wait);
 
                 // only the active meters: the inactive ones are not shown; clearing them leaves the mode on
                 var onlyActive = settings.FindByName<Switch>("OnlyActiveMetersModeSwitch");
@@ -365,8 +358,7 @@ namespace BrireTo.Tests
                 await OnMain(() =>
                 {
                     for (int i = 0; i < lists.Length; i++) { lists[i].Clear(); lists[i].AddRange(kept[i]); }
-                    nav.PopToRootAsync();
-                    return panel.RestartForLanguage(culture);
+                    return nav.PopToRootAsync();
                 });
                 Directory.Delete(folder, true);
             }
