@@ -109,8 +109,13 @@ namespace BrireTo.Tests
             Assert.DoesNotContain(Service.KnownMeters.Values, e => e.ActivePort == wrongPort);
         }
 
-        /// <summary>The known meter of the id as the app reads it from its store at start (null when the store does not keep it).</summary>
-        static KnownMeterEntry Stored(int id) => DrariTecConnectionService.ReadKnownMeters(new PersistenceManagerMobile()).SingleOrDefault(e => e.Id == id);
+        /// <summary>The known meter of the id as the app reads it from its store at start (null when the store does not keep it),
+        /// read while the app's connection service is not writing the store.</summary>
+        static KnownMeterEntry Stored(int id)
+        {
+            lock (SimpleIoc.Default.GetInstance<IPersistenceManager>())
+                return DrariTecConnectionService.ReadKnownMeters(new PersistenceManagerMobile()).SingleOrDefault(e => e.Id == id);
+        }
 
         [Fact]
         public async Task PanelChanges_SelectRenameHideUnhideReaddressForget_AreKeptInTheStoreTheAppStartsFrom()
