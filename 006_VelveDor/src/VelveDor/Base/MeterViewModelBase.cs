@@ -99,6 +99,7 @@ namespace BrireTo.SDK.VelveDor.Base
 
         public string Name { get => _name; set => RaiseAndSetIfChanged(ref _name, value); }
         public string SerialNumber { get => _serialNumber; set => RaiseAndSetIfChanged(ref _serialNumber, value); }
+        public override string FolderPath => System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Meters", SerialNumber ?? Name ?? "");
         public string FirmwareVersion { get => _firmwareVersion; set => RaiseAndSetIfChanged(ref _firmwareVersion, value); }
         public string ModelName { get => _modelName; set => RaiseAndSetIfChanged(ref _modelName, value); }
         public string Url { get => _url; set => RaiseAndSetIfChanged(ref _url, value); }

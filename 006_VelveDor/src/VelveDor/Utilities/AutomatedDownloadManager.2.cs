@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.VelveDor.Interface;
+using Newtonsoft.Json.Linq;
 
 namespace BrireTo.SDK.VelveDor.Utilities
 {
@@ -71,8 +72,10 @@ namespace BrireTo.SDK.VelveDor.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         void RecordDownload(object sender, int id)
         {
-            if (sender is IFileManagerViewModel fileManager)
-                _downloadHistory[id] = new DownloadHistoryEntry { MeterId = id, ProjectId = fileManager.Target.ParentId, LastDownload = DateTime.Now };
+            if (!(sender is IFileManagerViewModel fileManager))
+                return;
+            _downloadHistory[id] = new DownloadHistoryEntry { MeterId = id, ProjectId = fileManager.Target.ParentId, LastDownload = DateTime.Now };
+            DownloadProgress?.Invoke(this, new JObject { ["history"] = new JArray(new JObject { ["id"] = id, ["project"] = _downloadHistory[id].ProjectId, ["time"] = _downloadHistory[id].LastDownload }) });
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

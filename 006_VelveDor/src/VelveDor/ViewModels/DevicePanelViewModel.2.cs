@@ -23,6 +23,9 @@ using BrireTo.SDK.LDDialogServiceStd.ViewModels;
 using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.Utilities;
+using BrireTo.SDK.VelveDor.ViewModels.FileManagement;
+using BrireTo.SDK.ObviRa.Models;
+using GalaSoft.MvvmLight.Ioc;
 
 namespace BrireTo.SDK.VelveDor.ViewModels
 {
@@ -307,6 +310,14 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             var entry = _connectionService.GetKnownMeterEntryById(tab.Id);
             if (entry != null)
                 entry.AutoDownload = tab.AutoDownload;
+            if (tab.AutoDownload != DownloadEvent.Automatic)
+            {
+                _downloadManager.StopMonitoring(tab);
+                return;
+            }
+            tab.FileMgr = tab.FileMgr ?? new FileManagerViewModel(null, tab) { FileManagerModel = SimpleIoc.Default.GetInstance<FileManagerModel>() };
+            _downloadManager.StartMonitoring(tab);
+            _downloadManager.AddToDownloadListForAutoDelete(tab.Id, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -283,7 +283,7 @@ namespace BrireTo.SDK.VelveDor.Base
     
     public bool IsNewMeter { get => _isNewMeter; set => RaiseAndSetIfChanged( ref _isNewMeter, value ); }
 
-    public IFileManagerViewModel FileMgr => _fileMgr;
+    public IFileManagerViewModel FileMgr { get => _fileMgr; set => RaiseAndSetIfChanged( ref _fileMgr, value ); }
 
     public object Browser { get => _browser; set => this.RaiseAndSetIfChanged( ref _browser, value ); }
 

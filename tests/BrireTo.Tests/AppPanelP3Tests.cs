@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using BrireTo.SDK.BraviRa.Base;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.BraviRa.Models;
+using BrireTo.SDK.VelveDor.Interface;
+using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.ObviRa.Interface;
+using BrireTo.SDK.ObviRa.Models;
+using BrireTo.SDK.VelveDor.Base;
+using BrireTo.SDK.VelveDor.ViewModels;
+using GalaSoft.MvvmLight.Ioc;
+using MeterStandIn;
+using Xunit;
+
+namespace BrireTo.Tests
+{
+    /// <summary>
+    /// The device panel's file jobs in the running app (its container's panel, model factory, download manager and file
+    /// index), against the stand-in meter: automated download, pushed settings, the 831C update and the file views.
+    /// </summary>
+    [Collection(nameof(AppCollection))]
+    public class AppPanelP3Tests
+    {
+        static readonly TimeSpan Wait = AppFixture.Wait;
+
+        public AppPanelP3Tests(AppFixture app)
+        {
+        }
+
+        static Task<T> OnMain<T>(Func<T> function) => AppFixture.OnMain(function);
+
+        static Task Until(Func<bool> condition, TimeSpan timeout) => AppFixture.Until(condition, timeout);
+
+        static DevicePanelViewModel Panel => SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
+
+        /// <summary>The meter joins the running app's panel as the app adds a meter it found: connected, its model made by the
+        /// app's model factory, its view model made by the panel.</summary>
+        static async Task<MeterViewModelBase> AddToPanel(MeterHttp http, MeterState state, MeterType type)
+        {
+            await AppFixture.Running();
+            var connection = new Connection(new ConnectionParams
+            {
+                ConnectionType = ConnectionType.Tcp, DeviceType = DeviceType.SoundLevelMeter, MeterType = type, Host = "127.0.0.1",
+                Port = (ushort)http.Port, TcpHost = "127.0.0.1", Protocol = "http", SerialNumber = state.SerialNumber,
+            });
+            Assert.True((await connection.ConnectAsync()).Success);
+            var entry = new KnownMeterEntry { Id = connection.Id, SerialNumber = state.SerialNumber, Type = type, Nickname = state.Name, ActiveHost = connection.Host, ActivePort = connection.Port };
+            entry.M831MeterModel = await SimpleIoc.Default.GetInstance<IModelFactory>().CreateMeterImpl(connection);
+            var panel = Panel;
+            await await OnMain(() => { using (panel.SyncLock.Lock()) return panel.__BeginAddKnownMeter(new[] { entry }); });
+            var meter = (MeterViewModelBase)panel.ViewModelDictionary[connection.Id];
+            await meter.Initialization.WaitAsync(Wait);
+            return meter;
+        }
+
+        [Fact]
+        public async Task AutoDownloadOn_TheMetersNewFilesAreDownloadedIntoItsFolder_IndexedAndReportedToThePanel()
+        {
+            var data = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
+            var state = new MeterState { SerialNumber = "P3-D1", Type = "M831C", Name = "P3 Download" };
+            state.Files["P3Summary1.slmdl"] = data;
+            using var http = new MeterHttp(state);
+            var meter = await AddToPanel(http, state, MeterType.M831C);
+            var panel = Panel;
+
+            await OnMain(() => { panel.ToggleAutoDownloadCommand.Execute(meter); return true; });
+
+            Assert.Equal(DownloadEvent.Automatic, meter.AutoDownload);
+            var local = Path.Combine(meter.FolderPath, "P3Summary1.slmdl");
+            // the panel's answer to the download's progress: the meter's view model made anew for its model
+            await Until(() => panel.ViewModelDictionary[meter.Id] is M831CMeterViewModel shown && shown != meter && shown.MeterModel == meter.MeterModel, Wait);
+            Assert.Equal(data, File.ReadAllBytes(local).Skip(20));
+            var indexed = await SimpleIoc.Default.GetInstance<FileManagerModel>().GetFile(local);
+            Assert.Equal("P3Summary1.slmdl", indexed.Name);
+            Assert.True(panel.DownloadManager.DownloadHistory.ContainsKey(meter.Id));
+        }
+    }
+}
