@@ -66,6 +66,12 @@ namespace MeterStandIn
                     foreach (var setting in units.Properties())
                         _meter.Settings[setting.Name] = (string)setting.Value;
                     return reply;
+                case "PUTSETUP":
+                    if (!((body?["key"] as JValue)?.Value is string setup) || !(JObject.Parse(setup) is JObject pushed))
+                        return Code(2);
+                    foreach (var setting in pushed.Properties())
+                        _meter.Settings[setting.Name] = setting.Value.ToString();
+                    return reply;
                 case "startUpload":
                     if (body?["name"] == null || body["size"] == null)
                         return Code(2);

@@ -14,6 +14,11 @@ using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.ViewModels;
 using GalaSoft.MvvmLight.Ioc;
 using MeterStandIn;
+using BrireTo.SDK.LDDialogServiceStd.Core;
+using BrireTo.SDK.VelveDor.ViewModels.Dialogs;
+using Newtonsoft.Json.Linq;
+using ReactiveUI;
+using System.Reactive;
 using Xunit;
 
 namespace BrireTo.Tests
@@ -77,6 +82,43 @@ namespace BrireTo.Tests
             var indexed = await SimpleIoc.Default.GetInstance<FileManagerModel>().GetFile(local);
             Assert.Equal("P3Summary1.slmdl", indexed.Name);
             Assert.True(panel.DownloadManager.DownloadHistory.ContainsKey(meter.Id));
+        }
+
+        [Fact]
+        public async Task PushSettings_SendsTheDosimeterSettingsFileToTheOtherDosimetersOfThePanel()
+        {
+            var source = new MeterState { SerialNumber = "P3-P1", Type = "Spartan", Name = "P3 Dose 1" };
+            var target = new MeterState { SerialNumber = "P3-P2", Type = "Spartan", Name = "P3 Dose 2" };
+            using var http1 = new MeterHttp(source);
+            using var http2 = new MeterHttp(target);
+            var meter = await AddToPanel(http1, source, MeterType.M730);
+            await AddToPanel(http2, target, MeterType.M730);
+            var file = Path.Combine(Directory.CreateTempSubdirectory("p3").FullName, "dose.json");
+            File.WriteAllText(file, new JObject { ["MeterSettings"] = new JArray(
+                new JObject { ["Token"] = "1f30a999-3015-420d-8fba-6c28ff4d6ef7", ["EXCHANGE"] = "3", ["THRESHOLD"] = "80" }) }.ToString());
+
+            using var host = DialogService.DialogInteraction.RegisterHandler(async context =>
+            {
+                if (!(context.Input.Dialog is PushSettingsDialogViewModel dialog))
+                    return;
+                using (((IActivatableViewModel)dialog).Activator.Activate())
+                using (DialogService.OpenFileInteraction.RegisterHandler(choice =>
+                {
+                    choice.Input.SelectedPathFilename = Path.GetDirectoryName(file);
+                    choice.Input.SelectedFilename = Path.GetFileName(file);
+                    choice.SetOutput(true);
+                }))
+                {
+                    dialog.SelectFileCommand.Execute("Settings|*.json");
+                    for (var until = DateTime.Now + Wait; !dialog.PushToMetersCommand.CanExecute(null) && DateTime.Now < until; await Task.Delay(20)) { }
+                    dialog.PushToMetersCommand.Execute(null);
+                }
+                context.SetOutput(Unit.Default);
+            });
+            await OnMain(() => { Panel.PushSettingsCommand.Execute(meter); return true; });
+
+            await Until(() => target.Settings.TryGetValue("THRESHOLD", out var value) && value == "80", Wait);
+            Assert.Equal("3", target.Settings["EXCHANGE"]);
         }
     }
 }
