@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Threading.Tasks;
 using BrireTo.SDK.BraviRa.Base;
@@ -13,6 +15,9 @@ using BrireTo.SDK.ObviRa.Models;
 using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.ViewModels;
 using GalaSoft.MvvmLight.Ioc;
+using GalaSoft.MvvmLight.Messaging;
+using BrireTo.SDK.LDDialogServiceStd.ViewModels;
+using BrireTo.SDK.LDDialogServiceStd.Interface;
 using MeterStandIn;
 using BrireTo.SDK.LDDialogServiceStd.Core;
 using BrireTo.SDK.VelveDor.ViewModels.Dialogs;
@@ -119,6 +124,85 @@ namespace BrireTo.Tests
 
             await Until(() => target.Settings.TryGetValue("THRESHOLD", out var value) && value == "80", Wait);
             Assert.Equal("3", target.Settings["EXCHANGE"]);
+        }
+
+        /// <summary>An 831C firmware package as M831CFirmwareFileUtil reads it: the uarg file (branch, then the version as JSON),
+        /// the firmware file and its MD5 file.</summary>
+        static string FirmwarePackage(string version, byte[] firmware)
+        {
+            var zip = Path.Combine(Directory.CreateTempSubdirectory("p4").FullName, "831C.zip");
+            using (var archive = ZipFile.Open(zip, ZipArchiveMode.Create))
+            {
+                using (var s = new StreamWriter(archive.CreateEntry("uarg_831C.txt").Open()))
+                    s.Write($"BRANCH EPSR\n{{\"VERSION\":{{\"VERSION\":\"{version}\"}}}}\n");
+                if (firmware != null)
+                    using (var s = archive.CreateEntry($"4011299D01S{version}.fw").Open())
+                        s.Write(firmware);
+                using (var s = new StreamWriter(archive.CreateEntry($"4011299D01S{version}.fw.md5").Open()))
+                    s.Write("0123");
+            }
+            return zip;
+        }
+
+        /// <summary>The multi-select update as the panel's view drives it: the meter selected, the package chosen, then,
+        /// once the panel has prepared it, the update button pressed.</summary>
+        static async Task UpdateThroughPanel(MeterViewModelBase meter, string package)
+        {
+            var panel = Panel;
+            await OnMain(() => { panel.ChangeList = new List<IMeterViewModel> { meter }; panel.MultiSelectFirmwareFile = package; return true; });
+            await Until(() => panel.IsMultiSelectPreparedFileReady && panel.ZipArchiveFileList.SequenceEqual(new[] { package }), Wait);
+            Messenger.Default.Send(new MultiSelectMsg(new MessagePayload(new List<MoreInfoMessage>
+                { new MoreInfoMessage { isChecked = true, Message = MultiSelectEvent.Update, MeterType = MeterType.M831C, SerialNumber = meter.SerialNumber } })));
+        }
+
+        [Fact]
+        public async Task Update_SendsThe831CFirmwarePackagesFirmwareToTheMeter_ItsProgressShownToTheEnd()
+        {
+            var firmware = Enumerable.Range(0, 10000).Select(i => (byte)(i * 7)).ToArray();
+            var state = new MeterState { SerialNumber = "P4-U1", Type = "M831C", Name = "P4 Update" };
+            using var http = new MeterHttp(state);
+            var meter = await AddToPanel(http, state, MeterType.M831C);
+            Assert.IsType<M831CMeterViewModel>(meter);
+            bool? closed = null;
+            using var host = DialogService.DialogInteraction.RegisterHandler(async context =>
+            {
+                if (!(context.Input.Dialog is UpdateProgressDialogViewModel dialog))
+                    return;
+                _ = dialog.UpdateProgressBar; // shown from the start: it follows the meter model's progress
+                await dialog.Initialization;
+                dialog.RequestClose = () => closed = dialog.Result;
+                using (((IActivatableViewModel)dialog).Activator.Activate())
+                    for (var until = DateTime.Now + Wait; closed == null && DateTime.Now < until; await Task.Delay(20)) { }
+                context.SetOutput(Unit.Default);
+            });
+
+            await UpdateThroughPanel(meter, FirmwarePackage("2.4.1", firmware));
+
+            await Until(() => closed != null, Wait);
+            Assert.True(closed); // it closes itself once its bar is at 100
+            Assert.Equal(firmware, state.Files["4011299D01S2.4.1.fw"]);
+        }
+
+        [Fact]
+        public async Task Update_APackageWithoutItsFirmwareFileIsRefusedWithItsMessage()
+        {
+            var state = new MeterState { SerialNumber = "P4-U2", Type = "M831C", Name = "P4 Update Refused" };
+            using var http = new MeterHttp(state);
+            var meter = await AddToPanel(http, state, MeterType.M831C);
+            MessageDialogViewModel refused = null;
+            using var host = DialogService.MessageInteraction.RegisterHandler(context =>
+            {
+                if (context.Input.Title != meter.Name)
+                    return;
+                refused = context.Input;
+                context.SetOutput(LDMessageBoxResult.ok);
+            });
+
+            await UpdateThroughPanel(meter, FirmwarePackage("2.4.1", null));
+
+            await Until(() => refused != null, Wait);
+            Assert.Equal(MessageDialogViewModel.Translate("GIDS_IncompatibleFirmwareFile"), refused.Message);
+            Assert.Empty(state.Files.Keys.Where(name => name.EndsWith(".fw") || name.EndsWith(".md5")));
         }
     }
 }

@@ -384,6 +384,21 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             => Task.FromResult(files.FirstOrDefault(f => Path.GetFileName(f).Contains(search) && !Path.GetFileName(f).Contains("patch", StringComparison.OrdinalIgnoreCase)));
 
         /// <summary>
+        /// Prepares the chosen firmware package for the selected meters: the full update file among its files is the
+        /// prepared one, and the package goes to each meter of the change list
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private async Task PrepareMultiSelectFirmwareAsync(string package)
+        {
+            if (!File.Exists(package))
+                return;
+            var files = await GetFilesFromZipArchiveCommand.Execute(package);
+            MultiSelectPreparedFirmwareFile = await GetFullOrPatchUpdateFileCommand.Execute((files, ".fw"));
+            ZipArchiveFileList = ChangeList.Select(mvm => package).ToList();
+            IsMultiSelectPreparedFileReady = MultiSelectPreparedFirmwareFile != null;
+        }
+
+        /// <summary>
         /// Has the meter run its firmware update again, at most attempts times until one goes through
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

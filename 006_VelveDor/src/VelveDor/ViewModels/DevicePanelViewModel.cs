@@ -432,6 +432,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             this.IsStatusUpdateAllowed = true;
             GetFilesFromZipArchiveCommand = ReactiveCommand.CreateFromTask<string, IList<string>>(GetFilesFromZip);
             GetFullOrPatchUpdateFileCommand = ReactiveCommand.CreateFromTask<(IList<string>, string), string>(searchFile => GetFullFileFromList(searchFile.Item1, searchFile.Item2));
+            this.WhenAnyValue(x => x.MultiSelectFirmwareFile).Subscribe(package => _ = PrepareMultiSelectFirmwareAsync(package));
             this._pushSettingsToAllDlgVM = new PushSettingsDialogViewModel(MultiSelectMeterType) {
                 ScheduleTime = DateTime.UtcNow.AddMinutes(GlobalVariables.ScheduleUpdate.Minimum),
                 ScheduleMinimum = GlobalVariables.ScheduleUpdate.Minimum,

@@ -49,7 +49,7 @@ namespace BrireTo.SDK.ObviRa.Interface
     public interface IHvm100MeterModel : IHvmMeterModel { }
     public interface IHvm200MeterModel : IHvmMeterModel { }
     public interface I831AMeterModel : ISlmMeterModel { }
-    public interface I831CMeterModel : ISlmMeterModel { }
+    public interface I831CMeterModel : ISlmMeterModel { Task<JsonResponse> UploadFirmwareAsync(string filePath); }
     public interface IMeterHasSD2Flash { }
     public interface IMx21MeterModel : IMeterModel
     {

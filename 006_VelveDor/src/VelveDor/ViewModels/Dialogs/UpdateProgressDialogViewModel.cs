@@ -87,7 +87,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
                 this.WhenAnyValue(x => x.UpdateProgressBar, y => y == 100)
                     .Where(x => x == true)
-                    .Subscribe(x => this.CloseCommand.Execute())
+                    .Subscribe(x => this.CloseCommand.Execute().Subscribe())
                     .DisposeWith(d);
 
                 
