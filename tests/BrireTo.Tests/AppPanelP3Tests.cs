@@ -10,6 +10,9 @@ using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.BraviRa.Models;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.LorvaDex.Archive;
+using BrireTo.SDK.VelveDor.ViewModels.FileManagement;
+using DrariTec.Utilities;
 using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.ObviRa.Models;
 using BrireTo.SDK.VelveDor.Base;
@@ -203,6 +206,64 @@ namespace BrireTo.Tests
             await Until(() => refused != null, Wait);
             Assert.Equal(MessageDialogViewModel.Translate("GIDS_IncompatibleFirmwareFile"), refused.Message);
             Assert.Empty(state.Files.Keys.Where(name => name.EndsWith(".fw") || name.EndsWith(".md5")));
+        }
+
+        /// <summary>A dosimeter's data file as SpartanRecord reads it: its manifest, its overall section (the meter's
+        /// model and serial number) and its sound records.</summary>
+        static byte[] SpartanFile(string model, string serialNumber, params byte[][] sounds)
+        {
+            var ms = new MemoryStream();
+            var ar = new MfcArchive(ms, ArchiveOp.Store);
+            var w = new BinaryWriter(ms);
+            ms.Position = System.Runtime.InteropServices.Marshal.SizeOf<ManifestBlockSpartan_t>();
+            var overall = new OverallDataFileSpartan_t();
+            overall.deviceInfo.Model.value = model.PadRight(32, '\0').ToCharArray();
+            overall.deviceInfo.SerialNumber.value = serialNumber.PadRight(16, '\0').ToCharArray();
+            var overallAt = (int)ms.Position;
+            ar.Serialize(ref overall);
+            var soundAt = (int)ms.Position;
+            foreach (var sound in sounds)
+            {
+                w.Write(sound.Length);
+                w.Write(sound);
+            }
+            var manifest = new ManifestBlockSpartan_t
+            {
+                overallManifestEntry = new ManifestEntrySpartan_t { startOffset = overallAt, length = soundAt - overallAt, number = 1 },
+                soundRecordsManifestEntry = new ManifestEntrySpartan_t { startOffset = soundAt, length = (int)ms.Position - soundAt, number = sounds.Length },
+            };
+            ms.Position = 0;
+            ar.Serialize(ref manifest);
+            return ms.ToArray();
+        }
+
+        [Fact]
+        public async Task FileViews_TheDosimetersDownloadedFileIsListedSearchedAndOpenedWithItsReportValues()
+        {
+            var state = new MeterState { SerialNumber = "P6-F1", Type = "Spartan", Name = "P6 Files" };
+            // the automated download takes the meter's summary files
+            state.Files["P6-Summary1.bin"] = SpartanFile("Spartan 730", "P6-F1", new byte[] { 1, 2, 3 }, new byte[] { 4, 5 });
+            using var http = new MeterHttp(state);
+            var meter = await AddToPanel(http, state, MeterType.M730);
+            var local = Path.Combine(meter.FolderPath, "P6-Summary1.bin");
+
+            await OnMain(() => { Panel.ToggleAutoDownloadCommand.Execute(meter); return true; });
+
+            // the meter's file manager lists what it downloaded; the app's index has it
+            var files = (FileManagerViewModel)meter.FileMgr;
+            await Until(() => files.FileListCache.ContainsKey("P6-Summary1.bin") && !files.Downloading && File.Exists(local), Wait);
+            var index = SimpleIoc.Default.GetInstance<FileManagerModel>();
+            Assert.Same(index, files.FileManagerModel);
+            Assert.Equal("P6-Summary1.bin", (await index.GetFile(local)).Name);
+            // searched by the text of its folder (the meter's serial number), of any model
+            Assert.Equal(local, (string)(await index.Search("", searchString: "P6-F1")).Single()["FilePath"]);
+
+            // the downloaded file opened: its record read, its file view shows the file's meter and its sound records
+            var record = new SpartanRecord { DataFileName = Path.GetFileName(local), FilePath = local };
+            using (var stream = File.OpenRead(local))
+                record.Serialize(new MfcArchive(stream, ArchiveOp.Load));
+            var view = new SpartanFileViewModel(record, new MobileAudioPlayer(), "");
+            Assert.Equal(("P6-Summary1.bin", "P6-F1", 2), (view.FileName, view.SerialNumber, view.Count));
         }
     }
 }

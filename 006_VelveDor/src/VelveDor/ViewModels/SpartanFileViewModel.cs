@@ -52,6 +52,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             BaseUrl = baseUrl;
             _file = file;
             FileName = file.DataFileName;
+            SerialNumber = file.SerialNumber;
+            Count = file.SoundRecords.Count;
             ScaleConversionConverter = new ScaleConversionConverter();
         }
         #endregion CTORS

@@ -138,7 +138,7 @@ namespace BrireTo.SDK.ObviRa.Models
         {
             var files = await _nodes.Read(filter =>
                 ((searchString == null) || (filter.Path.IndexOf(searchString, StringComparison.InvariantCultureIgnoreCase) >= 0)) &&
-                filter.Model.StartsWith(model) &&
+                (filter.Model ?? "").StartsWith(model) &&
                 ((serialNumber == null) || filter.SerialNumber.StartsWith(serialNumber)) &&
                 ((project == null) || filter.Project.ToLower().StartsWith(project.ToLower())));
 
