@@ -59,7 +59,7 @@ namespace BrireTo.Tests
             {
                 ConnectionType = ConnectionType.Tcp, DeviceType = DeviceType.SoundLevelMeter, MeterType = type, Host = "127.0.0.1",
                 Port = (ushort)http.Port, TcpHost = "127.0.0.1", Protocol = "http", SerialNumber = state.SerialNumber,
-            });
+            }) { Id = BrireTo.SDK.BraviRa.Utilities.Utils.SerialNumberToId(state.SerialNumber) }; // its id as the app's discovery gives it
             Assert.True((await connection.ConnectAsync()).Success);
             var entry = new KnownMeterEntry { Id = connection.Id, SerialNumber = state.SerialNumber, Type = type, Nickname = state.Name, ActiveHost = connection.Host, ActivePort = connection.Port };
             entry.M831MeterModel = await SimpleIoc.Default.GetInstance<IModelFactory>().CreateMeterImpl(connection);
@@ -243,7 +243,8 @@ namespace BrireTo.Tests
             var state = new MeterState { SerialNumber = "P6-F1", Type = "Spartan", Name = "P6 Files" };
             // the automated download takes the meter's summary files
             state.Files["P6-Summary1.bin"] = SpartanFile("Spartan 730", "P6-F1", new byte[] { 1, 2, 3 }, new byte[] { 4, 5 });
-            using var http = new MeterHttp(state);
+            // kept answering for the rest of the run: the panel keeps this dosimeter (its downloads, others' pushes to the panel's dosimeters)
+            var http = new MeterHttp(state);
             var meter = await AddToPanel(http, state, MeterType.M730);
             var local = Path.Combine(meter.FolderPath, "P6-Summary1.bin");
 
