@@ -25,6 +25,9 @@ using BrireTo.SDK.LDDialogServiceStd.ViewModels;
 using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.Utilities;
+using BrireTo.SDK.VelveDor.ViewModels.FileManagement;
+using BrireTo.SDK.ObviRa.Models;
+using GalaSoft.MvvmLight.Ioc;
 
 namespace BrireTo.SDK.VelveDor.ViewModels
 {
@@ -356,6 +359,14 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             var entry = _connectionService.GetKnownMeterEntryById(tab.Id);
             if (entry != null)
                 entry.AutoDownload = tab.AutoDownload;
+            if (tab.AutoDownload != DownloadEvent.Automatic)
+            {
+                _downloadManager.StopMonitoring(tab);
+                return;
+            }
+            tab.FileMgr = tab.FileMgr ?? new FileManagerViewModel(null, tab) { FileManagerModel = SimpleIoc.Default.GetInstance<FileManagerModel>() };
+            _downloadManager.StartMonitoring(tab);
+            _downloadManager.AddToDownloadListForAutoDelete(tab.Id, true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -420,6 +431,21 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Task<string> GetFullFileFromList(IList<string> files, string search)
             => Task.FromResult(files.FirstOrDefault(f => Path.GetFileName(f).Contains(search) && !Path.GetFileName(f).Contains("patch", StringComparison.OrdinalIgnoreCase)));
+
+        /// <summary>
+        /// Prepares the chosen firmware package for the selected meters: the full update file among its files is the
+        /// prepared one, and the package goes to each meter of the change list
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private async Task PrepareMultiSelectFirmwareAsync(string package)
+        {
+            if (!File.Exists(package))
+                return;
+            var files = await GetFilesFromZipArchiveCommand.Execute(package);
+            MultiSelectPreparedFirmwareFile = await GetFullOrPatchUpdateFileCommand.Execute((files, ".fw"));
+            ZipArchiveFileList = ChangeList.Select(mvm => package).ToList();
+            IsMultiSelectPreparedFileReady = MultiSelectPreparedFirmwareFile != null;
+        }
 
         /// <summary>
         /// Has the meter run its firmware update again, at most attempts times until one goes through
