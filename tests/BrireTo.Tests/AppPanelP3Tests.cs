@@ -118,6 +118,7 @@ namespace BrireTo.Tests
                 }))
                 {
                     dialog.SelectFileCommand.Execute("Settings|*.json");
+                    dialog.PushList.Single(m => m.SerialNumber == target.SerialNumber).IsSelected = true;
                     for (var until = DateTime.Now + Wait; !dialog.PushToMetersCommand.CanExecute(null) && DateTime.Now < until; await Task.Delay(20)) { }
                     dialog.PushToMetersCommand.Execute(null);
                 }
@@ -127,6 +128,7 @@ namespace BrireTo.Tests
 
             await Until(() => target.Settings.TryGetValue("THRESHOLD", out var value) && value == "80", Wait);
             Assert.Equal("3", target.Settings["EXCHANGE"]);
+            Assert.False(source.Settings.ContainsKey("THRESHOLD"));
         }
 
         /// <summary>An 831C firmware package as M831CFirmwareFileUtil reads it: the uarg file (branch, then the version as JSON),

@@ -238,7 +238,7 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
             Pusher.JsonObject = JsonConvert.DeserializeObject<JObject>(_settingsFileInteractions.FileResult);
 
-            foreach (var meterVM in _pushList.OfType<M730MeterViewModel>())
+            foreach (var meterVM in _pushList.OfType<M730MeterViewModel>().Where(m => m.IsSelected))
                 await Pusher.PushSettings(_settingsFileInteractions, selectedFilename, new[] { meterVM });
         }
 
