@@ -61,6 +61,40 @@ namespace DrariTec.ViewModels
             _navigationService = container.GetInstance<GalaSoft.MvvmLight.Views.INavigationService>();
             ((NavigationService)_navigationService).PoppedToRoot += (sender, e) => PoppedToRoot?.Invoke(this, e);
             _modelFactory = container.GetInstance<IModelFactory>();
+            _devicePanelViewModel.PropertyChanged += DevicePanelViewModel_PropertyChanged;
+        }
+
+        /// <summary>
+        /// The device panel added meters (the add-meter page's): its connected meters that are not listed yet join the app's lists
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void DevicePanelViewModel_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == nameof(DevicePanelViewModel.FlatTabHeaderList))
+                foreach (var meter in _devicePanelViewModel.FlatTabHeaderList.OfType<MeterViewModelBase>().Where(m => m.MeterModel != null).ToList())
+                    _ = ListMeterAsync(meter);
+        }
+
+        /// <summary>
+        /// Lists the panel's meter once it has read the meter, unless it is listed or being added
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private async Task ListMeterAsync(MeterViewModelBase meter)
+        {
+            lock (_meterIds)
+            {
+                if (!_meterIds.Add(meter.Id))
+                    return;
+            }
+            await meter.Initialization;
+            await Device.InvokeOnMainThreadAsync(() =>
+            {
+                LocalFileStorage.Meters.Add(meter);
+                LocalFileStorage.SortedMetersList.Add(meter);
+                if (meter is Hvm200MeterViewModel)
+                    LocalFileStorage.Hvm200List.Add(meter);
+                RaisePropertyChanged(MainPageConstants.PropertyMetersList);
+            });
         }
 
         /// <summary>

@@ -1,0 +1,119 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.VelveDor.Base;
+using BrireTo.SDK.VelveDor.ViewModels;
+using DrariTec;
+using DrariTec.Connection;
+using DrariTec.Services;
+using DrariTec.ViewModels;
+using DrariTec.Views;
+using GalaSoft.MvvmLight.Ioc;
+using MeterStandIn;
+using Syncfusion.ListView.XForms;
+using Xamarin.Forms;
+using Xunit;
+using Language = BrireTo.SDK.LorvaDex.Localization.Language;
+
+namespace BrireTo.Tests
+{
+    /// <summary>
+    /// Issue 14's leftovers on MainPage (jobs 1, 4, 5): a meter added on AddMeterPage is listed, a meter gone from the
+    /// stand-in, and MainPage after the settings page's language picker. Meters "M3-..", reached by their address only.
+    /// </summary>
+    [Collection(nameof(AppCollection))]
+    public class AppPagesM3Tests
+    {
+        static readonly TimeSpan Wait = AppFixture.Wait;
+
+        public AppPagesM3Tests(AppFixture app)
+        {
+        }
+
+        static Task<T> OnMain<T>(Func<T> function) => AppFixture.OnMain(function);
+
+        static Task OnMain(Action action) => OnMain(() => { action(); return true; });
+
+        static Task Until(Func<bool> condition) => AppFixture.Until(condition, Wait);
+
+        static DevicePanelViewModel Panel => SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
+
+        /// <summary>The running app's MainPage.</summary>
+        static async Task<(NavigationPage nav, MainPage page, MainPageViewModel vm, SfListView list)> MainPage()
+        {
+            var app = await AppFixture.Running();
+            var nav = (NavigationPage)app.MainPage;
+            await OnMain(() => nav.PopToRootAsync());
+            var page = Assert.IsType<MainPage>(nav.RootPage);
+            return (nav, page, (MainPageViewModel)page.BindingContext, page.FindByName<SfListView>("listView"));
+        }
+
+        /// <summary>The meter of the serial number in MainPage's list.</summary>
+        static MeterViewModelBase Listed(SfListView list, string serialNumber)
+            => list.ItemsSource?.OfType<MeterViewModelBase>().FirstOrDefault(m => m.SerialNumber == serialNumber);
+
+        /// <summary>The stand-in meter added through the panel by its address, once MainPage lists it.</summary>
+        static async Task<MeterViewModelBase> Added(SfListView list, MeterHttp http, string serialNumber)
+        {
+            await await OnMain(() => { (Panel.IpAddress, Panel.Port) = ("127.0.0.1", http.Port.ToString()); return Panel.__BeginAddKnownMeter(Array.Empty<KnownMeterEntry>()); });
+            await Until(() => Listed(list, serialNumber) != null);
+            return Listed(list, serialNumber);
+        }
+
+        /// <summary>A tap on the view whose tap gesture the page handles with the handler of that name.</summary>
+        static void Tap(Element root, string handler)
+        {
+            var tapped = typeof(TapGestureRecognizer).GetField("Tapped", BindingFlags.Instance | BindingFlags.NonPublic);
+            var (view, gesture) = Descendants(root).OfType<View>()
+                .SelectMany(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Select(g => (v, g)))
+                .Single(vg => ((Delegate)tapped.GetValue(vg.g))?.GetInvocationList().Any(d => d.Method.Name == handler) == true);
+            gesture.SendTapped(view);
+        }
+
+        static IEnumerable<Element> Descendants(Element element)
+        {
+            yield return element;
+            IEnumerable children = element switch
+            {
+                MultiPage<Page> pages => pages.Children,
+                ContentPage page => new[] { page.Content },
+                ContentView content => new[] { content.Content },
+                Layout<View> layout => layout.Children,
+                _ => Array.Empty<Element>(),
+            };
+            foreach (var child in children.OfType<Element>().SelectMany(Descendants))
+                yield return child;
+        }
+
+        [Fact]
+        public async Task AddMeterPage_TypedAddressAndPortAdded_MainPageListsThePanelsMeter()
+        {
+            var (nav, page, vm, list) = await MainPage();
+            using var http = new MeterHttp(new MeterState { SerialNumber = "M3-1401", Type = "M831C", Name = "M3 Typed" });
+
+            await OnMain(() => Tap(page, "AddDeviceTapped"));
+            await Until(() => nav.CurrentPage is AddMeterPage);
+            var add = (AddMeterPage)await OnMain(() => nav.CurrentPage);
+            await OnMain(() =>
+            {
+                add.FindByName<ValueEntryView>("dlgIP").FindByName<Entry>("entry").Text = "127.0.0.1";
+                add.FindByName<ValueEntryView>("dlgPort").FindByName<Entry>("entry").Text = http.Port.ToString();
+                Descendants(add.FindByName<OrderCancelView>("dlgAddMeter")).OfType<Button>().First().SendClicked();
+            });
+
+            // the panel's meter, once, is MainPage's, under the meter's name
+            await Until(() => Listed(list, "M3-1401") != null);
+            var meter = Listed(list, "M3-1401");
+            Assert.Same(meter, await OnMain(() => Panel.ViewModelDictionary[meter.Id]));
+            Assert.Single(await OnMain(() => Panel.FlatTabHeaderList.OfType<MeterViewModelBase>().Where(m => m.Id == meter.Id).ToList()));
+            Assert.Contains(meter, LocalFileStorage.Meters);
+            await Until(() => meter.Name == "M3 Typed");
+            await OnMain(() => nav.PopToRootAsync());
+        }
+    }
+}
