@@ -115,5 +115,37 @@ namespace BrireTo.Tests
             await Until(() => meter.Name == "M3 Typed");
             await OnMain(() => nav.PopToRootAsync());
         }
+
+        [Fact]
+        public async Task MeterGoneFromTheStandIn_TheRefreshTapListsItNotConnected_AnEmptyListShowsTheInfoLabel()
+        {
+            var (nav, page, vm, list) = await MainPage();
+            var info = page.FindByName<Label>("InfoLabel");
+            var http = new MeterHttp(new MeterState { SerialNumber = "M3-1402", Type = "M831C", Name = "M3 Gone" });
+            var meter = await Added(list, http, "M3-1402");
+            await Until(() => meter.CurrentState == CommunicationState.Active);
+
+            // the meter gone: the panel's status refresh finds it not answering; the refresh tap lists it, not connected
+            http.Dispose();
+            await OnMain(() => Panel.RefreshCommand.Execute(null));
+            await Until(() => meter.CurrentState == CommunicationState.Inactive && !meter.IsOnline);
+            await OnMain(() => Tap(page, "RefreshListTapped"));
+            await Until(() => Listed(list, "M3-1402") == meter && !info.IsVisible);
+            Assert.Equal(LocalFileStorage.SortedMetersList, vm.ListItemSource);
+
+            // no meters listed (the app's taken away, given back at the end): the refresh tap shows the info label
+            var lists = new[] { LocalFileStorage.Meters, LocalFileStorage.SortedMetersList };
+            var kept = await OnMain(() => lists.Select(l => l.ToList()).ToList());
+            try
+            {
+                await OnMain(() => { lists.ToList().ForEach(l => l.Clear()); Tap(page, "RefreshListTapped"); });
+                await Until(() => info.IsVisible && info.Text == Language.AddDevicesMessage && vm.ListItemSource.Count == 0);
+            }
+            finally
+            {
+                await OnMain(() => { for (int i = 0; i < lists.Length; i++) { lists[i].Clear(); lists[i].AddRange(kept[i]); } Tap(page, "RefreshListTapped"); });
+            }
+            await Until(() => !info.IsVisible && Listed(list, "M3-1402") == meter);
+        }
     }
 }

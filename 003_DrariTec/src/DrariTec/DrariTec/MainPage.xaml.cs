@@ -361,6 +361,8 @@ namespace DrariTec
             Device.InvokeOnMainThreadAsync(() =>
             {
                 vm.ListItemSource = new ObservableCollection<IModel>(LocalFileStorage.SortedMetersList);
+                InfoLabel.Text = Language.AddDevicesMessage;
+                InfoLabel.IsVisible = vm.ListItemSource.Count == 0;
                 this.SortMeters.IsVisible = InfoLabel.IsVisible != true && (vm.ListItemSource.Count > 1 || listView.DragIndicatorIsVisible == true);
             });
 
