@@ -147,5 +147,60 @@ namespace BrireTo.Tests
             }
             await Until(() => !info.IsVisible && Listed(list, "M3-1402") == meter);
         }
+
+        /// <summary>The settings page opened by its tap (the app's lists taken away meanwhile, as the tap asks), with the languages given to its picker.</summary>
+        static async Task<(Page settings, Picker picker)> Settings(NavigationPage nav, MainPage page, params string[] languages)
+        {
+            var lists = new[] { LocalFileStorage.Meters, LocalFileStorage.Hvm200List, LocalFileStorage.HiddenMetersList };
+            var kept = await OnMain(() => lists.Select(l => l.ToList()).ToList());
+            await OnMain(() => { lists.ToList().ForEach(l => l.Clear()); Tap(page, "AppSettingsTapped"); for (int i = 0; i < lists.Length; i++) lists[i].AddRange(kept[i]); });
+            await Until(() => nav.CurrentPage is SettingsPage);
+            var settings = await OnMain(() => nav.CurrentPage);
+            var picker = settings.FindByName<Picker>("pkrLanguage");
+            await OnMain(() => picker.ItemsSource = languages.Select(l => new LanguageModel { FullName = l }).ToList());
+            return (settings, picker);
+        }
+
+        [Fact]
+        public async Task LanguagePicked_ThePanelRebuilt_MainPageListsAndRenamesThePanelsNewMeter()
+        {
+            var (nav, page, vm, list) = await MainPage();
+            using var http = new MeterHttp(new MeterState { SerialNumber = "M3-1403", Type = "M831C", Name = "M3 Language" });
+            var meter = await Added(list, http, "M3-1403");
+            var language = await OnMain(() => CultureInfo.CurrentUICulture.Name);
+            try
+            {
+                // German picked: the texts' culture is German, the panel's meters are made again, MainPage lists the new one
+                var (settings, picker) = await Settings(nav, page, "de-DE", language);
+                await OnMain(() => picker.SelectedIndex = 0);
+                await Until(() => Panel.ViewModelDictionary.TryGetValue(meter.Id, out var rebuilt) && rebuilt != meter);
+                Assert.Equal("de-DE", await OnMain(() => CultureInfo.CurrentUICulture.Name));
+                await OnMain(() => nav.PopAsync());
+                var renewed = (MeterViewModelBase)Panel.ViewModelDictionary[meter.Id];
+                await Until(() => Listed(list, "M3-1403") == renewed && !LocalFileStorage.Meters.Contains(meter));
+
+                // the meter renamed on MainPage is the panel's
+                var nickname = page.FindByName<Entry>("NicknameEntry");
+                await OnMain(() => { list.SelectedItem = renewed; list.SendSwipe(renewed, SwipeDirection.Left, 120); });
+                await OnMain(() => page.GetType().GetMethod("Rename", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null));
+                await Until(() => renewed.IsHeaderTextEditable);
+                await OnMain(() => { nickname.Focus(); nickname.Text = "M3 Umbenannt"; nickname.Unfocus(); });
+                await Until(() => !renewed.IsHeaderTextEditable && renewed.Name == "M3 Umbenannt");
+                Assert.Equal("M3 Umbenannt", SimpleIoc.Default.GetInstance<DrariTecConnectionService>().GetKnownMeterEntryById(meter.Id).Nickname);
+                Assert.Contains(renewed, Panel.FlatTabHeaderList);
+            }
+            finally
+            {
+                // the language the app had, picked again
+                var (settings, picker) = await Settings(nav, page, language);
+                var before = Panel.ViewModelDictionary[meter.Id];
+                await OnMain(() => picker.SelectedIndex = 0);
+                await Until(() => Panel.ViewModelDictionary[meter.Id] != before);
+                CultureInfo.DefaultThreadCurrentUICulture = null;
+                await OnMain(() => nav.PopAsync());
+            }
+            Assert.Equal(language, await OnMain(() => CultureInfo.CurrentUICulture.Name));
+            await Until(() => Listed(list, "M3-1403") == Panel.ViewModelDictionary[meter.Id]);
+        }
     }
 }

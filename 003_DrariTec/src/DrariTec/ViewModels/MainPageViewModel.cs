@@ -59,7 +59,7 @@ namespace DrariTec.ViewModels
             mobileConnService = (DrariTecConnectionService)container.GetInstance<DrariTec.Connection.DrariTecConnectionService>();
             mobileConnService.Activate();
             _navigationService = container.GetInstance<GalaSoft.MvvmLight.Views.INavigationService>();
-            ((NavigationService)_navigationService).PoppedToRoot += (sender, e) => PoppedToRoot?.Invoke(this, e);
+            ((NavigationService)_navigationService).PoppedToRoot += (sender, e) => { FollowDevicePanel(); PoppedToRoot?.Invoke(this, e); };
             _modelFactory = container.GetInstance<IModelFactory>();
             _devicePanelViewModel.PropertyChanged += DevicePanelViewModel_PropertyChanged;
         }
@@ -73,6 +73,18 @@ namespace DrariTec.ViewModels
             if (e.PropertyName == nameof(DevicePanelViewModel.FlatTabHeaderList))
                 foreach (var meter in _devicePanelViewModel.FlatTabHeaderList.OfType<MeterViewModelBase>().Where(m => m.MeterModel != null).ToList())
                     _ = ListMeterAsync(meter);
+        }
+
+        /// <summary>
+        /// The device panel built its meters anew (in another language): the app's lists take the panel's view model of each meter
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FollowDevicePanel()
+        {
+            foreach (var list in new[] { LocalFileStorage.Meters, LocalFileStorage.SortedMetersList, LocalFileStorage.Hvm200List })
+                for (int i = 0; i < list.Count; i++)
+                    if (list[i] is IMeterViewModel listed && _devicePanelViewModel.ViewModelDictionary.TryGetValue(listed.Id, out var meter) && meter != listed)
+                        list[i] = (IModel)meter;
         }
 
         /// <summary>
