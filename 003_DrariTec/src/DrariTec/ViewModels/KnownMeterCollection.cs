@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Ioc;
@@ -6,6 +7,7 @@ using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.ViewModels;
+using Newtonsoft.Json;
 
 namespace DrariTec.ViewModels
 {
@@ -47,11 +49,33 @@ namespace DrariTec.ViewModels
         }
 
         /// <summary>
-        /// The projects of the panel's master list
+        /// The store's file of the projects (the panel's project source)
+        /// </summary>
+        public const string ProjectsFile = "Projects.json";
+
+        /// <summary>
+        /// The projects of the panel's master list; while it holds none (the panel's start), the projects the store keeps
         /// </summary>
         public Task<IList<ProjectEntry>> GetProjectsFromMasterListAsync()
         {
+            if (DevicePanelViewModel.MasterProjectList.Count == 0)
+                return Task.FromResult<IList<ProjectEntry>>(ReadProjects(_container.GetInstance<IPersistenceManager>()));
             return Task.FromResult<IList<ProjectEntry>>(DevicePanelViewModel.MasterProjectList.ToList());
+        }
+
+        /// <summary>
+        /// The projects kept in the store (none when it keeps none)
+        /// </summary>
+        static List<ProjectEntry> ReadProjects(IPersistenceManager store)
+        {
+            try
+            {
+                return JsonConvert.DeserializeObject<List<ProjectEntry>>(store.GetContent(ProjectsFile));
+            }
+            catch (FileNotFoundException)
+            {
+                return new List<ProjectEntry>();
+            }
         }
 
         /// <summary>

@@ -27,12 +27,12 @@ namespace BrireTo.SDK.LorvaDex.Core
         /// <summary>
         /// Numeric id of the parent for location and project so that we can build hierarchy
         /// </summary>
-        public int ParentId { set { _parentId = value; } }
+        public int ParentId { get { return _parentId; } set { _parentId = value; } }
 
         /// <summary>
         /// Name of the project
         /// </summary>
-        public string Name { set { _name = value; } }
+        public string Name { get { return _name; } set { _name = value; } }
 
         /// <summary>
         /// GUI State Variable so hierarchies can remember where the user had a node expanded or

@@ -99,6 +99,10 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         {
             _ = target.MovingItemInto(index, sourceVm, false);
             CorrectEmptyNode();
+            var entry = _connectionService.GetKnownMeterEntryById(sourceVm.Id);
+            if (entry != null)
+                entry.ProjectId = target.Id;
+            _connectionService.SerializeKnownMeters();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -168,7 +172,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         }
 
         /// <summary>
-        /// Builds the meters' tree from the known meters: the hidden ones go to the hidden list
+        /// Builds the meters' tree from the projects of the master list and the known meters, each meter under its project:
+        /// the hidden ones go to the hidden list
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private async void InitializeUi()
@@ -181,12 +186,21 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             TabHeaderList.Add(root);
             FlatTabHeaderList.Add(root);
 
+            foreach (var entry in MasterProjectList)
+            {
+                var project = new ProjectTabViewModel(this) { Id = entry.Id, Name = entry.Name, TabType = TabType.Project, DevPanelVM = this };
+                (FlatTabHeaderList.CaseWhereType<CollectionTabViewModel>().FirstOrDefault(c => c.Id == entry.ParentId) ?? root).InsertItem(project, 0);
+                TabHeaderList.Add(project);
+                FlatTabHeaderList.Add(project);
+            }
+
             var entries = _connectionService.KnownMeters.Values.ToList();
             HiddenMeterList = new ObservableCollection<KnownMeterEntry>(entries.Where(e => e.Hidden));
             foreach (var entry in entries.Where(e => !e.Hidden))
             {
                 var mvm = await CreateMvmFromEntryAsync(entry);
-                root.InsertItem(mvm, root.MeterChildren.Count);
+                var parent = FlatTabHeaderList.CaseWhereType<CollectionTabViewModel>().FirstOrDefault(c => c.Id == entry.ProjectId) ?? root;
+                parent.InsertItem(mvm, parent.MeterChildren.Count);
                 FlatTabHeaderList.Add(mvm);
             }
             CorrectEmptyNode();
