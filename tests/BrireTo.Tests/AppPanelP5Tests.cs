@@ -4,6 +4,8 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using BrireTo.SDK.LDDialogServiceStd.Core;
+using BrireTo.SDK.LDDialogServiceStd.ViewModels;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using BrireTo.SDK.VelveDor.Base;
@@ -102,6 +104,51 @@ namespace BrireTo.Tests
             {
                 CultureInfo.DefaultThreadCurrentUICulture = null;
             }
+        }
+
+        /// <summary>The host answering the panel's messages of the title with the answer; the messages shown go to shown.</summary>
+        static IDisposable Answer(string title, LDMessageBoxResult answer, List<MessageDialogViewModel> shown) =>
+            DialogService.MessageInteraction.RegisterHandler(context =>
+            {
+                if (context.Input.Title != title)
+                    return;
+                lock (shown)
+                    shown.Add(context.Input);
+                context.SetOutput(answer);
+            });
+
+        [Fact]
+        public async Task ModifyMeterConnection_OkWithTheAddressTyped_TheMeterIsReachedThere_ItsStoredEntryKeepsIt()
+        {
+            var state = new MeterState { SerialNumber = "P5-5301", Type = "M831C", Name = "P5 Edit" };
+            var http = new MeterHttp(state);
+            var old = await Add(http, state.Name);
+            var panel = Panel;
+            Assert.True(panel.ModifyMeterConnectionDlgCommand.CanExecute(old));
+            Assert.False(panel.ModifyMeterConnectionDlgCommand.CanExecute(new Hvm200MeterViewModel { Name = "P5 vibration" }));
+
+            // the meter moves to another port: typed on the page, then the dialog's OK
+            http.Dispose();
+            using var moved = new MeterHttp(state);
+            var shown = new List<MessageDialogViewModel>();
+            using (Answer("Edit P5 Edit Connection", LDMessageBoxResult.ok, shown))
+            {
+                await OnMain(() => { (panel.IpAddress, panel.Port) = ("127.0.0.1", moved.Port.ToString()); panel.ModifyMeterConnectionDlgCommand.Execute(old); return true; });
+                await Until(() => panel.ViewModelDictionary[old.Id] is MeterViewModelBase m && m != old && panel.TabHeaderList.First().MeterChildren.Contains(m)
+                                  && panel.FlatTabHeaderList.Contains(m) && !panel.FlatTabHeaderList.Contains(old));
+            }
+            Assert.Single(shown);
+            var meter = await OnMain(() => (MeterViewModelBase)panel.ViewModelDictionary[old.Id]);
+            Assert.NotSame(old.MeterModel, meter.MeterModel);
+            Assert.Equal((ushort)moved.Port, meter.MeterModel.Connection.Port);
+            Assert.Contains(Service.Connections.ToList(), c => c.Id == old.Id && c.IsConnected && c.Port == moved.Port);
+            Assert.Null(panel.IpAddress);
+
+            // the new model reads the meter at its new port
+            state.Battery = 42;
+            await meter.MeterModel.RefreshStatus(StatusInfo.Fast);
+            await Until(() => meter.BatteryStrength == 42);
+            Assert.Equal((ushort)moved.Port, Stored(old.Id).ActivePort);
         }
     }
 }

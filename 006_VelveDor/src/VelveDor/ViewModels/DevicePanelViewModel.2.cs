@@ -126,11 +126,12 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         }
 
         /// <summary>
-        /// The id of the first meter of the panel in the selection state
+        /// The id of the meter in the selection state whose view model was made under its collection and is not among its
+        /// children yet: the meter whose connection is being edited
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetIdFromSelection(SelectableState state)
-            => FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().FirstOrDefault(m => m.SelectionState == state)?.Id ?? 0;
+            => ViewModelDictionary.Values.CaseWhereType<MeterViewModelBase>().FirstOrDefault(m => m.SelectionState == state && !m.isHidden && m.Parent?.MeterChildren.Contains(m) == false)?.Id ?? 0;
 
         #endregion
 
@@ -567,7 +568,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         }
 
         /// <summary>
-        /// A new view model of the meter of the id, under the parent, for the meter's connection as it is now
+        /// A new view model of the meter of the id, under the parent, for the meter's connection as it is now: when an address
+        /// is typed (IpAddress, Port), the meter's TCP settings and its known entry take it and it is connected there
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private async Task<MeterViewModelBase> EditConnectionToDevice(ICollectionViewModel parent, int id)
@@ -575,6 +577,15 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             var entry = _connectionService.GetKnownMeterEntryById(id);
             if (entry == null)
                 return null;
+            if (!string.IsNullOrEmpty(IpAddress))
+            {
+                (entry.ActiveHost, entry.ActivePort) = (IpAddress, ushort.TryParse(Port, out var port) ? port : EndpointEntry.DefaultPort);
+                (IpAddress, Port) = (null, null);
+                UpdateTCPSettings(id, entry.ActiveHost, entry.ActivePort, null, false);
+                _connectionService.ResetDevice(entry);
+                await _connectionService.StartServices(id);
+                _connectionService.SerializeKnownMeters();
+            }
             var mvm = await CreateMvmFromEntryAsync(entry);
             mvm.Parent = parent;
             return mvm;

@@ -291,7 +291,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// <summary>
         /// Gets the ModifyMeterConnectionDlgCommand.
         /// </summary>
-        public RelayCommand<MeterViewModelBase> ModifyMeterConnectionDlgCommand => _modifyMeterConnectionDlgCommand ?? (_modifyMeterConnectionDlgCommand = new RelayCommand<MeterViewModelBase>(ModifyMeterConnectionDialog));
+        public RelayCommand<MeterViewModelBase> ModifyMeterConnectionDlgCommand => _modifyMeterConnectionDlgCommand ?? (_modifyMeterConnectionDlgCommand = new RelayCommand<MeterViewModelBase>(ModifyMeterConnectionDialog, vm => vm is M831CMeterViewModel));
 
         private RelayCommand<CollectionTabViewModel> _addNewProjectDlgCommand;
 
@@ -1493,6 +1493,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                                 var index = mvm.Parent.RemoveMeter(vm);
 
                                 await mvm.Parent.MovingItemInto(index, mvm, true);
+                                FlatTabHeaderList[FlatTabHeaderList.IndexOf(vm)] = mvm;
                                 if (downloadId == vm.Id)
                                     _downloadManager.UpdateStoredHistoryForMeter(vm.Id, mvm.Id);
                             }
