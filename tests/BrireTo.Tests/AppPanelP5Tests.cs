@@ -4,14 +4,19 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using BrireTo.SDK.BraviRa.Models;
 using BrireTo.SDK.LDDialogServiceStd.Core;
 using BrireTo.SDK.LDDialogServiceStd.ViewModels;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.ViewModels;
 using DrariTec.Connection;
+using DrariTec.Services;
 using DrariTec.Utilities;
 using GalaSoft.MvvmLight.Ioc;
 using MeterStandIn;
@@ -28,9 +33,11 @@ namespace BrireTo.Tests
     public class AppPanelP5Tests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
+        readonly AppFixture _app;
 
         public AppPanelP5Tests(AppFixture app)
         {
+            _app = app;
         }
 
         static Task<T> OnMain<T>(Func<T> function) => AppFixture.OnMain(function);
@@ -53,6 +60,31 @@ namespace BrireTo.Tests
 
         /// <summary>The known meter of the id as the app reads it from its store at start (null when the store does not keep it).</summary>
         static KnownMeterEntry Stored(int id) => DrariTecConnectionService.ReadKnownMeters(new PersistenceManagerMobile()).SingleOrDefault(e => e.Id == id);
+
+        /// <summary>
+        /// The meter joins the app's panel known under the id (as one known before under another id than its serial number's):
+        /// its model made by the app's model factory on a connection of that id
+        /// </summary>
+        static async Task<MeterViewModelBase> AddUnder(int id, MeterHttp http, MeterState state)
+        {
+            var panel = Panel;
+            var connection = new Connection(new ConnectionParams
+            {
+                ConnectionType = ConnectionType.Tcp,
+                DeviceType = DeviceType.SoundLevelMeter,
+                MeterType = MeterType.M831C,
+                Host = "127.0.0.1",
+                Port = (ushort)http.Port,
+                TcpHost = "127.0.0.1",
+                Protocol = "http",
+                SerialNumber = state.SerialNumber,
+            }) { Id = id };
+            Assert.True((await connection.ConnectAsync()).Success);
+            var entry = new KnownMeterEntry { Id = id, SerialNumber = state.SerialNumber, Type = MeterType.M831C, Nickname = state.Name, ActiveHost = "127.0.0.1", ActivePort = (ushort)http.Port };
+            entry.M831MeterModel = await SimpleIoc.Default.GetInstance<IModelFactory>().CreateMeterImpl(connection);
+            await await OnMain(() => panel.__BeginAddKnownMeter(new[] { entry }));
+            return await OnMain(() => (MeterViewModelBase)panel.ViewModelDictionary[id]);
+        }
 
         [Fact]
         public async Task RenamedProject_AndTheMetersPlaceInIt_AreWhatTheAppReadsAtStart()
@@ -149,6 +181,74 @@ namespace BrireTo.Tests
             await meter.MeterModel.RefreshStatus(StatusInfo.Fast);
             await Until(() => meter.BatteryStrength == 42);
             Assert.Equal((ushort)moved.Port, Stored(old.Id).ActivePort);
+        }
+
+        [Fact]
+        public async Task DuplicateFound_WhenAKnownMeterIsFoundThatIsKnownUnderAnotherId_IgnoreForgetsTheDuplicate_ReplaceKeepsBoth()
+        {
+            await AppFixture.Running();
+            var panel = Panel;
+            var service = Service;
+            // two meters, each also known under another id: there another meter answers with its serial number
+            var a = new MeterState { SerialNumber = "P5-5401", Type = "M831C", Name = "P5 Dup A" };
+            var aAgain = new MeterState { SerialNumber = a.SerialNumber, Type = "M831C", Name = "P5 Dup A again" };
+            var b = new MeterState { SerialNumber = "P5-5402", Type = "M831C", Name = "P5 Dup B" };
+            var bAgain = new MeterState { SerialNumber = b.SerialNumber, Type = "M831C", Name = "P5 Dup B again" };
+            var https = new[] { a, aAgain, b, bAgain }.Select(s => new MeterHttp(s)).ToList();
+            try
+            {
+                var meterA = await Add(https[0], a.Name);
+                var duplicateA = await AddUnder(95401, https[1], aAgain);
+                var meterB = await Add(https[2], b.Name);
+                var duplicateB = await AddUnder(95402, https[3], bAgain);
+                Assert.Equal((55401, 55402), (meterA.Id, meterB.Id));
+                Assert.Equal("P5 Dup A again", duplicateA.Name);
+
+                // the names the panel gives the meters' view models from now on
+                var names = new[] { meterA, duplicateA, meterB, duplicateB }.ToDictionary(m => m, m => new List<string>());
+                foreach (var (meter, given) in names)
+                    meter.PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(meter.Name)) lock (given) given.Add(meter.Name); };
+                bool Given(MeterViewModelBase meter, string name) { lock (names[meter]) return names[meter].Contains(name); }
+
+                // the app finds both meters (at its next search): the user answers the duplicate dialog of each once MainPage lists it,
+                // Ignore for the first, Replace for the second
+                var shown = new Dictionary<int, MessageDialogViewModel>();
+                var answered = new HashSet<int>();
+                using var host = DialogService.MessageInteraction.RegisterHandler(async context =>
+                {
+                    var name = context.Input.TranslateOrDefault("BtnName", null);
+                    var meter = name == duplicateA.Name ? meterA : name == duplicateB.Name ? meterB : null;
+                    if (meter == null)
+                        return;
+                    lock (shown)
+                        shown.Add(meter.Id, context.Input);
+                    await Until(() => LocalFileStorage.Meters.OfType<MeterViewModelBase>().Any(m => m.Id == meter.Id));
+                    context.SetOutput(meter == meterA ? LDMessageBoxResult.first : LDMessageBoxResult.second);
+                    lock (shown)
+                        answered.Add(meter.Id);
+                });
+                using (new DiscoveryResponder(new[] { (a, https[0].Port), (b, https[2].Port) }, _app.DiscoveryPort))
+                    await AppFixture.Until(() => { lock (shown) return answered.Count == 2; }, TimeSpan.FromSeconds(90));
+                Assert.Equal($"127.0.0.1:{https[0].Port}", shown[meterA.Id].TranslateOrDefault("BtnHost", null));
+                Assert.Equal($"127.0.0.1: {https[1].Port}", shown[meterA.Id].TranslateOrDefault("BtnConn", null));
+
+                // Ignore: the duplicate is forgotten (by the connection service and in the store), its view model and the meter's swap names
+                await Until(() => !service.KnownMeters.ContainsKey(95401) && Given(duplicateA, a.Name) && Given(meterA, aAgain.Name));
+                await Until(() => DrariTecConnectionService.ReadKnownMeters(new PersistenceManagerMobile()) is { } stored
+                                  && !stored.Any(e => e.Id == 95401) && stored.Any(e => e.Id == meterA.Id));
+                Assert.Same(meterA, await OnMain(() => panel.ViewModelDictionary[meterA.Id]));
+
+                // Replace: the connection service still knows both, the panel holds both under their names
+                Assert.True(service.KnownMeters.ContainsKey(meterB.Id) && service.KnownMeters.ContainsKey(95402));
+                Assert.False(Given(duplicateB, b.Name) || Given(meterB, bAgain.Name));
+                var flat = await OnMain(() => panel.FlatTabHeaderList.ToArray());
+                Assert.Contains(meterB, flat);
+                Assert.Contains(duplicateB, flat);
+            }
+            finally
+            {
+                https.ForEach(h => h.Dispose());
+            }
         }
     }
 }

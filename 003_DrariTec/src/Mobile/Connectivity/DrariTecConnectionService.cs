@@ -152,6 +152,13 @@ namespace DrariTec.Connection
         {
             if (_pause || e.Connection == null) return;
 
+            // a meter found that is known under its id and, by its serial number, under another: a duplicate, which the
+            // handlers (the device panel's dialog) resolve on the main thread
+            var original = GetKnownMeterEntryById(e.Connection.Id);
+            var duplicate = original?.SerialNumber == null ? null : KnownMeters.Values.FirstOrDefault(k => k.Id != original.Id && k.SerialNumber == original.SerialNumber);
+            if (duplicate != null)
+                Xamarin.Forms.Device.BeginInvokeOnMainThread(() => _duplicateFound?.Invoke(this, new DuplicateResolutionEventArgs { OriginalID = original.Id, DuplicateID = duplicate.Id, Original = original, Duplicate = duplicate }));
+
             if (!Connections.Contains(e.Connection))
             {
                 Connections.Add(e.Connection);
@@ -284,6 +291,7 @@ namespace DrariTec.Connection
         public void RemoveResolved(KnownMeterEntry entry)
         {
             KnownMeters.TryRemove(entry.Id, out _);
+            SerializeKnownMeters();
         }
 
         public void RemoveSelected(int id)
