@@ -102,6 +102,10 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         {
             _ = target.MovingItemInto(index, sourceVm, false);
             CorrectEmptyNode();
+            var entry = _connectionService.GetKnownMeterEntryById(sourceVm.Id);
+            if (entry != null)
+                entry.ProjectId = target.Id;
+            _connectionService.SerializeKnownMeters();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -125,11 +129,12 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         }
 
         /// <summary>
-        /// The id of the first meter of the panel in the selection state
+        /// The id of the meter in the selection state whose view model was made under its collection and is not among its
+        /// children yet: the meter whose connection is being edited
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int GetIdFromSelection(SelectableState state)
-            => FlatTabHeaderList.CaseWhereType<MeterViewModelBase>().FirstOrDefault(m => m.SelectionState == state)?.Id ?? 0;
+            => ViewModelDictionary.Values.CaseWhereType<MeterViewModelBase>().FirstOrDefault(m => m.SelectionState == state && !m.isHidden && m.Parent?.MeterChildren.Contains(m) == false)?.Id ?? 0;
 
         #endregion
 
@@ -171,7 +176,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         }
 
         /// <summary>
-        /// Builds the meters' tree from the known meters: the hidden ones go to the hidden list
+        /// Builds the meters' tree from the projects of the master list and the known meters, each meter under its project:
+        /// the hidden ones go to the hidden list
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private async void InitializeUi()
@@ -184,12 +190,21 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             TabHeaderList.Add(root);
             FlatTabHeaderList.Add(root);
 
+            foreach (var entry in MasterProjectList)
+            {
+                var project = new ProjectTabViewModel(this) { Id = entry.Id, Name = entry.Name, TabType = TabType.Project, DevPanelVM = this };
+                (FlatTabHeaderList.CaseWhereType<CollectionTabViewModel>().FirstOrDefault(c => c.Id == entry.ParentId) ?? root).InsertItem(project, 0);
+                TabHeaderList.Add(project);
+                FlatTabHeaderList.Add(project);
+            }
+
             var entries = _connectionService.KnownMeters.Values.ToList();
             HiddenMeterList = new ObservableCollection<KnownMeterEntry>(entries.Where(e => e.Hidden));
             foreach (var entry in entries.Where(e => !e.Hidden))
             {
                 var mvm = await CreateMvmFromEntryAsync(entry);
-                root.InsertItem(mvm, root.MeterChildren.Count);
+                var parent = FlatTabHeaderList.CaseWhereType<CollectionTabViewModel>().FirstOrDefault(c => c.Id == entry.ProjectId) ?? root;
+                parent.InsertItem(mvm, parent.MeterChildren.Count);
                 FlatTabHeaderList.Add(mvm);
             }
             CorrectEmptyNode();
@@ -579,7 +594,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         }
 
         /// <summary>
-        /// A new view model of the meter of the id, under the parent, for the meter's connection as it is now
+        /// A new view model of the meter of the id, under the parent, for the meter's connection as it is now: when an address
+        /// is typed (IpAddress, Port), the meter's TCP settings and its known entry take it and it is connected there
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private async Task<MeterViewModelBase> EditConnectionToDevice(ICollectionViewModel parent, int id)
@@ -587,6 +603,15 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             var entry = _connectionService.GetKnownMeterEntryById(id);
             if (entry == null)
                 return null;
+            if (!string.IsNullOrEmpty(IpAddress))
+            {
+                (entry.ActiveHost, entry.ActivePort) = (IpAddress, ushort.TryParse(Port, out var port) ? port : EndpointEntry.DefaultPort);
+                (IpAddress, Port) = (null, null);
+                UpdateTCPSettings(id, entry.ActiveHost, entry.ActivePort, null, false);
+                _connectionService.ResetDevice(entry);
+                await _connectionService.StartServices(id);
+                _connectionService.SerializeKnownMeters();
+            }
             var mvm = await CreateMvmFromEntryAsync(entry);
             mvm.Parent = parent;
             return mvm;
