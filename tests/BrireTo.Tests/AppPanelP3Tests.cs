@@ -118,7 +118,7 @@ namespace BrireTo.Tests
                 }))
                 {
                     dialog.SelectFileCommand.Execute("Settings|*.json");
-                    dialog.PushList.Single(m => m.SerialNumber == target.SerialNumber).IsSelected = true;
+                    dialog.PushList.OfType<MeterViewModelBase>().Single(m => m.SerialNumber == target.SerialNumber).IsSelected = true;
                     for (var until = DateTime.Now + Wait; !dialog.PushToMetersCommand.CanExecute(null) && DateTime.Now < until; await Task.Delay(20)) { }
                     dialog.PushToMetersCommand.Execute(null);
                 }
