@@ -145,13 +145,13 @@ namespace BrireTo.Tests
             await OnMain(() => { panel.RenameDevice(17201, "P1 Bay renamed"); return true; });
             bayVm = (M831CMeterViewModel)await MeterOf(panel, 17201);
             Assert.Equal("P1 Bay renamed", bayVm.Name);
-            Assert.Equal("P1 Bay renamed", Stored(17201).Nickname);
+            await Until(() => Stored(17201)?.Nickname == "P1 Bay renamed", Wait);
 
             // hide, then unhide through the dialog
             await OnMain(() => { panel.HideMeter(vibrationVm); return true; });
             Assert.Null(await MeterOf(panel, 17202));
             Assert.Contains(panel.HiddenMeterList, e => e.Id == 17202);
-            Assert.True(Stored(17202).Hidden);
+            await Until(() => Stored(17202)?.Hidden == true, Wait);
             UnhideMeterDialogViewModel unhide = null;
             using (DialogService.DialogInteraction.RegisterHandler(context =>
             {
@@ -168,7 +168,7 @@ namespace BrireTo.Tests
             }
             Assert.True(unhide.Result);
             Assert.DoesNotContain(panel.HiddenMeterList, e => e.Id == 17202);
-            Assert.False(Stored(17202).Hidden);
+            await Until(() => Stored(17202)?.Hidden == false, Wait);
 
             // the 831C moves to another port: the panel's TCP settings take it there
             using var movedHttp = new MeterHttp(bay);
