@@ -58,7 +58,7 @@ namespace BrireTo.Tests
             var alerts = 0;
             Action alert = () => alerts++;
             main.ShowDisabledBluetoothAlert += alert;
-            var meter = new MeterState { SerialNumber = "M2-B1", Type = "M831C", Name = "M2 Bay" };
+            var meter = new MeterState { SerialNumber = "M2-2101", Type = "M831C", Name = "M2 Bay" };
             var http = new MeterHttp(meter);
             try
             {
@@ -68,8 +68,8 @@ namespace BrireTo.Tests
 
                 // the meter the app finds (at its next search) is connected through the connection service
                 using var udp = new DiscoveryResponder(meter, http.Port, _app.DiscoveryPort);
-                await Until(() => service.Connections.Any(c => c.SerialNumber == "M2-B1" && c.IsConnected), TimeSpan.FromSeconds(90));
-                var connection = service.Connections.First(c => c.SerialNumber == "M2-B1");
+                await Until(() => service.Connections.Any(c => c.SerialNumber == "M2-2101" && c.IsConnected), TimeSpan.FromSeconds(90));
+                var connection = service.Connections.First(c => c.SerialNumber == "M2-2101");
 
                 // turned on: MainPage resets the app (no meter chosen), and no alert is raised
                 await OnMain(() => main.SelectedMeter = new M831CMeterViewModel { Name = "M2 chosen" });

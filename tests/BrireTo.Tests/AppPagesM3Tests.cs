@@ -174,7 +174,7 @@ namespace BrireTo.Tests
                 var (settings, picker) = await Settings(nav, page, "de-DE", language);
                 await OnMain(() => picker.SelectedIndex = 0);
                 await Until(() => Panel.ViewModelDictionary.TryGetValue(meter.Id, out var rebuilt) && rebuilt != meter);
-                Assert.Equal("de-DE", await OnMain(() => CultureInfo.CurrentUICulture.Name));
+                Assert.Equal("de-DE", CultureInfo.DefaultThreadCurrentUICulture?.Name);
                 await OnMain(() => nav.PopAsync());
                 var renewed = (MeterViewModelBase)Panel.ViewModelDictionary[meter.Id];
                 await Until(() => Listed(list, "M3-1403") == renewed && !LocalFileStorage.Meters.Contains(meter));

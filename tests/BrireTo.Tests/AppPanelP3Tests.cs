@@ -74,7 +74,7 @@ namespace BrireTo.Tests
         public async Task AutoDownloadOn_TheMetersNewFilesAreDownloadedIntoItsFolder_IndexedAndReportedToThePanel()
         {
             var data = Enumerable.Range(0, 5000).Select(i => (byte)i).ToArray();
-            var state = new MeterState { SerialNumber = "P3-D1", Type = "M831C", Name = "P3 Download" };
+            var state = new MeterState { SerialNumber = "P3-3101", Type = "M831C", Name = "P3 Download" };
             state.Files["P3Summary1.slmdl"] = data;
             using var http = new MeterHttp(state);
             var meter = await AddToPanel(http, state, MeterType.M831C);
@@ -95,8 +95,8 @@ namespace BrireTo.Tests
         [Fact]
         public async Task PushSettings_SendsTheDosimeterSettingsFileToTheOtherDosimetersOfThePanel()
         {
-            var source = new MeterState { SerialNumber = "P3-P1", Type = "Spartan", Name = "P3 Dose 1" };
-            var target = new MeterState { SerialNumber = "P3-P2", Type = "Spartan", Name = "P3 Dose 2" };
+            var source = new MeterState { SerialNumber = "P3-3201", Type = "Spartan", Name = "P3 Dose 1" };
+            var target = new MeterState { SerialNumber = "P3-3202", Type = "Spartan", Name = "P3 Dose 2" };
             using var http1 = new MeterHttp(source);
             using var http2 = new MeterHttp(target);
             var meter = await AddToPanel(http1, source, MeterType.M730);
@@ -164,7 +164,7 @@ namespace BrireTo.Tests
         public async Task Update_SendsThe831CFirmwarePackagesFirmwareToTheMeter_ItsProgressShownToTheEnd()
         {
             var firmware = Enumerable.Range(0, 10000).Select(i => (byte)(i * 7)).ToArray();
-            var state = new MeterState { SerialNumber = "P4-U1", Type = "M831C", Name = "P4 Update" };
+            var state = new MeterState { SerialNumber = "P4-4101", Type = "M831C", Name = "P4 Update" };
             using var http = new MeterHttp(state);
             var meter = await AddToPanel(http, state, MeterType.M831C);
             Assert.IsType<M831CMeterViewModel>(meter);
@@ -191,7 +191,7 @@ namespace BrireTo.Tests
         [Fact]
         public async Task Update_APackageWithoutItsFirmwareFileIsRefusedWithItsMessage()
         {
-            var state = new MeterState { SerialNumber = "P4-U2", Type = "M831C", Name = "P4 Update Refused" };
+            var state = new MeterState { SerialNumber = "P4-4102", Type = "M831C", Name = "P4 Update Refused" };
             using var http = new MeterHttp(state);
             var meter = await AddToPanel(http, state, MeterType.M831C);
             MessageDialogViewModel refused = null;
@@ -242,9 +242,9 @@ namespace BrireTo.Tests
         [Fact]
         public async Task FileViews_TheDosimetersDownloadedFileIsListedSearchedAndOpenedWithItsReportValues()
         {
-            var state = new MeterState { SerialNumber = "P6-F1", Type = "Spartan", Name = "P6 Files" };
+            var state = new MeterState { SerialNumber = "P6-6101", Type = "Spartan", Name = "P6 Files" };
             // the automated download takes the meter's summary files
-            state.Files["P6-Summary1.bin"] = SpartanFile("Spartan 730", "P6-F1", new byte[] { 1, 2, 3 }, new byte[] { 4, 5 });
+            state.Files["P6-Summary1.bin"] = SpartanFile("Spartan 730", "P6-6101", new byte[] { 1, 2, 3 }, new byte[] { 4, 5 });
             // kept answering for the rest of the run: the panel keeps this dosimeter (its downloads, others' pushes to the panel's dosimeters)
             var http = new MeterHttp(state);
             var meter = await AddToPanel(http, state, MeterType.M730);
@@ -259,14 +259,14 @@ namespace BrireTo.Tests
             Assert.Same(index, files.FileManagerModel);
             Assert.Equal("P6-Summary1.bin", (await index.GetFile(local)).Name);
             // searched by the text of its folder (the meter's serial number), of any model
-            Assert.Equal(local, (string)(await index.Search("", searchString: "P6-F1")).Single()["FilePath"]);
+            Assert.Equal(local, (string)(await index.Search("", searchString: "P6-6101")).Single()["FilePath"]);
 
             // the downloaded file opened: its record read, its file view shows the file's meter and its sound records
             var record = new SpartanRecord { DataFileName = Path.GetFileName(local), FilePath = local };
             using (var stream = File.OpenRead(local))
                 record.Serialize(new MfcArchive(stream, ArchiveOp.Load));
             var view = new SpartanFileViewModel(record, new MobileAudioPlayer(), "");
-            Assert.Equal(("P6-Summary1.bin", "P6-F1", 2), (view.FileName, view.SerialNumber, view.Count));
+            Assert.Equal(("P6-Summary1.bin", "P6-6101", 2), (view.FileName, view.SerialNumber, view.Count));
         }
     }
 }

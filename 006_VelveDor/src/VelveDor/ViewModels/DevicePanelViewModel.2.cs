@@ -919,7 +919,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                 if (_connectionService.KnownMeters.TryGetValue(entry.Id, out var known) && known != entry)
                 {
                     // a meter known before (kept in the store): it keeps its entry (name, hidden, project) and takes the new connection
-                    (known.ActiveHost, known.ActivePort, known.M831MeterModel) = (entry.ActiveHost, entry.ActivePort, entry.M831MeterModel);
+                    (known.ActiveHost, known.ActivePort) = (entry.ActiveHost, entry.ActivePort);
+                    known.M831MeterModel = entry.M831MeterModel ?? await _modelFactory.CreateMeterImpl(_connectionService.Connections.Last(c => c.Id == entry.Id));
                     if (ViewModelDictionary.TryGetValue(entry.Id, out var shown))
                         ((MeterViewModelBase)shown).MeterModel = known.M831MeterModel;
                     buildingScanKnownListResult.Remove(found);
