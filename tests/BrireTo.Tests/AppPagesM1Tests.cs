@@ -271,9 +271,9 @@ namespace BrireTo.Tests
         {
             var (nav, page, vm, list) = await MainPageWithMeters();
             var panel = SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
-            using var keptHttp = new MeterHttp(new MeterState { SerialNumber = "M1-4408", Type = "M831C", Name = "M1 Scanned Kept" });
-            var kept = new KnownMeterEntry { Id = 14408, SerialNumber = "M1-4408", Nickname = "M1 Scanned Kept", Type = MeterType.M831C, ActiveHost = "127.0.0.1", ActivePort = (ushort)keptHttp.Port };
-            var dropped = new KnownMeterEntry { Id = 14409, SerialNumber = "M1-4409", Nickname = "M1 Scanned Dropped", Type = MeterType.M831C, ActiveHost = "127.0.0.1", ActivePort = 80 };
+            using var keptHttp = new MeterHttp(new MeterState { SerialNumber = "M1S-4408", Type = "M831C", Name = "M1 Scanned Kept" });
+            var kept = new KnownMeterEntry { Id = 14408, SerialNumber = "M1S-4408", Nickname = "M1 Scanned Kept", Type = MeterType.M831C, ActiveHost = "127.0.0.1", ActivePort = (ushort)keptHttp.Port };
+            var dropped = new KnownMeterEntry { Id = 14409, SerialNumber = "M1S-4409", Nickname = "M1 Scanned Dropped", Type = MeterType.M831C, ActiveHost = "127.0.0.1", ActivePort = 80 };
             // the scan's meters, as the panel's scan list holds them (nothing in the app fills it yet)
             await OnMain(() => { panel.buildingScanKnownListResult.AddRange(new[] { kept, dropped }); panel._arrangeBuildingScanMeters(); });
             try
@@ -283,7 +283,7 @@ namespace BrireTo.Tests
                 var add = (AddMeterPage)await OnMain(() => nav.CurrentPage);
                 Assert.Same(panel, add.BindingContext);
                 var lview = add.FindByName<SfListView>("lview");
-                KnownMeterEntry[] Listed() => lview.ItemsSource.Cast<KnownMeterEntry>().Where(e => e.SerialNumber.StartsWith("M1-")).ToArray();
+                KnownMeterEntry[] Listed() => lview.ItemsSource.Cast<KnownMeterEntry>().Where(e => e.SerialNumber.StartsWith("M1S-")).ToArray();
                 Assert.Equal(new[] { dropped, kept }, await OnMain(Listed));
 
                 // the address and port typed reach the panel
