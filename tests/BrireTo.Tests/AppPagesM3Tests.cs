@@ -65,30 +65,9 @@ namespace BrireTo.Tests
             return Listed(list, serialNumber);
         }
 
-        /// <summary>A tap on the view whose tap gesture the page handles with the handler of that name.</summary>
-        static void Tap(Element root, string handler)
-        {
-            var tapped = typeof(TapGestureRecognizer).GetField("Tapped", BindingFlags.Instance | BindingFlags.NonPublic);
-            var (view, gesture) = Descendants(root).OfType<View>()
-                .SelectMany(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Select(g => (v, g)))
-                .Single(vg => ((Delegate)tapped.GetValue(vg.g))?.GetInvocationList().Any(d => d.Method.Name == handler) == true);
-            gesture.SendTapped(view);
-        }
+        static void Tap(Element root, string handler) => AppFixture.Tap(root, handler);
 
-        static IEnumerable<Element> Descendants(Element element)
-        {
-            yield return element;
-            IEnumerable children = element switch
-            {
-                MultiPage<Page> pages => pages.Children,
-                ContentPage page => new[] { page.Content },
-                ContentView content => new[] { content.Content },
-                Layout<View> layout => layout.Children,
-                _ => Array.Empty<Element>(),
-            };
-            foreach (var child in children.OfType<Element>().SelectMany(Descendants))
-                yield return child;
-        }
+        static IEnumerable<Element> Descendants(Element element) => AppFixture.Descendants(element);
 
         [Fact]
         public async Task AddMeterPage_TypedAddressAndPortAdded_MainPageListsThePanelsMeter()

@@ -38,36 +38,7 @@ namespace BrireTo.Tests
 
         static DevicePanelViewModel Panel => SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
 
-        /// <summary>
-        /// The meter joins the app's panel as a meter the connection service found: its connection among the service's,
-        /// its known-meter entry added through the panel (which has the model factory make its model); its view model once it has read the meter
-        /// </summary>
-        static async Task<MeterViewModelBase> AddMeter(MeterHttp http, MeterState state, MeterType type)
-        {
-            await AppFixture.Running();
-            var service = SimpleIoc.Default.GetInstance<DrariTecConnectionService>();
-            var connection = new Connection(new ConnectionParams
-            {
-                ConnectionType = ConnectionType.Tcp,
-                DeviceType = DeviceType.SoundLevelMeter,
-                MeterType = type,
-                Host = "127.0.0.1",
-                Port = (ushort)http.Port,
-                TcpHost = "127.0.0.1",
-                Protocol = "http",
-                SerialNumber = state.SerialNumber,
-            }) { Id = BrireTo.SDK.BraviRa.Utilities.Utils.SerialNumberToId(state.SerialNumber) };
-            var entry = new KnownMeterEntry { Id = connection.Id, SerialNumber = state.SerialNumber, Type = type, Nickname = state.Name, ActiveHost = "127.0.0.1", ActivePort = (ushort)http.Port };
-            await await OnMain(() =>
-            {
-                service.Connections.Add(connection);
-                using (Panel.SyncLock.Lock())
-                    return Panel.__BeginAddKnownMeter(new[] { entry });
-            });
-            var meter = await OnMain(() => (MeterViewModelBase)Panel.ViewModelDictionary[connection.Id]);
-            await meter.Initialization.WaitAsync(Wait);
-            return meter;
-        }
+        static Task<MeterViewModelBase> AddMeter(MeterHttp http, MeterState state, MeterType type) => AppFixture.AddToPanel(http, state, type);
 
         static MeterState State(string serial, string name) => new MeterState { SerialNumber = serial, Type = "M831C", Name = name };
 

@@ -50,25 +50,7 @@ namespace BrireTo.Tests
 
         static DevicePanelViewModel Panel => SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
 
-        /// <summary>The meter joins the running app's panel as the app adds a meter it found: connected, its model made by the
-        /// app's model factory, its view model made by the panel.</summary>
-        static async Task<MeterViewModelBase> AddToPanel(MeterHttp http, MeterState state, MeterType type)
-        {
-            await AppFixture.Running();
-            var connection = new Connection(new ConnectionParams
-            {
-                ConnectionType = ConnectionType.Tcp, DeviceType = DeviceType.SoundLevelMeter, MeterType = type, Host = "127.0.0.1",
-                Port = (ushort)http.Port, TcpHost = "127.0.0.1", Protocol = "http", SerialNumber = state.SerialNumber,
-            }) { Id = BrireTo.SDK.BraviRa.Utilities.Utils.SerialNumberToId(state.SerialNumber) }; // its id as the app's discovery gives it
-            Assert.True((await connection.ConnectAsync()).Success);
-            var entry = new KnownMeterEntry { Id = connection.Id, SerialNumber = state.SerialNumber, Type = type, Nickname = state.Name, ActiveHost = connection.Host, ActivePort = connection.Port };
-            entry.M831MeterModel = await SimpleIoc.Default.GetInstance<IModelFactory>().CreateMeterImpl(connection);
-            var panel = Panel;
-            await await OnMain(() => { using (panel.SyncLock.Lock()) return panel.__BeginAddKnownMeter(new[] { entry }); });
-            var meter = (MeterViewModelBase)panel.ViewModelDictionary[connection.Id];
-            await meter.Initialization.WaitAsync(Wait);
-            return meter;
-        }
+        static Task<MeterViewModelBase> AddToPanel(MeterHttp http, MeterState state, MeterType type) => AppFixture.AddToPanel(http, state, type);
 
         [Fact]
         public async Task AutoDownloadOn_TheMetersNewFilesAreDownloadedIntoItsFolder_IndexedAndReportedToThePanel()

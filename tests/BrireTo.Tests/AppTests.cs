@@ -1,15 +1,25 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
+using BrireTo.SDK.BraviRa.Base;
+using BrireTo.SDK.BraviRa.Models;
+using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.LorvaDex.Utilities;
+using BrireTo.SDK.ObviRa.Interface;
+using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.Utilities;
 using BrireTo.SDK.VelveDor.ViewModels;
 using DrariTec;
+using DrariTec.Connection;
 using DrariTec.Utilities;
 using DrariTec.ViewModels;
 using Foundation;
@@ -76,6 +86,59 @@ namespace BrireTo.Tests
         {
             for (var until = DateTime.Now + timeout; !await OnMain(condition); await Task.Delay(50))
                 Assert.True(DateTime.Now < until, "timed out");
+        }
+
+        /// <summary>
+        /// The meter joins the running app's panel as MainPage adds a meter the connection service found: its connection (with the id
+        /// the app's discovery gives it) among the service's, its model made by the app's model factory, its known-meter entry added
+        /// through the panel under the panel's lock; its view model once it has read the meter
+        /// </summary>
+        public static async Task<MeterViewModelBase> AddToPanel(MeterHttp http, MeterState state, MeterType type)
+        {
+            await Running();
+            var connection = new Connection(new ConnectionParams
+            {
+                ConnectionType = ConnectionType.Tcp, DeviceType = DeviceType.SoundLevelMeter, MeterType = type, Host = "127.0.0.1",
+                Port = (ushort)http.Port, TcpHost = "127.0.0.1", Protocol = "http", SerialNumber = state.SerialNumber,
+            }) { Id = BrireTo.SDK.BraviRa.Utilities.Utils.SerialNumberToId(state.SerialNumber) };
+            Assert.True((await connection.ConnectAsync()).Success);
+            var entry = new KnownMeterEntry { Id = connection.Id, SerialNumber = state.SerialNumber, Type = type, Nickname = state.Name, ActiveHost = connection.Host, ActivePort = connection.Port };
+            entry.M831MeterModel = await SimpleIoc.Default.GetInstance<IModelFactory>().CreateMeterImpl(connection);
+            var panel = SimpleIoc.Default.GetInstance<DevicePanelViewModel>();
+            await await OnMain(() =>
+            {
+                SimpleIoc.Default.GetInstance<DrariTecConnectionService>().Connections.Add(connection);
+                using (panel.SyncLock.Lock())
+                    return panel.__BeginAddKnownMeter(new[] { entry });
+            });
+            var meter = await OnMain(() => (MeterViewModelBase)panel.ViewModelDictionary[connection.Id]);
+            await meter.Initialization.WaitAsync(Wait);
+            return meter;
+        }
+
+        /// <summary>A tap on the view of the page whose tap gesture the page handles with the handler of that name.</summary>
+        public static void Tap(Element root, string handler)
+        {
+            var tapped = typeof(TapGestureRecognizer).GetField("Tapped", BindingFlags.Instance | BindingFlags.NonPublic);
+            var (view, gesture) = Descendants(root).OfType<View>()
+                .SelectMany(v => v.GestureRecognizers.OfType<TapGestureRecognizer>().Select(g => (v, g)))
+                .Single(vg => ((Delegate)tapped.GetValue(vg.g))?.GetInvocationList().Any(d => d.Method.Name == handler) == true);
+            gesture.SendTapped(view);
+        }
+
+        public static IEnumerable<Element> Descendants(Element element)
+        {
+            yield return element;
+            IEnumerable children = element switch
+            {
+                MultiPage<Page> pages => pages.Children,
+                ContentPage page => new[] { page.Content },
+                ContentView content => new[] { content.Content },
+                Layout<View> layout => layout.Children,
+                _ => Array.Empty<Element>(),
+            };
+            foreach (var child in children.OfType<Element>().SelectMany(Descendants))
+                yield return child;
         }
 
         public void Dispose()

@@ -98,6 +98,15 @@ namespace DrariTec.ViewModels
                 if (!_meterIds.Add(meter.Id))
                     return;
             }
+            await ShowMeterAsync(meter);
+        }
+
+        /// <summary>
+        /// Lists the meter once its view model has read the meter, and tells the page
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private async Task ShowMeterAsync(MeterViewModelBase meter)
+        {
             await meter.Initialization;
             await Device.InvokeOnMainThreadAsync(() =>
             {
@@ -163,17 +172,7 @@ namespace DrariTec.ViewModels
                         return _devicePanelViewModel.__BeginAddKnownMeter(new[] { entry });
                 });
 
-                var meter = (MeterViewModelBase)_devicePanelViewModel.ViewModelDictionary[connection.Id];
-                await meter.Initialization;
-
-                await Device.InvokeOnMainThreadAsync(() =>
-                {
-                    LocalFileStorage.Meters.Add(meter);
-                    LocalFileStorage.SortedMetersList.Add(meter);
-                    if (meter is Hvm200MeterViewModel)
-                        LocalFileStorage.Hvm200List.Add(meter);
-                    RaisePropertyChanged(MainPageConstants.PropertyMetersList);
-                });
+                await ShowMeterAsync((MeterViewModelBase)_devicePanelViewModel.ViewModelDictionary[connection.Id]);
             }
             catch (Exception ex)
             {
