@@ -71,6 +71,22 @@ namespace BrireTo.Tests
         }
 
         [Fact]
+        public async Task JsonRequests_SentAtOnceOverOneConnection_EachGetTheirOwnInterfacesReply()
+        {
+            using var meter = new MeterHttp(new MeterState { SerialNumber = "S2003" });
+            using var conn = ConnectionTo(meter.Port, "S2003");
+            Assert.True((await conn.ConnectAsync()).Success);
+            // a listener of the connection's changes that takes its time, as a view model's may
+            ((System.ComponentModel.INotifyPropertyChanged)conn).PropertyChanged += (s, e) => System.Threading.Thread.Sleep(5);
+
+            var requests = Enumerable.Range(0, 40).Select(i => (status: i % 2 == 0, reply: Task.Run(() => conn.MakeJsonRequest(i % 2 == 0 ? "status" : "files", null)))).ToList();
+            await Within(Task.WhenAll(requests.Select(r => r.reply)));
+
+            foreach (var (status, reply) in requests)
+                Assert.Equal(status ? JTokenType.Integer : JTokenType.Array, reply.Result.ResponseAsJson()["FILES"].Type);
+        }
+
+        [Fact]
         public async Task JsonRequest_WithoutSessionCookieIsRefused()
         {
             using var meter = new MeterHttp(new MeterState { SerialNumber = "S2002" });

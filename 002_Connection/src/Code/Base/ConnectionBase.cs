@@ -368,9 +368,9 @@ namespace BrireTo.SDK.BraviRa.Base
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected async Task<RawResponse> PostAsync(byte[] body, string query, CancellationToken ct)
         {
-            BaseUrl = body != null ? body.Length > 0 ? NameValueAddr(NameValueAddr(_baseUrl, "action", body.Length.ToString()), "interface", query) : NameValueAddr(_baseUrl, "interface", query) : NameValueAddr(_baseUrl, "interface", query);
+            var url = BaseUrl = body != null ? body.Length > 0 ? NameValueAddr(NameValueAddr(_baseUrl, "action", body.Length.ToString()), "interface", query) : NameValueAddr(_baseUrl, "interface", query) : NameValueAddr(_baseUrl, "interface", query);
             Debug.WriteLine($"PostAsync(): baseUrl is {BaseUrl}");
-            using (var request = new HttpRequestMessage(HttpMethod.Post, new Uri(BaseUrl)))
+            using (var request = new HttpRequestMessage(HttpMethod.Post, new Uri(url)))
             {
                 if (body != null && body.Length > 0)
                 {
