@@ -51,15 +51,12 @@ namespace Syncfusion.ListView.XForms
 
     public class ItemDraggingEventArgs : EventArgs
     {
-        public ItemDraggingEventArgs(object itemData, DragAction action, int oldIndex = -1, int newIndex = -1)
+        public ItemDraggingEventArgs(object itemData, DragAction action, int newIndex = -1)
         {
             ItemData = itemData;
             Action = action;
-            OldIndex = oldIndex;
             NewIndex = newIndex;
         }
-
-        public int OldIndex { get; }
 
         public int NewIndex { get; }
 

@@ -152,7 +152,7 @@ namespace Syncfusion.ListView.XForms
         public void SendItemDragging(object itemData, DragAction action, int newIndex = -1)
         {
             int oldIndex = ItemsSource == null ? -1 : ItemsSource.Cast<object>().ToList().IndexOf(itemData);
-            ItemDragging?.Invoke(this, new ItemDraggingEventArgs(itemData, action, oldIndex, newIndex));
+            ItemDragging?.Invoke(this, new ItemDraggingEventArgs(itemData, action, newIndex));
             if (action == DragAction.Drop && oldIndex >= 0 && ItemsSource is IList items)
             {
                 items.RemoveAt(oldIndex);

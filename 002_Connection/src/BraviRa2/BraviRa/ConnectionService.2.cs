@@ -124,18 +124,6 @@ namespace BrireTo.SDK.BraviRa.Services
         /// </summary>
         public Task StartServices(int id) => SendCommand(ConnectionServerCommands.INCLUDE, new JObject { ["id"] = id });
 
-        public async Task<bool> WaitForAsyncVariable(Func<bool> condition, int timeoutMs)
-        {
-            var until = DateTime.Now.AddMilliseconds(timeoutMs);
-            while (!condition())
-            {
-                if (DateTime.Now > until)
-                    return false;
-                await Task.Delay(50).ConfigureAwait(false);
-            }
-            return true;
-        }
-
         public void DisonnectAll()
         {
             foreach (var conn in _connections.ToList())

@@ -37,7 +37,20 @@ namespace BrireTo.SDK.LorvaDex.Interface
         void RemoveSelected(int id);
         void ClearSelectedDevices();
         Task StartServices(int id);
-        Task<bool> WaitForAsyncVariable(Func<bool> condition, int timeoutMs);
+
+        /// <summary>Waits until the condition holds (looked at every 50 ms); false when it does not within the time.</summary>
+        async Task<bool> WaitForAsyncVariable(Func<bool> condition, int timeoutMs)
+        {
+            var until = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!condition())
+            {
+                if (DateTime.Now > until)
+                    return false;
+                await Task.Delay(50).ConfigureAwait(false);
+            }
+            return true;
+        }
+
         void DisonnectAll();
         void SerializeKnownMeters();
         void ResetDevice(IHasId device);

@@ -313,18 +313,6 @@ namespace DrariTec.Connection
             return connection == null || connection.IsConnected ? Task.CompletedTask : connection.ConnectAsync();
         }
 
-        public async Task<bool> WaitForAsyncVariable(Func<bool> condition, int timeoutMs)
-        {
-            var until = DateTime.Now.AddMilliseconds(timeoutMs);
-            while (!condition())
-            {
-                if (DateTime.Now > until)
-                    return false;
-                await Task.Delay(50).ConfigureAwait(false);
-            }
-            return true;
-        }
-
         public void DisonnectAll()
         {
             foreach (var conn in Connections.ToList())
