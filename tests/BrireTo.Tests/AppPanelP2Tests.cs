@@ -160,8 +160,8 @@ namespace BrireTo.Tests
         {
             var state = State("P2-1501", "P2-Poll");
             var http = new MeterHttp(state);
-            var panel = Panel;
             var meter = await AddMeter(http, state, MeterType.M831C);
+            var panel = Panel;
             var port = http.Port;
             try
             {
@@ -179,6 +179,10 @@ namespace BrireTo.Tests
 
                 http.Dispose();
                 await Until(() => meter.CurrentState == CommunicationState.Inactive && !meter.IsOnline);
+                // connecting it again while it is gone leaves it not connected (the panel's own calls to it are not guarded)
+                var connections = SimpleIoc.Default.GetInstance<DrariTecConnectionService>();
+                await connections.StartServices(meter.Id);
+                Assert.False(connections.Connections.Single(c => c.Id == meter.Id).IsConnected);
 
                 http = new MeterHttp(state, port);
                 state.RunState = "Stopped";

@@ -305,12 +305,21 @@ namespace DrariTec.Connection
         }
 
         /// <summary>
-        /// Connects to the meter again
+        /// Connects to the meter again (a meter that does not answer stays not connected)
         /// </summary>
-        public Task StartServices(int id)
+        public async Task StartServices(int id)
         {
             var connection = Connections.FirstOrDefault(c => c.Id == id);
-            return connection == null || connection.IsConnected ? Task.CompletedTask : connection.ConnectAsync();
+            if (connection == null || connection.IsConnected)
+                return;
+            try
+            {
+                await connection.ConnectAsync();
+            }
+            catch (ApplicationException ex)
+            {
+                System.Diagnostics.Debug.WriteLine($"{connection.SerialNumber} does not connect: {ex.Message}");
+            }
         }
 
         public void DisonnectAll()
