@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using BrireTo.SDK.BraviRa.Utilities;
+using BrireTo.SDK.LDDialogService.Interface;
 using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Legacy;
 using BrireTo.SDK.LorvaDex.Utilities;
@@ -317,6 +318,12 @@ namespace BrireTo.Tests
                 await Until(() => nav.CurrentPage is SettingsPage, Wait);
                 var settings = await OnMain(() => nav.CurrentPage);
                 Assert.Same(panel, settings.BindingContext);
+
+                // the easter egg's dialog is none the app holds: the tap shows nothing, the dialog service answers null
+                await OnMain(() => Tap(settings, "EasterEgg_Tapped"));
+                bool? easterEgg = true;
+                DependencyService.Get<IDialogService>().ShowDialog("BrireTo.SDK.VelveDor.Dialogs.EasterEggViewModel", true, result => easterEgg = result);
+                Assert.Null(easterEgg);
 
                 // only the active meters: the inactive ones are not shown; clearing them leaves the mode on
                 var onlyActive = settings.FindByName<Switch>("OnlyActiveMetersModeSwitch");

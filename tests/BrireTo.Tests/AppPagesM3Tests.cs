@@ -70,7 +70,7 @@ namespace BrireTo.Tests
         static IEnumerable<Element> Descendants(Element element) => AppFixture.Descendants(element);
 
         [Fact]
-        public async Task AddMeterPage_TypedAddressAndPortAdded_MainPageListsThePanelsMeter()
+        public async Task AddMeterPage_AWrongPortShowsThePanelsMessage_ThePortCorrectedIsAdded_MainPageListsThePanelsMeter()
         {
             var (nav, page, vm, list) = await MainPage();
             using var http = new MeterHttp(new MeterState { SerialNumber = "M3-1401", Type = "M831C", Name = "M3 Typed" });
@@ -78,12 +78,23 @@ namespace BrireTo.Tests
             await OnMain(() => Tap(page, "AddDeviceTapped"));
             await Until(() => nav.CurrentPage is AddMeterPage);
             var add = (AddMeterPage)await OnMain(() => nav.CurrentPage);
+            var port = add.FindByName<ValueEntryView>("dlgPort").FindByName<Entry>("entry");
+            var addButton = Descendants(add.FindByName<OrderCancelView>("dlgAddMeter")).OfType<Button>().First();
+
+            // no meter at the port typed: the app shows the panel's message with the address, and the user taps OK
+            var wrongPort = MeterHttp.FreePort();
             await OnMain(() =>
             {
                 add.FindByName<ValueEntryView>("dlgIP").FindByName<Entry>("entry").Text = "127.0.0.1";
-                add.FindByName<ValueEntryView>("dlgPort").FindByName<Entry>("entry").Text = http.Port.ToString();
-                Descendants(add.FindByName<OrderCancelView>("dlgAddMeter")).OfType<Button>().First().SendClicked();
+                port.Text = wrongPort.ToString();
+                addButton.SendClicked();
             });
+            var refused = await AppFixture.Shown(alert => alert.Title == $"127.0.0.1:{wrongPort}");
+            Assert.Equal("Unable to connect", refused.Message);
+            await OnMain(() => refused.SendTapped(refused.Buttons.First()));
+
+            // the port corrected, Add again: the address still shown is the one added
+            await OnMain(() => { port.Text = http.Port.ToString(); addButton.SendClicked(); });
 
             // the panel's meter, once, is MainPage's, under the meter's name
             await Until(() => Listed(list, "M3-1401") != null);

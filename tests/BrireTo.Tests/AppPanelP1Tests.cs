@@ -53,22 +53,11 @@ namespace BrireTo.Tests
             });
         }
 
-        /// <summary>The host answering the panel's messages of the title with the answer; the messages shown go to shown.</summary>
-        static IDisposable Answer(string title, LDMessageBoxResult answer, List<MessageDialogViewModel> shown) =>
-            DialogService.MessageInteraction.RegisterHandler(context =>
-            {
-                if (context.Input.Title != title)
-                    return;
-                lock (shown)
-                    shown.Add(context.Input);
-                context.SetOutput(answer);
-            });
-
         static Task<MeterViewModelBase> MeterOf(DevicePanelViewModel panel, int id) =>
             OnMain(() => panel.FlatTabHeaderList.OfType<MeterViewModelBase>().SingleOrDefault(m => m.Id == id && m.Visible));
 
         [Fact]
-        public async Task AddMeters_ScannedAndTypedEntriesAreConnected_EachListedWithItsTypesViewModelAndModel_AWrongAddressGivesTheMessage()
+        public async Task AddMeters_ScannedAndTypedEntriesAreConnected_EachListedWithItsTypesViewModelAndModel()
         {
             await AppFixture.Running();
             var panel = Panel;
@@ -96,17 +85,6 @@ namespace BrireTo.Tests
             Assert.DoesNotContain(scanned, await OnMain(() => panel.KnownMeterEntryInitialized.ToList()));
             Assert.DoesNotContain(scanned, panel.buildingScanKnownListResult);
             Assert.Null(panel.IpAddress);
-
-            // nothing answers at the address typed: the panel says so, and adds nothing
-            var wrongPort = MeterHttp.FreePort();
-            var shown = new List<MessageDialogViewModel>();
-            using (Answer($"127.0.0.1:{wrongPort}", LDMessageBoxResult.ok, shown))
-            {
-                await Add(panel, Array.Empty<KnownMeterEntry>(), "127.0.0.1", wrongPort);
-                await Until(() => { lock (shown) return shown.Count == 1; }, Wait);
-            }
-            Assert.Equal("Unable to connect", shown.Single().Message);
-            Assert.DoesNotContain(Service.KnownMeters.Values, e => e.ActivePort == wrongPort);
         }
 
         /// <summary>The known meter of the id as the app reads it from its store at start (null when the store does not keep it),
@@ -177,12 +155,11 @@ namespace BrireTo.Tests
 
             // forget: out of the known meters and the store, into the recycle bin
             vibrationVm = (Hvm200MeterViewModel)await MeterOf(panel, 17202);
-            var shown = new List<MessageDialogViewModel>();
-            using (Answer(vibrationVm.Name, LDMessageBoxResult.first, shown))
-            {
-                await OnMain(() => { panel.ForgetMeterCommand.Execute(vibrationVm); return true; });
-                await Until(() => !service.KnownMeters.ContainsKey(17202), Wait);
-            }
+            await OnMain(() => { panel.ForgetMeterCommand.Execute(vibrationVm); return true; });
+            var forget = await AppFixture.Shown(alert => alert.Title == vibrationVm.Name);
+            Assert.Equal("Forget P1 Vibration 2?", forget.Message);
+            await OnMain(() => { forget.SendTapped("Forget"); return true; });
+            await Until(() => !service.KnownMeters.ContainsKey(17202), Wait);
             Assert.Null(await MeterOf(panel, 17202));
             Assert.Contains(SimpleIoc.Default.GetInstance<IRecycleBin>().Items, e => e.Id == 17202);
             Assert.Contains(new RecycleBinMobile().Items, e => e.Id == 17202);

@@ -176,19 +176,12 @@ namespace BrireTo.Tests
             var state = new MeterState { SerialNumber = "P4-4102", Type = "M831C", Name = "P4 Update Refused" };
             using var http = new MeterHttp(state);
             var meter = await AddToPanel(http, state, MeterType.M831C);
-            MessageDialogViewModel refused = null;
-            using var host = DialogService.MessageInteraction.RegisterHandler(context =>
-            {
-                if (context.Input.Title != meter.Name)
-                    return;
-                refused = context.Input;
-                context.SetOutput(LDMessageBoxResult.ok);
-            });
 
             await UpdateThroughPanel(meter, FirmwarePackage("2.4.1", null));
 
-            await Until(() => refused != null, Wait);
+            var refused = await AppFixture.Shown(alert => alert.Title == meter.Name);
             Assert.Equal(MessageDialogViewModel.Translate("GIDS_IncompatibleFirmwareFile"), refused.Message);
+            await OnMain(() => { refused.SendTapped("OK"); return true; });
             Assert.Empty(state.Files.Keys.Where(name => name.EndsWith(".fw") || name.EndsWith(".md5")));
         }
 

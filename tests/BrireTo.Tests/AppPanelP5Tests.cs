@@ -138,17 +138,6 @@ namespace BrireTo.Tests
             }
         }
 
-        /// <summary>The host answering the panel's messages of the title with the answer; the messages shown go to shown.</summary>
-        static IDisposable Answer(string title, LDMessageBoxResult answer, List<MessageDialogViewModel> shown) =>
-            DialogService.MessageInteraction.RegisterHandler(context =>
-            {
-                if (context.Input.Title != title)
-                    return;
-                lock (shown)
-                    shown.Add(context.Input);
-                context.SetOutput(answer);
-            });
-
         [Fact]
         public async Task ModifyMeterConnection_OkWithTheAddressTyped_TheMeterIsReachedThere_ItsStoredEntryKeepsIt()
         {
@@ -162,14 +151,11 @@ namespace BrireTo.Tests
             // the meter moves to another port: typed on the page, then the dialog's OK
             http.Dispose();
             using var moved = new MeterHttp(state);
-            var shown = new List<MessageDialogViewModel>();
-            using (Answer("Edit P5 Edit Connection", LDMessageBoxResult.ok, shown))
-            {
-                await OnMain(() => { (panel.IpAddress, panel.Port) = ("127.0.0.1", moved.Port.ToString()); panel.ModifyMeterConnectionDlgCommand.Execute(old); return true; });
-                await Until(() => panel.ViewModelDictionary[old.Id] is MeterViewModelBase m && m != old && panel.TabHeaderList.First().MeterChildren.Contains(m)
-                                  && panel.FlatTabHeaderList.Contains(m) && !panel.FlatTabHeaderList.Contains(old));
-            }
-            Assert.Single(shown);
+            await OnMain(() => { (panel.IpAddress, panel.Port) = ("127.0.0.1", moved.Port.ToString()); panel.ModifyMeterConnectionDlgCommand.Execute(old); return true; });
+            var edit = await AppFixture.Shown(alert => alert.Title == "Edit P5 Edit Connection");
+            await OnMain(() => { edit.SendTapped("OK"); return true; });
+            await Until(() => panel.ViewModelDictionary[old.Id] is MeterViewModelBase m && m != old && panel.TabHeaderList.First().MeterChildren.Contains(m)
+                              && panel.FlatTabHeaderList.Contains(m) && !panel.FlatTabHeaderList.Contains(old));
             var meter = await OnMain(() => (MeterViewModelBase)panel.ViewModelDictionary[old.Id]);
             Assert.NotSame(old.MeterModel, meter.MeterModel);
             Assert.Equal((ushort)moved.Port, meter.MeterModel.Connection.Port);
@@ -210,27 +196,16 @@ namespace BrireTo.Tests
                     meter.PropertyChanged += (sender, e) => { if (e.PropertyName == nameof(meter.Name)) lock (given) given.Add(meter.Name); };
                 bool Given(MeterViewModelBase meter, string name) { lock (names[meter]) return names[meter].Contains(name); }
 
-                // the app finds both meters (at its next search): the user answers the duplicate dialog of each once MainPage lists it,
-                // Ignore for the first, Replace for the second
-                var shown = new Dictionary<int, MessageDialogViewModel>();
-                var answered = new HashSet<int>();
-                using var host = DialogService.MessageInteraction.RegisterHandler(async context =>
-                {
-                    var name = context.Input.TranslateOrDefault("BtnName", null);
-                    var meter = name == duplicateA.Name ? meterA : name == duplicateB.Name ? meterB : null;
-                    if (meter == null)
-                        return;
-                    lock (shown)
-                        shown.Add(meter.Id, context.Input);
-                    await Until(() => LocalFileStorage.Meters.OfType<MeterViewModelBase>().Any(m => m.Id == meter.Id));
-                    context.SetOutput(meter == meterA ? LDMessageBoxResult.first : LDMessageBoxResult.second);
-                    lock (shown)
-                        answered.Add(meter.Id);
-                });
+                // the app finds both meters (at its next search) and asks about each duplicate; once MainPage lists the meter, the user
+                // taps Ignore for the first, Replace for the second
                 using (new DiscoveryResponder(new[] { (a, https[0].Port), (b, https[2].Port) }, _app.DiscoveryPort))
-                    await AppFixture.Until(() => { lock (shown) return answered.Count == 2; }, TimeSpan.FromSeconds(90));
-                Assert.Equal($"127.0.0.1:{https[0].Port}", shown[meterA.Id].TranslateOrDefault("BtnHost", null));
-                Assert.Equal($"127.0.0.1: {https[1].Port}", shown[meterA.Id].TranslateOrDefault("BtnConn", null));
+                {
+                    var askedA = await AppFixture.Shown(alert => alert.Title == "Duplicate meter" && alert.Message.StartsWith(duplicateA.Name + " at"), TimeSpan.FromSeconds(90));
+                    Assert.Equal($"{duplicateA.Name} at 127.0.0.1:{https[0].Port} was found again at 127.0.0.1: {https[1].Port}. Ignore the new connection or replace the old one?", askedA.Message);
+                    var askedB = await AppFixture.Shown(alert => alert.Title == "Duplicate meter" && alert.Message.StartsWith(duplicateB.Name + " at"));
+                    await Until(() => new[] { meterA, meterB }.All(m => LocalFileStorage.Meters.OfType<MeterViewModelBase>().Any(l => l.Id == m.Id)));
+                    await OnMain(() => { askedA.SendTapped("Ignore"); askedB.SendTapped("Replace"); return true; });
+                }
 
                 // Ignore: the duplicate is forgotten (by the connection service and in the store), its view model and the meter's swap names
                 await Until(() => !service.KnownMeters.ContainsKey(95401) && Given(duplicateA, a.Name) && Given(meterA, aAgain.Name));

@@ -116,6 +116,14 @@ namespace BrireTo.Tests
             return meter;
         }
 
+        /// <summary>The alert the app shows on its current page that matches, once it is shown (within the wait, unless told).</summary>
+        public static async Task<Alert> Shown(Func<Alert, bool> match, TimeSpan? timeout = null)
+        {
+            Alert alert = null;
+            await Until(() => (alert = ((NavigationPage)Application.Current.MainPage).CurrentPage.Alerts.FirstOrDefault(match)) != null, timeout ?? Wait);
+            return alert;
+        }
+
         /// <summary>A tap on the view of the page whose tap gesture the page handles with the handler of that name.</summary>
         public static void Tap(Element root, string handler)
         {

@@ -9,6 +9,7 @@ using BrireTo.SDK.BraviRa.Interface;
 using BrireTo.SDK.BraviRa.Monitors;
 using BrireTo.SDK.BraviRa.Utilities;
 using BrireTo.SDK.LDDialogServiceStd;
+using BrireTo.SDK.LDDialogService.Interface;
 using BrireTo.SDK.ObviRa.Interface;
 using BrireTo.SDK.ObviRa.Models;
 using BrireTo.SDK.ObviRa.Utilities;
@@ -65,6 +66,7 @@ namespace DrariTec
             SimpleIoc.Default.Register<IOwnMeterCollection>(() => new KnownMeterCollection(SimpleIoc.Default));
             SimpleIoc.Default.Register<DevicePanelViewModel>(() => new DevicePanelViewModelMobile(SimpleIoc.Default));
             SimpleIoc.Default.Register(() => new MainPageViewModel(SimpleIoc.Default));
+            DependencyService.RegisterSingleton<IDialogService>(new DialogServiceMobile());
 
             if (_navPage == null)
             {

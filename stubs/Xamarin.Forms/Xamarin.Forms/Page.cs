@@ -1,8 +1,10 @@
 // Stand-in for Xamarin.Forms.Page, ContentPage, TabbedPage and INavigation: pages with Title and Content, Appearing and
 // Disappearing sent as a page is shown and left (for the pages of a NavigationPage or TabbedPage, by their container),
-// and DisplayAlert, which writes the alert to the console (no screen here) and answers with its cancel button.
+// and DisplayAlert/DisplayActionSheet, which write the alert to the console (no screen here) and keep it in the page's Alerts
+// until one of its buttons is tapped (Alert.SendTapped stands for the user's tap), then answer with that button.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace Xamarin.Forms
@@ -18,6 +20,34 @@ namespace Xamarin.Forms
         Task PopToRootAsync(bool animated);
     }
 
+    /// <summary>An alert or action sheet a page shows until one of its buttons is tapped.</summary>
+    public sealed class Alert
+    {
+        readonly TaskCompletionSource<string> _tapped = new TaskCompletionSource<string>(TaskCreationOptions.RunContinuationsAsynchronously);
+        readonly List<Alert> _shown;
+
+        internal Alert(List<Alert> shown, string title, string message, string[] buttons)
+        {
+            (_shown, Title, Message, Buttons) = (shown, title, message, buttons);
+        }
+
+        public string Title { get; }
+        public string Message { get; }
+        public IReadOnlyList<string> Buttons { get; }
+
+        internal Task<string> Tapped => _tapped.Task;
+
+        /// <summary>The user's tap on the button of that text: the alert closes and answers with it.</summary>
+        public void SendTapped(string button)
+        {
+            if (!Buttons.Contains(button))
+                throw new ArgumentException($"'{button}' is not a button of the alert", nameof(button));
+            lock (_shown)
+                _shown.Remove(this);
+            _tapped.TrySetResult(button);
+        }
+    }
+
     public class Page : VisualElement
     {
         public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(Page), default(string));
@@ -25,6 +55,7 @@ namespace Xamarin.Forms
         public static readonly BindableProperty IconImageSourceProperty = BindableProperty.Create(nameof(IconImageSource), typeof(ImageSource), typeof(Page), default(ImageSource));
 
         bool _hasAppeared;
+        readonly List<Alert> _alerts = new List<Alert>();
 
         public string Title { get => (string)GetValue(TitleProperty); set => SetValue(TitleProperty, value); }
         public Thickness Padding { get => (Thickness)GetValue(PaddingProperty); set => SetValue(PaddingProperty, value); }
@@ -38,17 +69,41 @@ namespace Xamarin.Forms
 
         internal bool HasAppeared => _hasAppeared;
 
+        /// <summary>The alerts and action sheets the page shows, oldest first.</summary>
+        public IReadOnlyList<Alert> Alerts
+        {
+            get
+            {
+                lock (_alerts)
+                    return _alerts.ToArray();
+            }
+        }
+
         public Task DisplayAlert(string title, string message, string cancel)
         {
             return DisplayAlert(title, message, null, cancel);
         }
 
-        public Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
+        public async Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
         {
             if (string.IsNullOrEmpty(cancel))
                 throw new ArgumentNullException(nameof(cancel));
-            Console.WriteLine($"[Alert] {title}: {message} [{(accept != null ? accept + "/" : "")}{cancel}] -> {cancel}");
-            return Task.FromResult(false);
+            string tapped = await Show(title, message, accept, cancel);
+            return accept != null && tapped == accept;
+        }
+
+        public Task<string> DisplayActionSheet(string title, string cancel, string destruction, params string[] buttons)
+        {
+            return Show(title, null, buttons.Append(destruction).Append(cancel).ToArray());
+        }
+
+        Task<string> Show(string title, string message, params string[] buttons)
+        {
+            var alert = new Alert(_alerts, title, message, buttons.Where(b => b != null).ToArray());
+            Console.WriteLine($"[Alert] {title}: {message} [{string.Join("/", alert.Buttons)}]");
+            lock (_alerts)
+                _alerts.Add(alert);
+            return alert.Tapped;
         }
 
         public void SendAppearing()

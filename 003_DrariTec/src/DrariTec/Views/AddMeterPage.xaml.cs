@@ -68,6 +68,7 @@ namespace DrariTec.Views
             List<object> items = new List<object>();
             foreach (var item in lview.SelectedItems)
                 items.Add(item);
+            (_devicePanelViewModel.IpAddress, _devicePanelViewModel.Port) = (dlgIP.Value, dlgPort.Value);
 
             _ = _devicePanelViewModel.__BeginAddKnownMeter(items.Cast<KnownMeterEntry>());
 

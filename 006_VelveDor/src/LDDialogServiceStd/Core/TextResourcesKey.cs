@@ -8,8 +8,12 @@ namespace BrireTo.SDK.LDDialogServiceStd.Core
         public const string DestroyMeterMsg = "Forget {0}?";
         public const string EditDeviceMsg = "{1}. Edit this connection?";
         public const string InvalidProjectName = "'{0}' is not a valid project name.";
+        public const string Meters = "Meters";
         public const string New = "New";
+        public const string PushSettings = "Push settings";
         public const string RefreshMsg = "{0} did not answer the refresh.";
+        public const string SaveProject = "Save project";
+        public const string UnableToConnect = "GIDS_UNABLE_TO_CONNECT";
         public const string UnhideMeters = "GIDS_unhide";
         public const string UnknownSSLMsg = "{0} uses a certificate that is not verified. Connect anyway?";
         public const string VerifyDuplicateDevice = "{Name} at {Host} was found again at {Connection}. Ignore the new connection or replace the old one?";

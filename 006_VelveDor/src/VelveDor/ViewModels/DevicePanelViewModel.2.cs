@@ -775,40 +775,6 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             Nested
         }
 
-        private static class LanguageExtension
-        {
-            public const string HandleDuplicate = nameof(HandleDuplicate);
-            public const string BtnName = nameof(BtnName);
-            public const string BtnHost = nameof(BtnHost);
-            public const string BtnConn = nameof(BtnConn);
-            public const string BtnYes = nameof(BtnYes);
-            public const string BtnNo = nameof(BtnNo);
-            public const string DlgIgnoreOK = nameof(DlgIgnoreOK);
-            public const string DlgReplace = nameof(DlgReplace);
-            public const string DlgConnectOK = nameof(DlgConnectOK);
-            public const string DlgAllowBox = nameof(DlgAllowBox);
-            public const string DlgForgetOne = nameof(DlgForgetOne);
-            public const string DlgForgetOneDB = nameof(DlgForgetOneDB);
-        }
-
-        private static class TextResourcesKey
-        {
-            public const string New = nameof(New);
-            public const string Meters = nameof(Meters);
-            public const string VerifyDuplicateDevice = nameof(VerifyDuplicateDevice);
-            public const string UnknownSSLMsg = nameof(UnknownSSLMsg);
-            public const string InvalidProjectName = nameof(InvalidProjectName);
-            public const string BackupDataFoundDialogMessage = nameof(BackupDataFoundDialogMessage);
-            public const string BackupDataFoundDialogMessage2 = nameof(BackupDataFoundDialogMessage2);
-            public const string EditDeviceMsg = nameof(EditDeviceMsg);
-            public const string UnhideMeters = nameof(UnhideMeters);
-            public const string RefreshMsg = nameof(RefreshMsg);
-            public const string DestroyMeterMsg = nameof(DestroyMeterMsg);
-            public const string PushSettings = nameof(PushSettings);
-            public const string SaveProject = nameof(SaveProject);
-            public const string UnableToConnect = "GIDS_UNABLE_TO_CONNECT";
-        }
-
         private static class GlobalVariables
         {
             /// <summary>Minutes from now a scheduled update can be set to</summary>
