@@ -111,10 +111,6 @@ namespace BrireTo.Tests
 
         static IEnumerable<Element> Descendants(Element element) => AppFixture.Descendants(element);
 
-        /// <summary>Runs the page's handler that no gesture of the page raises (the swiped meter's menu).</summary>
-        static void Invoke(object page, string method)
-            => page.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null);
-
         static string[] Serials(SfListView list) => list.ItemsSource.OfType<MeterViewModelBase>().Select(m => m.SerialNumber).Where(s => s.StartsWith("M1-")).ToArray();
 
         [Fact]
@@ -142,31 +138,39 @@ namespace BrireTo.Tests
             await OnMain(() => Tap(page, "RefreshListTapped"));
             await Until(() => list.ItemsSource.Cast<object>().First() == last, Wait);
 
-            // rename: the swiped meter's name typed into the nickname entry is the meter's name once the entry loses the focus
+            // rename (another meter opened last): the swiped meter's menu's rename tap, then its name typed into the menu's
+            // nickname entry is shown on that meter, and kept once the entry loses the focus, also when the meter reports its state again
             var meter = M1Meters.Find(_meters.Slm);
-            await OnMain(() => list.SendItemTapped(meter));
-            await Until(() => nav.CurrentPage is Model831APage, Wait);
+            var opened = M1Meters.Find(_meters.Bay);
+            await OnMain(() => list.SendItemTapped(opened));
+            await Until(() => nav.CurrentPage is SoundAdvisorPage, Wait);
             await OnMain(() => nav.PopAsync());
-            await OnMain(() => { list.SelectedItem = meter; list.SendSwipe(meter, SwipeDirection.Left, 120); });
+            await OnMain(() => list.SendSwipe(meter, SwipeDirection.Left, 120));
             await Until(() => page.FindByName<StackLayout>("SwipeOpenMeter").IsVisible, Wait);
-            await OnMain(() => Invoke(page, "Rename"));
+            await OnMain(() => Tap(page, "RenameTapped"));
             await Until(() => meter.IsHeaderTextEditable, Wait);
-            await OnMain(() => { nickname.Focus(); nickname.Text = "M1 Renamed"; nickname.Unfocus(); });
+            await OnMain(() => { nickname.Focus(); nickname.Text = "M1 Renamed"; });
+            Assert.Equal(("M1 Renamed", _meters.Bay.Name), (meter.Name, opened.Name));
+            await OnMain(() => nickname.Unfocus());
             await Until(() => !meter.IsHeaderTextEditable && meter.Name == "M1 Renamed", Wait);
             Assert.Equal("M1 Renamed", connections.GetKnownMeterEntryById(meter.Id).Nickname);
+            _meters.Slm.Battery = 17;
+            await meter.MeterModel.RefreshStatus(StatusInfo.Fast);
+            await Until(() => meter.BatteryStrength == 17, Wait);
             Assert.Contains(await OnMain(() => list.ItemsSource.OfType<IModel>().Select(m => m.DeviceNickname).ToList()), n => n == "M1 Renamed");
 
-            // an empty nickname is refused: the meter keeps the name it is known by
-            await OnMain(() => Invoke(page, "Rename"));
+            // an empty nickname is refused: the meter shows the name it is known by
+            await OnMain(() => Tap(page, "RenameTapped"));
             await Until(() => meter.IsHeaderTextEditable, Wait);
             await OnMain(() => { nickname.Focus(); nickname.Text = ""; nickname.Unfocus(); });
             await Until(() => !meter.IsHeaderTextEditable, Wait);
+            Assert.Equal("M1 Renamed", meter.Name);
             Assert.Equal("M1 Renamed", connections.GetKnownMeterEntryById(meter.Id).Nickname);
 
-            // hide: the meter leaves the list for the hidden meters, and the panel hides it
+            // hide: the swiped meter's menu's hide tap; the meter leaves the list for the hidden meters, and the panel hides it
             var hidden = M1Meters.Find(_meters.Hidden);
-            await OnMain(() => { list.SelectedItem = hidden; list.SendSwipe(hidden, SwipeDirection.Left, 120); });
-            await OnMain(() => Invoke(page, "Hide"));
+            await OnMain(() => list.SendSwipe(hidden, SwipeDirection.Left, 120));
+            await OnMain(() => Tap(page, "HideTapped"));
             await Until(() => !list.ItemsSource.Cast<object>().Contains(hidden), Wait);
             Assert.Contains(hidden, LocalFileStorage.HiddenMetersList);
             Assert.True(hidden.isHidden);
@@ -193,9 +197,8 @@ namespace BrireTo.Tests
                 var shown = await OnMain(() => nav.CurrentPage);
                 Assert.Same(meter, shown.BindingContext);
                 Assert.Same(meter, vm.SelectedMeter);
-                // (the dosimeter's own serial number is its Spartan model's, which the model factory does not make yet)
                 await Until(() => shown.FindByName<Label>("meterNameLabel").Text == meter.Name
-                    && (pageType == typeof(DosimeterPage) || shown.FindByName<Label>("serialNumberLabel").Text == state.SerialNumber), Wait);
+                    && shown.FindByName<Label>("serialNumberLabel").Text == state.SerialNumber, Wait);
 
                 var before = vm.ListItemSource;
                 await OnMain(() => nav.PopAsync());

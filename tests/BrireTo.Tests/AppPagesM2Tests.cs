@@ -22,6 +22,7 @@ using Newtonsoft.Json.Linq;
 using Plugin.BLE;
 using Plugin.BLE.Abstractions;
 using Plugin.Messaging;
+using Syncfusion.ListView.XForms;
 using UIKit;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -287,20 +288,32 @@ namespace BrireTo.Tests
         }
 
         [Fact]
-        public async Task DosimeterFile_OpensOnItsPage_ItsSoundRecordPlaysThroughTheAppsPlayer_WithPositionUpdates()
+        public async Task DosimeterFile_ListedInTheSwipedDosimetersMenu_TappedOpensOnItsPage_ItsSoundRecordPlaysThroughTheAppsPlayer()
         {
             var app = await AppFixture.Running();
             var navPage = (NavigationPage)app.MainPage;
-            var nav = SimpleIoc.Default.GetInstance<INavigationService>();
-            var record = new SpartanRecord { DataFileName = "M2-Shift.spd", SoundRecords = new List<SpartanSoundRecord> { new SpartanSoundRecord(new MemoryStream(Wave(0.8))) } };
-            var file = new SpartanFileViewModel(record, new MobileAudioPlayer(), "");
+            await OnMain(() => navPage.PopToRootAsync());
+            var main = (MainPage)navPage.RootPage;
+            var list = main.FindByName<SfListView>("listView");
+            var state = new MeterState { SerialNumber = "M2-2601", Type = "M821", Name = "M2 Dose" };
+            state.Files["M2-Shift.bin"] = AppPanelP3Tests.SpartanFile("Spartan 821", "M2-2601", Wave(0.8));
+            using var http = new MeterHttp(state);
+            var dosimeter = await AppFixture.AddToPanel(http, state, MeterType.M821);
+            await Until(() => list.ItemsSource?.Cast<object>().Contains(dosimeter) == true, Wait);
 
-            var page = await OnMain(() => { nav.NavigateTo(SpartanPageLocator.DosimeterFilePage, file); return navPage.CurrentPage; });
+            // the dosimeter swiped: its menu lists the files on the meter; the file tapped is downloaded and opens on its page
+            var files = main.FindByName<SfListView>("fileNamesList");
+            await OnMain(() => { list.SendSwipe(dosimeter, Syncfusion.ListView.XForms.SwipeDirection.Left, 120); return true; });
+            await Until(() => main.FindByName<Grid>("fileNamesGrid").IsVisible && files.ItemsSource?.Cast<string>().SequenceEqual(new[] { "M2-Shift.bin" }) == true, Wait);
+            await OnMain(() => { files.SendItemTapped("M2-Shift.bin"); return true; });
+            await Until(() => navPage.CurrentPage is DrariTec.Views.DosimeterFilePage, Wait);
+            var page = await OnMain(() => navPage.CurrentPage);
+            var file = Assert.IsType<SpartanFileViewModel>(page.BindingContext);
             try
             {
-                Assert.IsType<DrariTec.Views.DosimeterFilePage>(page);
-                Assert.Same(file, page.BindingContext);
-                await Until(() => page.FindByName<Label>("fileNameLabel").Text == "M2-Shift.spd", Wait);
+                await Until(() => page.FindByName<Label>("fileNameLabel").Text == "M2-Shift.bin", Wait);
+                Assert.Equal(("M2-2601", 1), (file.SerialNumber, file.Count));
+                Assert.True(File.Exists(Path.Combine(dosimeter.FolderPath, "M2-Shift.bin")));
 
                 // the page's audio bridge plays the file's sound record; its position advances, and is told when it ends
                 var bridge = new MobileAudioPlayerBridge(file);
@@ -320,7 +333,7 @@ namespace BrireTo.Tests
             }
             finally
             {
-                await OnMain(() => { nav.GoBack(); return true; });
+                await OnMain(() => navPage.PopToRootAsync());
             }
         }
     }

@@ -138,17 +138,15 @@ namespace BrireTo.Tests
             await Until(() => !info.IsVisible && Listed(list, "M3-1402") == meter);
         }
 
-        /// <summary>The settings page opened by its tap (the app's lists taken away meanwhile, as the tap asks), with the languages given to its picker.</summary>
-        static async Task<(Page settings, Picker picker)> Settings(NavigationPage nav, MainPage page, params string[] languages)
+        /// <summary>The settings page opened by its tap (the app's lists taken away meanwhile, as the tap asks), and its language picker.</summary>
+        static async Task<(Page settings, Picker picker)> Settings(NavigationPage nav, MainPage page)
         {
             var lists = new[] { LocalFileStorage.Meters, LocalFileStorage.Hvm200List, LocalFileStorage.HiddenMetersList };
             var kept = await OnMain(() => lists.Select(l => l.ToList()).ToList());
             await OnMain(() => { lists.ToList().ForEach(l => l.Clear()); Tap(page, "AppSettingsTapped"); for (int i = 0; i < lists.Length; i++) lists[i].AddRange(kept[i]); });
             await Until(() => nav.CurrentPage is SettingsPage);
             var settings = await OnMain(() => nav.CurrentPage);
-            var picker = settings.FindByName<Picker>("pkrLanguage");
-            await OnMain(() => picker.ItemsSource = languages.Select(l => new LanguageModel { FullName = l }).ToList());
-            return (settings, picker);
+            return (settings, settings.FindByName<Picker>("pkrLanguage"));
         }
 
         [Fact]
@@ -157,39 +155,36 @@ namespace BrireTo.Tests
             var (nav, page, vm, list) = await MainPage();
             using var http = new MeterHttp(new MeterState { SerialNumber = "M3-1403", Type = "M831C", Name = "M3 Language" });
             var meter = await Added(list, http, "M3-1403");
-            var language = await OnMain(() => CultureInfo.CurrentUICulture.Name);
+            var language = await OnMain(() => CultureInfo.CurrentUICulture);
             try
             {
-                // German picked: the texts' culture is German, the panel's meters are made again, MainPage lists the new one
-                var (settings, picker) = await Settings(nav, page, "de-DE", language);
+                // the picker offers the languages the app has strings for (English); picked, the texts' culture is that one,
+                // the panel's meters are made again, MainPage lists the new one
+                var (settings, picker) = await Settings(nav, page);
+                Assert.Equal(new[] { "en" }, picker.ItemsSource.Cast<LanguageModel>().Select(l => l.FullName));
                 await OnMain(() => picker.SelectedIndex = 0);
                 await Until(() => Panel.ViewModelDictionary.TryGetValue(meter.Id, out var rebuilt) && rebuilt != meter);
-                Assert.Equal("de-DE", CultureInfo.DefaultThreadCurrentUICulture?.Name);
+                Assert.Equal("en", CultureInfo.DefaultThreadCurrentUICulture?.Name);
                 await OnMain(() => nav.PopAsync());
                 var renewed = (MeterViewModelBase)Panel.ViewModelDictionary[meter.Id];
                 await Until(() => Listed(list, "M3-1403") == renewed && !LocalFileStorage.Meters.Contains(meter));
 
                 // the meter renamed on MainPage is the panel's
                 var nickname = page.FindByName<Entry>("NicknameEntry");
-                await OnMain(() => { list.SelectedItem = renewed; list.SendSwipe(renewed, SwipeDirection.Left, 120); });
-                await OnMain(() => page.GetType().GetMethod("Rename", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, null));
+                await OnMain(() => list.SendSwipe(renewed, SwipeDirection.Left, 120));
+                await OnMain(() => Tap(page, "RenameTapped"));
                 await Until(() => renewed.IsHeaderTextEditable);
-                await OnMain(() => { nickname.Focus(); nickname.Text = "M3 Umbenannt"; nickname.Unfocus(); });
-                await Until(() => !renewed.IsHeaderTextEditable && renewed.Name == "M3 Umbenannt");
-                Assert.Equal("M3 Umbenannt", SimpleIoc.Default.GetInstance<DrariTecConnectionService>().GetKnownMeterEntryById(meter.Id).Nickname);
+                await OnMain(() => { nickname.Focus(); nickname.Text = "M3 Renamed"; nickname.Unfocus(); });
+                await Until(() => !renewed.IsHeaderTextEditable && renewed.Name == "M3 Renamed");
+                Assert.Equal("M3 Renamed", SimpleIoc.Default.GetInstance<DrariTecConnectionService>().GetKnownMeterEntryById(meter.Id).Nickname);
                 Assert.Contains(renewed, Panel.FlatTabHeaderList);
             }
             finally
             {
-                // the language the app had, picked again
-                var (settings, picker) = await Settings(nav, page, language);
-                var before = Panel.ViewModelDictionary[meter.Id];
-                await OnMain(() => picker.SelectedIndex = 0);
-                await Until(() => Panel.ViewModelDictionary[meter.Id] != before);
+                // the language the app had
                 CultureInfo.DefaultThreadCurrentUICulture = null;
-                await OnMain(() => nav.PopAsync());
+                await OnMain(() => CultureInfo.CurrentUICulture = language);
             }
-            Assert.Equal(language, await OnMain(() => CultureInfo.CurrentUICulture.Name));
             await Until(() => Listed(list, "M3-1403") == Panel.ViewModelDictionary[meter.Id]);
         }
     }

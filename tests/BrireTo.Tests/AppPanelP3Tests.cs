@@ -187,7 +187,7 @@ namespace BrireTo.Tests
 
         /// <summary>A dosimeter's data file as SpartanRecord reads it: its manifest, its overall section (the meter's
         /// model and serial number) and its sound records.</summary>
-        static byte[] SpartanFile(string model, string serialNumber, params byte[][] sounds)
+        internal static byte[] SpartanFile(string model, string serialNumber, params byte[][] sounds)
         {
             var ms = new MemoryStream();
             var ar = new MfcArchive(ms, ArchiveOp.Store);
@@ -215,7 +215,7 @@ namespace BrireTo.Tests
         }
 
         [Fact]
-        public async Task FileViews_TheDosimetersDownloadedFileIsListedSearchedAndOpenedWithItsReportValues()
+        public async Task FileManager_TheDosimetersDownloadedFileIsListedAndSearched()
         {
             var state = new MeterState { SerialNumber = "P6-6101", Type = "Spartan", Name = "P6 Files" };
             // the automated download takes the meter's summary files
@@ -235,13 +235,6 @@ namespace BrireTo.Tests
             Assert.Equal("P6-Summary1.bin", (await index.GetFile(local)).Name);
             // searched by the text of its folder (the meter's serial number), of any model
             Assert.Equal(local, (string)(await index.Search("", searchString: "P6-6101")).Single()["FilePath"]);
-
-            // the downloaded file opened: its record read, its file view shows the file's meter and its sound records
-            var record = new SpartanRecord { DataFileName = Path.GetFileName(local), FilePath = local };
-            using (var stream = File.OpenRead(local))
-                record.Serialize(new MfcArchive(stream, ArchiveOp.Load));
-            var view = new SpartanFileViewModel(record, new MobileAudioPlayer(), "");
-            Assert.Equal(("P6-Summary1.bin", "P6-6101", 2), (view.FileName, view.SerialNumber, view.Count));
         }
     }
 }

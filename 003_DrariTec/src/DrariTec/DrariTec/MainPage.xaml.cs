@@ -416,6 +416,10 @@ namespace DrariTec
             });
         }
 
+        void RenameTapped(object sender, EventArgs e) => Rename();
+
+        void HideTapped(object sender, EventArgs e) => Hide();
+
         void ListView_SwipeStarted(object sender, Syncfusion.ListView.XForms.SwipeStartedEventArgs e)
         {
             ((MainPageViewModel)BindingContext).MessageFromChild = this;
@@ -425,6 +429,7 @@ namespace DrariTec
             {
                 SwipeOpenMeter.IsVisible = false;
                 SortMeters.IsVisible = false;
+                fileNamesGrid.IsVisible = false;
             });
 #pragma warning restore CS4014 // Because this call is not awaited, execution of the current method continues before the call is completed
         }
@@ -436,6 +441,7 @@ namespace DrariTec
             {
                 if (e.Direction == Syncfusion.ListView.XForms.SwipeDirection.Left)
                 {
+                    listView.SelectedItem = e.ItemData;
                     SwipeOpenMeter.IsVisible = true;
                 }
                 else
@@ -444,6 +450,24 @@ namespace DrariTec
                 }
             });
 #pragma warning restore CS4014 // Because this call is not awaited, execution of the current method continues before the call is completed
+            if (e.Direction == Syncfusion.ListView.XForms.SwipeDirection.Left && e.ItemData is SpartanMeterViewModelBase dosimeter)
+                _ = ShowFileNamesAsync(dosimeter);
+        }
+
+        /// <summary>The swiped dosimeter's files listed in its menu.</summary>
+        async System.Threading.Tasks.Task ShowFileNamesAsync(SpartanMeterViewModelBase dosimeter)
+        {
+            List<string> names = await ((MainPageViewModel)BindingContext).DosimeterFileNamesAsync(dosimeter);
+            await Device.InvokeOnMainThreadAsync(() =>
+            {
+                fileNamesList.ItemsSource = names;
+                fileNamesGrid.IsVisible = true;
+            });
+        }
+
+        void FileName_Tapped(object sender, Syncfusion.ListView.XForms.ItemTappedEventArgs e)
+        {
+            _ = ((MainPageViewModel)BindingContext).OpenDosimeterFileAsync((SpartanMeterViewModelBase)listView.SelectedItem, (string)e.ItemData);
         }
 
         void leftImage_BindingContextChanged(object sender, EventArgs e)

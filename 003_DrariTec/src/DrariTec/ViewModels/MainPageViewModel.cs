@@ -21,6 +21,11 @@ using BrireTo.SDK.VelveDor.Base;
 using BrireTo.SDK.VelveDor.Interface;
 using BrireTo.SDK.VelveDor.Utilities;
 using DrariTec.Services;
+using BrireTo.SDK.LorvaDex.Archive;
+using BrireTo.SDK.LorvaDex.Legacy;
+using BrireTo.SDK.VelveDor.ViewModels.FileManagement;
+using Newtonsoft.Json.Linq;
+using System.IO;
 
 namespace DrariTec.ViewModels
 {
@@ -290,6 +295,33 @@ namespace DrariTec.ViewModels
         public void AppSettingsTapped()
         {
             _navigationService.NavigateTo(SpartanPageLocator.SettingsPage, _devicePanelViewModel);
+        }
+
+        /// <summary>
+        /// The names of the files on the dosimeter, as the meter lists them
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public async Task<List<string>> DosimeterFileNamesAsync(SpartanMeterViewModelBase dosimeter)
+        {
+            var files = await dosimeter.MeterModel.GetDataFileList() ?? new JArray();
+            return files.Select(f => f.ToObject<FileNode>()).Select(node => node.filename ?? node.name).ToList();
+        }
+
+        /// <summary>
+        /// Opens the dosimeter's file on DosimeterFilePage: the meter's file manager downloads it into the meter's folder (unless
+        /// it is there), its record is read, and its view model is kept with the files open
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public async Task OpenDosimeterFileAsync(SpartanMeterViewModelBase dosimeter, string name)
+        {
+            dosimeter.FileMgr = dosimeter.FileMgr ?? new FileManagerViewModel(null, dosimeter) { FileManagerModel = SimpleIoc.Default.GetInstance<FileManagerModel>() };
+            await ((FileManagerViewModel)dosimeter.FileMgr).DownloadMeterFiles(file => Path.GetFileName(file.LocalPath) == name);
+            var record = new SpartanRecord { DataFileName = name, FilePath = Path.Combine(dosimeter.FolderPath, name) };
+            using (var stream = File.OpenRead(record.FilePath))
+                record.Serialize(new MfcArchive(stream, ArchiveOp.Load));
+            var fileVM = new SpartanFileViewModel(record, new MobileAudioPlayer(), "");
+            openFileVMs.Add(fileVM);
+            await Device.InvokeOnMainThreadAsync(() => _navigationService.NavigateTo(SpartanPageLocator.DosimeterFilePage, fileVM));
         }
 
         /// <summary>

@@ -1,6 +1,8 @@
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
+using BrireTo.SDK.VelveDor.Base;
 using Plugin.Multilingual;
 using Xamarin.Forms;
 using BrireTo.SDK.VelveDor.Interface;
@@ -118,15 +120,16 @@ namespace BrireTo.SDK.ObviRa.Utilities
         }
 
         /// <summary>
-        /// The nickname entry changed: the meter chosen shows the nickname typed.
+        /// The nickname entry changed: the meter being renamed (the swiped one) shows the nickname typed.
         /// </summary>
         public static void NicknameTextChanged(object sender, PropertyChangedEventArgs e)
         {
             Entry entry = (Entry)sender;
 
-            if (e.PropertyName == Entry.TextProperty.PropertyName && LocalFileStorage.CurrentDevice != null)
+            if (e.PropertyName == Entry.TextProperty.PropertyName && entry.BindingContext is MainPageViewModel vm)
             {
-                LocalFileStorage.CurrentDevice.DeviceNickname = entry.Text;
+                foreach (IModel meter in vm.devicePanelViewModel.FlatTabHeaderList.OfType<MeterViewModelBase>().Where(m => m.IsHeaderTextEditable))
+                    meter.DeviceNickname = entry.Text;
             }
         }
 

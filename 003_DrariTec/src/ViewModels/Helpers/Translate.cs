@@ -8,6 +8,7 @@ using System.Resources;
 using System.IO;
 using System.Runtime.CompilerServices;
 using BrireTo.SDK.LorvaDex.Core;
+using BrireTo.SDK.MimeMex;
 using LDStrings;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
@@ -66,9 +67,10 @@ namespace DrariTec.Helpers
         #region Public Properties
 
         /// <summary>
-        /// Gets the current number of languages
+        /// Gets the current number of languages: those the app's strings are shipped in
         /// </summary>
-        public static IEnumerable<string> Languages { get; }
+        public static IEnumerable<string> Languages { get; } = System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.NeutralCultures)
+            .Where(c => c.Name != "" && ResourceProxy.ResourceManager.GetResourceSet(c, true, false) != null).Select(c => c.Name).ToList();
 
         #endregion Public Properties
 

@@ -183,7 +183,7 @@ namespace BrireTo.SDK.VelveDor.Base
         {
             if (_name != null && model.Name != _name)
                 NameChanged = true;
-            Name = model.Name;
+            Name = Nickname ?? model.Name;
             SerialNumber = model.SerialNumber;
             FirmwareVersion = model.FirmwareVersion;
             ModelName = model.ModelName;

@@ -250,6 +250,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             }
             mvm.Id = entry.Id;
             mvm.Name = entry.Nickname ?? entry.SerialNumber;
+            mvm.Nickname = entry.Nickname;
             mvm.Type = entry.Type;
             mvm.AutoDownload = entry.AutoDownload;
             mvm.isHidden = entry.Hidden;
@@ -360,7 +361,12 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         {
             tab.IsHeaderTextEditable = false;
             if (string.IsNullOrEmpty(newName))
+            {
+                // refused: the meter shows the name it is known by again
+                if (tab is MeterViewModelBase meter)
+                    meter.Name = meter.Nickname ?? meter.MeterModel?.Name ?? meter.Name;
                 return;
+            }
             if (tab is ProjectTabViewModel project)
                 RenameProject(project, newName);
             else
@@ -652,7 +658,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         private void UpdateDeviceName(int id, string newName)
         {
             if (ViewModelDictionary.TryGetValue(id, out var mvm))
-                mvm.Name = newName;
+                ((TabViewModelBase)mvm).Nickname = mvm.Name = newName;
         }
 
         /// <summary>

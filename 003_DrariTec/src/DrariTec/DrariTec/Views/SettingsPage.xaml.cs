@@ -3,6 +3,8 @@ using BrireTo.SDK.ObviRa.Base;
 using BrireTo.SDK.VelveDor.Controls;
 using BrireTo.SDK.VelveDor.ViewModels;
 using System;
+using System.Linq;
+using DrariTec.Helpers;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
@@ -15,6 +17,8 @@ namespace DrariTec.Views
 		{
 			InitializeComponent();
             BindingContext = devicePanelViewModel; 
+            pkrLanguage.ItemDisplayBinding = new Binding(nameof(LanguageModel.FullName));
+            pkrLanguage.ItemsSource = Localizer.Languages.Select(language => new LanguageModel { FullName = language }).ToList();
         }
 
         private void EasterEgg_Tapped(object sender, EventArgs args)

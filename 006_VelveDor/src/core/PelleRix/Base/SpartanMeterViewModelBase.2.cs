@@ -90,7 +90,7 @@ namespace BrireTo.SDK.VelveDor.Base
                 return;
 
             SerialNumber = model.SerialNumber;
-            Name = model.Name;
+            Name = Nickname ?? model.Name;
             FwVer = model.FirmwareVersion;
             RunState = model.MeterRunState;
             FileList = model.FileList;

@@ -964,8 +964,8 @@ namespace BrireTo.SDK.VelveDor.Base
 
         public string SerialNumber
         {
-            get => _serial;
-            set => this.RaiseAndSetIfChanged(ref _serial, value);
+            get => base.SerialNumber;
+            set => base.SerialNumber = value;
         }
 
         public bool Suspended
