@@ -167,7 +167,12 @@ namespace BrireTo.SDK.BraviRa.Utilities
             MeterType meterType = MeterType.MP290;
             // Get meter type from the first vendor of the legacy info
 
-            JToken vendor = ((JArray)(DeviceConfig.LegacyInfo[ST_LEGACYINFO]))[0];
+            JArray vendors = DeviceConfig.LegacyInfo?[ST_LEGACYINFO] as JArray;
+            if (vendors == null || vendors.Count == 0)
+            {
+                return meterType;
+            }
+            JToken vendor = vendors[0];
 
             if ((long?)vendor[ST_VEND_ID] == (long)FTDI_VID && ((long?)vendor[ST_DEV_ID] == (long)PMCT01 || (long?)vendor[ST_DEV_ID] == (long)PMCT02))
             {
