@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 
 using Newtonsoft.Json;
@@ -22,6 +23,21 @@ namespace BrireTo.SDK.BraviRa.Utilities
     {
         private const int BUFFER_SIZE = 4096;
         private byte[] _buffer = new byte[BUFFER_SIZE];
+        private readonly SemaphoreSlim _writeGate = new SemaphoreSlim(1, 1);
+
+        private async Task WriteLineGatedAsync(string line)
+        {
+            await _writeGate.WaitAsync().ConfigureAwait(false);
+            try
+            {
+                await _writer.WriteLineAsync(line).ConfigureAwait(false);
+                await _writer.FlushAsync().ConfigureAwait(false);
+            }
+            finally
+            {
+                _writeGate.Release();
+            }
+        }
 
         /// <summary>
         /// Sends the message and waits for the reply to it
@@ -40,8 +56,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
             }
             if (_logType.HasFlag(LogType.Verbose))
                 Debug.Print("Send: {0}", line);
-            await _writer.WriteLineAsync(line).ConfigureAwait(false);
-            await _writer.FlushAsync().ConfigureAwait(false);
+            await WriteLineGatedAsync(line).ConfigureAwait(false);
             return await tcs.Task.ConfigureAwait(false);
         }
 
@@ -112,8 +127,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
                     if (reply != null && message["serverMessageId"] != null)
                     {
                         reply["serverMessageId"] = message["serverMessageId"];
-                        await _writer.WriteLineAsync(reply.ToString(Formatting.None)).ConfigureAwait(false);
-                        await _writer.FlushAsync().ConfigureAwait(false);
+                        await WriteLineGatedAsync(reply.ToString(Formatting.None)).ConfigureAwait(false);
                     }
                 }
             }
