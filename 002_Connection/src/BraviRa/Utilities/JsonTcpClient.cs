@@ -203,6 +203,9 @@ namespace BrireTo.SDK.BraviRa.Utilities
                             Debug.WriteLine("====> try: JsonTcpClient.Dispose() _processing.Wait Done");
 
                     }
+
+                    _writer?.Dispose();
+                    _client?.Close();
                 }
             }
 
