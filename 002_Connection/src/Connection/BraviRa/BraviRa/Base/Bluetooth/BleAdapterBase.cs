@@ -84,7 +84,7 @@ namespace BrireTo.SDK.BraviRa.Base.Bluetooth
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
