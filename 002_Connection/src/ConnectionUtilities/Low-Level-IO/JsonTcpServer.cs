@@ -18,6 +18,10 @@ namespace BrireTo.SDK.BraviRa.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                Stop();
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
