@@ -22,14 +22,17 @@ namespace BrireTo.SDK.BraviRa.Models
         public override async Task<JsonResponse> ConnectAsync(string query, CancellationToken ct)
         {
             if (_daemon == null || _daemon.HasExited)
-                return await OpenConnectionAsync(_connectionString, _usbDeviceId).ConfigureAwait(false);
+                return await OpenConnectionAsync(_connectionString, _usbDeviceId, ct).ConfigureAwait(false);
             return await base.ConnectAsync(query, ct).ConfigureAwait(false);
         }
 
         /// <summary>
         /// Starts the daemon for the USB device; once it serves its port, logs in to the meter.
         /// </summary>
-        public async Task<JsonResponse> OpenConnectionAsync(string connectionString, int usbDeviceId)
+        public Task<JsonResponse> OpenConnectionAsync(string connectionString, int usbDeviceId) =>
+            OpenConnectionAsync(connectionString, usbDeviceId, CancellationToken.None);
+
+        private async Task<JsonResponse> OpenConnectionAsync(string connectionString, int usbDeviceId, CancellationToken ct)
         {
             _connectionString = connectionString;
             _usbDeviceId = usbDeviceId;
@@ -40,7 +43,7 @@ namespace BrireTo.SDK.BraviRa.Models
             daemon.Exited += OnDaemonExited;
 
             while (!daemon.HasExited && !await PingService.Service.IsAlive(false, $"{Host}:{Port}", 1).ConfigureAwait(false))
-                await Task.Delay(100).ConfigureAwait(false);
+                await Task.Delay(100, ct).ConfigureAwait(false);
 
             if (daemon.HasExited)
                 return new JsonResponse($"json=>{{\"EXITED\":{daemon.ExitCode}}}", false, ErrorCode.ConnectFailure);
