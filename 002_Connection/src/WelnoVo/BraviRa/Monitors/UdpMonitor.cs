@@ -138,7 +138,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
 
 			Debug.WriteLine($"network address has changed {_foundDevices.Count}");
 
-			_broadcasts = _networkInfo.GetBroadcastIPs().ToList();
+			_broadcasts = (_networkInfo ?? new NetworkStatusInfo()).GetBroadcastIPs().ToList();
 			if (_broadcasts.Count > 0)
 			{
 				Thread.Sleep(3000);
@@ -160,7 +160,6 @@ namespace BrireTo.SDK.BraviRa.Monitors
 
 			lock (_lockable)
 			{
-                if (port == 80 && Uri.CheckHostName(ipAddress) == UriHostNameType.IPv4) ipAddress = $"{ipAddress}:{port}";
                 foreach (KeyValuePair<int, IWelnoVo> de in _deviceManager.KnownConnections)
                 {
                     if (de.Value.Host == ipAddress && de.Value.Port == port)
