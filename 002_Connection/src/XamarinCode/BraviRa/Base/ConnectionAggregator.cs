@@ -75,6 +75,16 @@ namespace BrireTo.SDK.BraviRa.Base
 
 		public void LostConnection(IWelnoVo conn)
 		{
+			lock (_connections)
+			{
+				ConnectionAggregate dict;
+				if (_connections.TryGetValue(conn.ProductId, out dict))
+				{
+					dict.Remove(conn.ConnectionType);
+					if (dict.Count == 0)
+						_connections.TryRemove(conn.ProductId, out dict);
+				}
+			}
 			LogConnection(conn, "Connection Removed");
 			_connectionChange?.Invoke(this, new ConnectionAggregationEventArgs(conn, this));
 		}
@@ -121,7 +131,12 @@ namespace BrireTo.SDK.BraviRa.Base
 				{
 					if (dict != null)
 					{
-						foreach (var conn in dict.Values)
+						List<IWelnoVo> values;
+						lock (_connections)
+						{
+							values = dict.Values.ToList();
+						}
+						foreach (var conn in values)
 						{
 							if (conn != null)
 							{
@@ -136,7 +151,11 @@ namespace BrireTo.SDK.BraviRa.Base
 		// the first entry in each contained dictionary (list)
 		public IEnumerator<IWelnoVo> GetEnumerator()
 		{
-			var conns = _connections.Values.Select(x => x.Active).ToList<IWelnoVo>();
+			List<IWelnoVo> conns;
+			lock (_connections)
+			{
+				conns = _connections.Values.Select(x => x.Active).ToList<IWelnoVo>();
+			}
 			return conns.GetEnumerator();
 		}
 
@@ -150,11 +169,14 @@ namespace BrireTo.SDK.BraviRa.Base
 		/// </summary>
 		public ConnectionBase GetConnectionById(int id, ConnectionFilter filter, bool orActive = false)
 		{
-			var aggregate = _connections.Values.FirstOrDefault(a => a.Values.Any(c => c.Id == id));
-			if (aggregate == null)
-				return null;
-			var match = aggregate.Values.FirstOrDefault(c => filter == ConnectionFilter.ANY || c.ConnectionType == ConnectionType.BLE || c.ConnectionType == ConnectionType.Tcp);
-			return (ConnectionBase)(match ?? (orActive ? aggregate.Active : null));
+			lock (_connections)
+			{
+				var aggregate = _connections.Values.FirstOrDefault(a => a.Values.Any(c => c.Id == id));
+				if (aggregate == null)
+					return null;
+				var match = aggregate.Values.FirstOrDefault(c => filter == ConnectionFilter.ANY || c.ConnectionType == ConnectionType.BLE || c.ConnectionType == ConnectionType.Tcp);
+				return (ConnectionBase)(match ?? (orActive ? aggregate.Active : null));
+			}
 		}
 
 		/// <summary>
@@ -162,8 +184,11 @@ namespace BrireTo.SDK.BraviRa.Base
 		/// </summary>
 		public void InvokeDuplicates()
 		{
-			foreach (var aggregate in _connections.Values.Where(a => a.Count > 1))
-				_connectionChange?.Invoke(this, new ConnectionAggregationEventArgs(aggregate.Active, this));
+			List<IWelnoVo> duplicates;
+			lock (_connections)
+				duplicates = _connections.Values.Where(a => a.Count > 1).Select(a => a.Active).ToList();
+			foreach (var active in duplicates)
+				_connectionChange?.Invoke(this, new ConnectionAggregationEventArgs(active, this));
 		}
 		/// <summary>
 		/// SortedDictionary derived class with an Active getter based on the sort of the contained connections
