@@ -93,6 +93,8 @@ namespace BrireTo.SDK.BraviRa.Utilities
 									Debug.WriteLine("Error creating HLD log for process " + process.Id + " " + exc.Message);
 								}
 							}
+							if (_hldLogs.ContainsKey(process))
+								_hldLogs[process].WriteLine(e.Data);
 						}
 					}
 				}
