@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Net;
 using System.Net.NetworkInformation;
@@ -96,7 +97,8 @@ namespace BrireTo.SDK.BraviRa.Monitors
 
                 bool foundRemovedEndpoints = false;
 
-                if (_changingNetwork)
+                string adapterName = _networkInfo?.ConstrainingInterfaceName ?? _networkInfo?.DefaultAdapterName;
+                if (_changingNetwork && adapterName != null)
                 {
                     _changingNetwork = false;
                     foreach (EndpointEntry endPoint in _monitoredEndPoints)
@@ -109,7 +111,11 @@ namespace BrireTo.SDK.BraviRa.Monitors
                         endPoint.valid = false;
                     }
 
-                    TcpEntry entry = _deviceManager.TcpList[_networkInfo?.ConstrainingInterfaceName ?? _networkInfo?.DefaultAdapterName];
+                    TcpEntry entry;
+                    lock (_deviceManager.TcpListLock)
+                    {
+                        entry = _deviceManager.TcpList[adapterName];
+                    }
                     IPAddress ip = entry.NetIP;
                     IPAddress gateway = entry.GetGatewayAddress();
                     int subnet;
@@ -322,7 +328,11 @@ namespace BrireTo.SDK.BraviRa.Monitors
                     CERTHASH = DeviceParser.ParseAndromedaCertHash(status),
                 };
 
-                TcpEntry tcp = _deviceManager.TcpList[endpoint.adapterName];
+                TcpEntry tcp;
+                lock (_deviceManager.TcpListLock)
+                {
+                    tcp = _deviceManager.TcpList[endpoint.adapterName];
+                }
 
                 tcp.OpvarsDirty = false;
 
@@ -349,11 +359,11 @@ namespace BrireTo.SDK.BraviRa.Monitors
                     break;
             }
 
-            if (!_foundDevices.ContainsKey(id))
+            if (id == -1 || !_foundDevices.ContainsKey(id))
             {
                 Task<Queue<KeyValuePair<int, object>>> task = _deviceQuery?.QuerySpecificDeviceInfo(type, serialNumber, match, endpoint.adapterName);
                 task?.Wait();
-                _foundDevices.Add(id, device);
+                _foundDevices[id] = device;
 
             }
             else
@@ -384,11 +394,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
         public void StartMonitoring()
         {
             _running = true;
-            int loopId;
-            lock(_lock)
-            {
-                loopId = ++_curLoopId;
-            }
+            int loopId = Interlocked.Increment(ref _curLoopId);
             Task.Run(() => Refresh(loopId));
 
         }
