@@ -55,17 +55,20 @@ namespace DrariTec
             NetworkStatusInfo.BroadcastAddress = options.BroadcastAddress ?? NetworkStatusInfo.BroadcastAddress;
             UdpMonitor.UDP_PORT = options.DiscoveryPort ?? UdpMonitor.UDP_PORT;
 
-            SimpleIoc.Default.Register(() => reader);
-            SimpleIoc.Default.Register<INavigationService>(() => (INavigationService)nav);
-            SimpleIoc.Default.Register<IRecycleBin>(() => (IRecycleBin)bin);
-            SimpleIoc.Default.Register<IPersistenceManager>(() => options);
-            SimpleIoc.Default.Register<DrariTecConnectionService>();
-            SimpleIoc.Default.Register<IConnectionService>(() => SimpleIoc.Default.GetInstance<DrariTecConnectionService>());
-            SimpleIoc.Default.Register<IModelFactory, MobileModelFactory>();
-            SimpleIoc.Default.Register<IAutomatedDownloadManager, AutomatedDownloadManager>();
-            SimpleIoc.Default.Register<IOwnMeterCollection>(() => new KnownMeterCollection(SimpleIoc.Default));
-            SimpleIoc.Default.Register<DevicePanelViewModel>(() => new DevicePanelViewModelMobile(SimpleIoc.Default));
-            SimpleIoc.Default.Register(() => new MainPageViewModel(SimpleIoc.Default));
+            if (!SimpleIoc.Default.IsRegistered<KnownMeterReader>())
+            {
+                SimpleIoc.Default.Register(() => reader);
+                SimpleIoc.Default.Register<INavigationService>(() => (INavigationService)nav);
+                SimpleIoc.Default.Register<IRecycleBin>(() => (IRecycleBin)bin);
+                SimpleIoc.Default.Register<IPersistenceManager>(() => options);
+                SimpleIoc.Default.Register<DrariTecConnectionService>();
+                SimpleIoc.Default.Register<IConnectionService>(() => SimpleIoc.Default.GetInstance<DrariTecConnectionService>());
+                SimpleIoc.Default.Register<IModelFactory, MobileModelFactory>();
+                SimpleIoc.Default.Register<IAutomatedDownloadManager, AutomatedDownloadManager>();
+                SimpleIoc.Default.Register<IOwnMeterCollection>(() => new KnownMeterCollection(SimpleIoc.Default));
+                SimpleIoc.Default.Register<DevicePanelViewModel>(() => new DevicePanelViewModelMobile(SimpleIoc.Default));
+                SimpleIoc.Default.Register(() => new MainPageViewModel(SimpleIoc.Default));
+            }
             DependencyService.RegisterSingleton<IDialogService>(new DialogServiceMobile());
 
             if (_navPage == null)

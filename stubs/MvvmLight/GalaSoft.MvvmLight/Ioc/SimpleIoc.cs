@@ -1,6 +1,6 @@
 // Stand-in for GalaSoft.MvvmLight.Ioc.SimpleIoc: a container that keeps one instance per registered type,
 // made by the given factory or by the class's constructor (the one marked PreferredConstructor, else the only
-// public one) with its parameters resolved from the container.
+// public one) with its parameters resolved from the container. A type is registered once.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,7 +18,11 @@ namespace GalaSoft.MvvmLight.Ioc
         public void Register<TClass>(Func<TClass> factory) where TClass : class
         {
             lock (_factories)
+            {
+                if (_factories.ContainsKey(typeof(TClass)))
+                    throw new InvalidOperationException($"There is already a factory registered for {typeof(TClass).FullName}.");
                 _factories[typeof(TClass)] = () => factory();
+            }
         }
 
         public void Register<TClass>() where TClass : class => Register<TClass, TClass>();
@@ -26,7 +30,17 @@ namespace GalaSoft.MvvmLight.Ioc
         public void Register<TInterface, TClass>() where TInterface : class where TClass : class, TInterface
         {
             lock (_factories)
+            {
+                if (_factories.ContainsKey(typeof(TInterface)))
+                    throw new InvalidOperationException($"There is already a class registered for {typeof(TInterface).FullName}.");
                 _factories[typeof(TInterface)] = () => Construct(typeof(TClass));
+            }
+        }
+
+        public bool IsRegistered<TClass>()
+        {
+            lock (_factories)
+                return _factories.ContainsKey(typeof(TClass));
         }
 
         public TService GetInstance<TService>() => (TService)GetInstance(typeof(TService));
