@@ -185,12 +185,12 @@ namespace DrariTec.BLE
 
 		private void OnDeviceAdvertised(object sender, DeviceEventArgs args)
 		{
-			if (args.Device != null && spartanGuid.Equals(args.Device.Id))  // We only care about Spartan Devices
+			if (args.Device != null)  // We only care about Spartan Devices
 			{
 				var saved_device = new BLEAdvertisedDevice( args.Device );
 				saved_device.State = "Advertised";
 
-				var device = sender as IDevice;
+				var device = args.Device;
                 Debug.Log("OnDeviceFound: " + (device == null ? args.Device.Name : device.Name) );
 
 				if (device != null && device.AdvertisementRecords.Any(a => a.Type == AdvertisementRecordType.UuidsComplete128Bit
@@ -310,14 +310,13 @@ namespace DrariTec.BLE
 					Debug.Log("Received Advertisement for Device but did not save device: " + saved_device.ID);
                     devices_mutex.WaitOne();
                     bool alreadyExists = Devices.Any(d => d.ID == saved_device.ID);
-                    if (!alreadyExists)
+                    if (alreadyExists)
                     {
-                        Devices.Add(saved_device);
                         if (saved_device.Update())
                         {
                             saved_device.State = "Updated";
                             Debug.Log("Found Valid Device: " + saved_device.ID);
-                            DeviceFoundHandler(this, new ConnectionEventArgs(new BLEConnection(saved_device), this));
+                            DeviceFoundHandler?.Invoke(this, new ConnectionEventArgs(new BLEConnection(saved_device), this));
 
                         }
                     }
