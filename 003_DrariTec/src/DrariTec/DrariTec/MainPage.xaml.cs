@@ -271,7 +271,7 @@ namespace DrariTec
                 }
                 else
                 {
-                    FirmwareVersionView.IsVisible = false;
+                    FirmwareVersionView.IsVisible = true;
                     meterStatusView.IsVisible = false;
                     fileNamesGrid.IsVisible = false;
                     dosimeterChangeStateView.IsVisible = false;
