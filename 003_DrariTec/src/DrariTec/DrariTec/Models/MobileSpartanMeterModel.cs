@@ -75,9 +75,12 @@ namespace DrariTec.Models
                 if (disposing)
                 {
                     // Release main events and handlers
-                     BleConn.PropertyChanged -= BleConn_PropertyChanged;
-                    TcpConn.PropertyChanged -= TcpConn_PropertyChanged;
-                    SerialConn.PropertyChanged -= SerialConn_PropertyChanged;
+                    if (BleConn != null)
+                    {
+                        BleConn.PropertyChanged -= BleConn_PropertyChanged;
+                        TcpConn.PropertyChanged -= TcpConn_PropertyChanged;
+                        SerialConn.PropertyChanged -= SerialConn_PropertyChanged;
+                    }
                 }
             }
 
