@@ -25,30 +25,45 @@ namespace DrariTec.Views
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class DosimeterFilePage : ContentPage
     {
+        private readonly SpartanFileViewModel _fileVm;
+
         #region Constructor
         public DosimeterFilePage(SpartanFileViewModel fileVm)
         {
             InitializeComponent();
 
+            _fileVm = fileVm;
+            BindingContext = fileVm;
+        }
+
+        private async void OnBluetoothStateChanged(object o, Plugin.BLE.Abstractions.EventArgs.BluetoothStateChangedArgs e)
+        {
+            if (e.NewState == Plugin.BLE.Abstractions.BluetoothState.TurningOff)
+            {
+                await sfListView.Dispatcher.InvokeAsync(() =>
+                {
+                    _fileVm.Disconnect();
+                });
+            }
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
             if (BleConstants.Adapter != null)
             {
-                BleConstants.Adapter.BluetoothStateChanged += async (o, e) =>
-                {
-                    if (e.NewState == Plugin.BLE.Abstractions.BluetoothState.TurningOff)
-                    {
-                        await sfListView.Dispatcher.InvokeAsync(() =>
-                        {
-                            fileVm.Disconnect();
-                        });
-                    }
-                };
+                BleConstants.Adapter.BluetoothStateChanged -= OnBluetoothStateChanged;
+                BleConstants.Adapter.BluetoothStateChanged += OnBluetoothStateChanged;
             }
-            BindingContext = fileVm;
         }
 
         protected override void OnDisappearing()
         {
             base.OnDisappearing();
+            if (BleConstants.Adapter != null)
+            {
+                BleConstants.Adapter.BluetoothStateChanged -= OnBluetoothStateChanged;
+            }
             MessagingCenter.Send(this, ViewMessages.ConnectionDetails);
         }
 
