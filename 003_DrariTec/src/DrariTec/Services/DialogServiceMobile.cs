@@ -36,6 +36,8 @@ namespace DrariTec.Services
                     return buttons[await page.DisplayAlert(message.Title, message.Message, buttons[0].Text, buttons[1].Text) ? 0 : 1].Result;
                 default:
                     var tapped = await page.DisplayActionSheet($"{message.Title}\n{message.Message}", null, null, buttons.Select(b => b.Text).ToArray());
+                    if (tapped == null)
+                        return LDMessageBoxResult.cancel;
                     return buttons.First(b => b.Text == tapped).Result;
             }
         }
