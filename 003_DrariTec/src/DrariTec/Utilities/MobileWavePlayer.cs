@@ -88,7 +88,7 @@ namespace DrariTec.Utilities
         }
         public void PlayerStop()
         {
-            if ( _player.IsPlaying == false )
+            if ( CanAccess == false )
                 return;
 
             CanAccess = false;
