@@ -262,6 +262,7 @@ namespace DrariTec.BLE
                             _resetEvent.Set();
 
                             Debugger.Break();
+                            break;
                         }
                     }
                 }
