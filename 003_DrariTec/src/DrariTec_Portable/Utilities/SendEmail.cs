@@ -41,7 +41,14 @@ namespace DrariTec.Utilities
                     var operatingSystem = (string)info["OperatingSystem"];
                     var deviceName = (string)info["DeviceName"];
                     var manufacturer = (string)info["Manufacturer"];
-                    var position = await CrossGeolocator.Current.GetPositionAsync();
+                    Plugin.Geolocator.Abstractions.Position position = null;
+                    try
+                    {
+                        position = await CrossGeolocator.Current.GetPositionAsync();
+                    }
+                    catch (Exception)
+                    {//No location information
+                    }
                     var bodyText = (string)info["BodyText"];
                     var exception = (string)info["Exception"];
                     var filterText = (string)info["FilterText"];
