@@ -130,7 +130,7 @@ namespace DrariTec.Connection
         /// <summary>
         /// Gets or sets a sync lock to be used by anyone
         /// </summary>
-        public object SyncLock { get; private set; }
+        public object SyncLock { get; private set; } = new object();
 
         /// <summary>
         /// Monitor for EA socket connections using client IP addresses
