@@ -173,12 +173,15 @@ namespace DrariTec.Helpers
         private static void SetCurrentLanguage(int val, string docRoot, string lang)
         {
             // Load source file if something changed with it successfully, or it needs to be parsed for the first time.
-            if (!s_languageMap.TryGetValue(lang.Substring(0, 3), out var data) ||
-                data.InputFile != (lang = Directory.EnumerateFiles(docRoot).FirstOrDefault(f => lang.StartsWith(Path.GetFileNameWithoutExtension(f).Substring(0, 3))))
-                || data.LocaleFolderModified != File.GetLastWriteTime(lang))
+            var file = Directory.EnumerateFiles(docRoot).FirstOrDefault(f => f.EndsWith(".md") && lang.StartsWith(Path.GetFileNameWithoutExtension(f).Substring(0, 3)));
+            if (file != null && (!s_languageMap.TryGetValue(lang.Substring(0, 3), out var data) ||
+                data.InputFile != file
+                || data.LocaleFolderModified != File.GetLastWriteTime(file)))
             {
-                ParseLocalFile(lang, Path.GetFileNameWithoutExtension(lang).Substring(0, 3), File.GetLastWriteTime(lang));
+                ParseLocalFile(file, Path.GetFileNameWithoutExtension(file).Substring(0, 3), File.GetLastWriteTime(file));
             }
+
+            s_languageMap.TryGetValue(lang.Substring(0, 3), out data);
 
             if (data.IDSData == null && CrossMultilingual.Current.CurrentCultureInfo.Name.Length > 2)
             {
@@ -264,7 +267,7 @@ namespace DrariTec.Helpers
                         value = value.Replace(@"{", @"{{");
                         value = value.Replace(@"}", @"}}");
                         int pos = -1;
-                        while ((pos = value.IndexOf('%', pos + 1)) >= 0)
+                        while ((pos = value.IndexOf('%', pos + 1)) >= 0 && pos + 1 < value.Length)
                         {
                             value = value.Substring(0, pos) + "{" + value[++pos] + "}" + value.Substring(++pos);
                         }
