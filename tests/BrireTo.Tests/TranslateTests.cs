@@ -51,8 +51,10 @@ namespace BrireTo.Tests
             (reply, records) = manager.TranslateBinaryData(TranslateType.Hvm100, path, false, true, false);
             Assert.True(reply.ServiceSucess);
             var merged = (HvmRecord)records.Single();
-            Assert.Equal(5f, merged.MetricsOverall.VDVx);
-            Assert.Equal(5f, merged.MetricsOverall.VDVWholeBody);
+            Assert.Equal(Math.Pow(2 * 2 * 2 * 2 + 3 * 3 * 3 * 3, 0.25), merged.MetricsOverall.VDVx, 5);   // dose values combine by their fourth powers
+            Assert.Equal(merged.MetricsOverall.VDVx, merged.MetricsOverall.VDVWholeBody);
+            Assert.Equal(120, merged.Duration);
+            Assert.Equal(Math.Pow((1 * 60 + 2 * 2 * 2 * 2 * 60) / 120.0, 0.25), merged.MetricsOverall.RMSForWholeBody, 5);   // time-weighted over both records
             File.Delete(path);
         }
 

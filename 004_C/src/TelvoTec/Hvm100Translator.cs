@@ -109,10 +109,10 @@ namespace BrireTo.SDK.TelvoTec
             //
             // VDV Whole Body
             //
-            destRec.MetricsOverall.VDVx += srcRec.MetricsOverall.VDVx;
-            destRec.MetricsOverall.VDVy += srcRec.MetricsOverall.VDVy;
-            destRec.MetricsOverall.VDVz += srcRec.MetricsOverall.VDVz;
-            destRec.MetricsOverall.VDVForWholeBody += srcRec.MetricsOverall.VDVForWholeBody;
+            destRec.MetricsOverall.VDVx = Math.Pow(Math.Pow(destRec.MetricsOverall.VDVx, 4.0) + Math.Pow(srcRec.MetricsOverall.VDVx, 4.0), 0.25).ToFloat();
+            destRec.MetricsOverall.VDVy = Math.Pow(Math.Pow(destRec.MetricsOverall.VDVy, 4.0) + Math.Pow(srcRec.MetricsOverall.VDVy, 4.0), 0.25).ToFloat();
+            destRec.MetricsOverall.VDVz = Math.Pow(Math.Pow(destRec.MetricsOverall.VDVz, 4.0) + Math.Pow(srcRec.MetricsOverall.VDVz, 4.0), 0.25).ToFloat();
+            destRec.MetricsOverall.VDVForWholeBody = Math.Pow(Math.Pow(destRec.MetricsOverall.VDVForWholeBody, 4.0) + Math.Pow(srcRec.MetricsOverall.VDVForWholeBody, 4.0), 0.25).ToFloat();
 
             if (destRec.MetricsOverall.VDVx > destRec.MetricsOverall.VDVy
                 && destRec.MetricsOverall.VDVx > destRec.MetricsOverall.VDVz)
@@ -132,27 +132,28 @@ namespace BrireTo.SDK.TelvoTec
             //
             // Calculate A(8) for Whole Body
             //
-            destRec.MetricsOverall.EqA8WholeBody = ((destRec.MetricsOverall.VDVForWholeBody / 8f) * Math.Pow(destRec.Duration / (60.0 * 60.0), 0.25)).ToFloat();
+            destRec.MetricsOverall.EqA8WholeBody = ((destRec.MetricsOverall.VDVForWholeBody / 8f) * Math.Pow((destRec.Duration + srcRec.Duration) / (60.0 * 60.0), 0.25)).ToFloat();
             //
-            // Calculate both RMS and RMS multiplied by 1.4 for Whole Body
+            // Calculate RMS for Whole Body
             //
-            destRec.MetricsOverall.RMSForWholeBody = ((float)(Math.Pow(1.0 / destRec.Duration
-            * ((Math.Pow(srcRec.MetricsOverall.RMSForWholeBody * 1.4, 4.0) * srcRec.Duration)
-            + (Math.Pow(destRec.MetricsOverall.RMSForWholeBody * 1.4f, 4.0) * destRec.Duration)), 1.0 / 4.0))).ToFloat();
+            destRec.MetricsOverall.RMSForWholeBody = ((float)(Math.Pow(1.0 / (destRec.Duration + srcRec.Duration)
+            * ((Math.Pow(srcRec.MetricsOverall.RMSForWholeBody, 4.0) * srcRec.Duration)
+            + (Math.Pow(destRec.MetricsOverall.RMSForWholeBody, 4.0) * destRec.Duration)), 1.0 / 4.0))).ToFloat();
 
             //
             // GRMS whole body
             //
-            destRec.MetricsOverall.GRMSWholeBody = ((float)(Math.Pow(1.0 / destRec.Duration
+            destRec.MetricsOverall.GRMSWholeBody = ((float)(Math.Pow(1.0 / (destRec.Duration + srcRec.Duration)
            * ((Math.Pow(srcRec.MetricsOverall.GRMSWholeBody, 4.0) * srcRec.Duration)
            + (Math.Pow(destRec.MetricsOverall.GRMSWholeBody, 4.0) * destRec.Duration)), 1.0 / 4.0))).ToFloat();
                 //
                 // Calculate Day A8
                 //
             destRec.MetricsOverall.DayA8 = ((float)
-           (Math.Pow(1.0 / 8.0 * 1.0 / destRec.Duration * (
+           (Math.Pow(1.0 / 8.0 * 1.0 / (destRec.Duration + srcRec.Duration) * (
             (Math.Pow(srcRec.MetricsOverall.DayA8 * 8.0, 4.0) * srcRec.Duration)
           + (Math.Pow(destRec.MetricsOverall.DayA8 * 8.0, 4.0) * destRec.Duration)), 1.0 / 4.0))).ToFloat();
+            destRec.Duration += srcRec.Duration;
         }
     }
 }
