@@ -446,7 +446,6 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             private get => _intervals;
             set
             {
-                NumEvents = value.Count;
                 _intervals = value;
             }
         }
@@ -456,6 +455,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             private get => _events;
             set
             {
+                NumEvents = value.Count;
                 NumOverloads = value.Count;
                 _events = value;
             }
@@ -1119,7 +1119,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             }
             else
             {
-                var calData = _calData[0][11];
+                var calData = _calData[0][5];
                 var preCalLevel = (calData.PreCalLevel - CalibrationConstants.Mic1CalBase) *
                                   CalibrationConstants.Mic1CalIncrement;
                 var preCalScale = calData.PreCalScale;
