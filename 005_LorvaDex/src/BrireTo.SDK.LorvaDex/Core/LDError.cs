@@ -84,7 +84,7 @@ namespace BrireTo.SDK.LorvaDex.Core
         SBCTCPErrorExpectingNullPointer = -248,
         SBCTCPErrorResponseTooSmall = -249,
         SBCTCPErrorFileNameTryExceeded = -250,
-        SBCTCPErrorBootModeFailure = 251,
+        SBCTCPErrorBootModeFailure = -251,
         SBCTCPErrorUnknownError = -252,
         SBCTCPErrorBadPassword = -253,
         DWNLDErrorDownloadPrepFailed = -254,
