@@ -56,7 +56,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         {
             ushort min = 3;
 
-            if (method == Rt60Method.Rt60ByBand || method == Rt60Method.Rt60ByTime)
+            if (method != Rt60Method.Rt60ByBand && method != Rt60Method.Rt60ByTime)
                 return;
 
             bool byBand = Rt60.method == Rt60Method.Rt60ByBand;
