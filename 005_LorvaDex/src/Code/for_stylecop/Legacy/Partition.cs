@@ -34,7 +34,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Serialize(Interface.IArchive ar)
         {
-            ar.Check(Name);
+            ar.Check(nameof(Partition));
             ar.Serialize(ref name);
             ar.Serialize(ref id);
             ar.Serialize(ref type);
