@@ -38,9 +38,9 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
         public void Serialize(MfcArchive ar)
         {
-            var numFloats = ar.ReadPosInt();
-            var numFullOctave = ar.ReadPosInt();
-            var numThirdOctave = ar.ReadPosInt();
+            var numFloats = _thFloatVals != null ? _thFloatVals.Length : 0;
+            var numFullOctave = _thFullOctaveOba != null ? _thFullOctaveOba.GetLength(0) : 0;
+            var numThirdOctave = _thThirdOctaveOba != null ? _thThirdOctaveOba.GetLength(0) : 0;
 
             Serialize(ar, numFloats, numFullOctave, numThirdOctave);
         }
