@@ -130,7 +130,7 @@ namespace BrireTo.SDK.LorvaDex.Core {
         }
 
         public void UpdateLastSeen() {
-            LastSeen = 0;
+            LastSeen = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
         }
     }
 }
