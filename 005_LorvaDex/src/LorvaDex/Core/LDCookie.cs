@@ -9,8 +9,8 @@ namespace BrireTo.SDK.LorvaDex.Core
     /// </summary>
     public partial class LDCookie
     {
-        static Regex _nameValue = new Regex(@"\s*(.*?)=(.*?);", RegexOptions.Compiled | RegexOptions.IgnoreCase);
-        static Regex _maxAge = new Regex(@"max-age=(\d+);", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+        static Regex _nameValue = new Regex(@"\s*(.*?)=(.*?)(?:;|$)", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+        static Regex _maxAge = new Regex(@"max-age=(\d+)(?:;|$)", RegexOptions.Compiled | RegexOptions.IgnoreCase);
         static Regex _expires = new Regex(@"expires=(\d+)", RegexOptions.Compiled | RegexOptions.IgnoreCase);
         static Regex _httpOnly = new Regex(@"HttpOnly;", RegexOptions.Compiled | RegexOptions.IgnoreCase);
 
