@@ -6,6 +6,7 @@ using BrireTo.SDK.LorvaDex.Core;
 using BrireTo.SDK.LorvaDex.Interface;
 using System.Collections.Concurrent;
 using System.Threading.Tasks;
+using System.Runtime.ExceptionServices;
 using Newtonsoft.Json.Linq;
 using BrireTo.SDK.LorvaDex.Exceptions;
 
@@ -36,9 +37,12 @@ namespace BrireTo.SDK.LorvaDex.Extension
 
                 ConcurrentQueue<byte[]> buffers = new ConcurrentQueue<byte[]>();
                 TaskCompletionSource<bool> tcs = new TaskCompletionSource<bool>();
+                Exception writeError = null;
 
                 ThreadStart writeStreamThread = delegate ()
                 { 
+                  try
+                  {
                     while(!tcs.Task.IsCompleted) 
                     {
                         while(buffers.TryDequeue(out byte[] packet))
@@ -51,6 +55,12 @@ namespace BrireTo.SDK.LorvaDex.Extension
                     {
                         source.Write(rest, 0, rest.Length);
                     }
+                  }
+                  catch (Exception ex)
+                  {
+                    writeError = ex;
+                    tcs.TrySetCanceled();
+                  }
                 };
 
                 try
@@ -115,10 +125,14 @@ namespace BrireTo.SDK.LorvaDex.Extension
                     }
                     tcs.TrySetResult(true);
                     writer.Join();
+                    if (writeError != null)
+                        ExceptionDispatchInfo.Capture(writeError).Throw();
                 }
                 catch
                 {
                     tcs.TrySetCanceled();
+                    if (writeError != null)
+                        ExceptionDispatchInfo.Capture(writeError).Throw();
                     throw;
                 }
 
