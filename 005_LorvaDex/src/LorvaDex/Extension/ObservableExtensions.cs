@@ -11,9 +11,13 @@ namespace BrireTo.SDK.LorvaDex.Extension
         public static IDisposable SubscribeAsync<T>(this IObservable<T> observable, Func<Task> onNextAsync, Action<Exception> onErrorSync, Func<Task> onCompletedAsync)
         {
             var disposable = new CompositeDisposable();
-            disposable.Add(Observable.FromAsync(() => Task.Run(onNextAsync)).Materialize().Where(n => n.Kind == NotificationKind.OnNext).Do(i => { }).Subscribe());
             disposable.Add(observable.Materialize().Subscribe(notification =>
             {
+                // If we have an OnNext notification, execute the onNextAsync method
+                if (notification.Kind == NotificationKind.OnNext)
+                {
+                    Observable.FromAsync(() => Task.Run(onNextAsync)).Materialize().Subscribe();
+                }
                 // If we have an exception, pass it to the onError method
                 if (notification.Kind == NotificationKind.OnError)
                 {
@@ -32,8 +36,7 @@ namespace BrireTo.SDK.LorvaDex.Extension
         public static IDisposable SubscribeAsync<T>(this IObservable<T> observable, Func<Task> onNextAsync)
         {
             var disposable = new CompositeDisposable();
-            disposable.Add(Observable.FromAsync(() => Task.Run(onNextAsync)).Materialize().Where(n => n.Kind == NotificationKind.OnNext).Do(i => { }).Subscribe());
-            disposable.Add(observable.Materialize().Subscribe());
+            disposable.Add(observable.Materialize().Where(n => n.Kind == NotificationKind.OnNext).SelectMany(_ => Observable.FromAsync(() => Task.Run(onNextAsync)).Materialize()).Subscribe());
 
             return disposable;
         }
@@ -41,7 +44,7 @@ namespace BrireTo.SDK.LorvaDex.Extension
         public static IDisposable SubscribeAsync<T>(this IObservable<T> observable, Func<T, Task> onNext, Action<Exception> onError, Action onCompleted)
         {
             var disposable = new CompositeDisposable();
-            disposable.Add(observable.Subscribe(async e => { await Task.Run(() => onNext(e)); }, onError, onCompleted));
+            disposable.Add(observable.SelectMany(e => Observable.FromAsync(() => Task.Run(() => onNext(e)))).Subscribe(_ => { }, onError, onCompleted));
             return disposable;
         }
 
