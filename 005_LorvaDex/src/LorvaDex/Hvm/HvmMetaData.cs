@@ -117,15 +117,14 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         {
             sb.AppendLine("\"TEDS\":{");
 
-                sb.AppendLine("\"X_axis\":{");
-                _X_axis.ToJson(sb);
-                sb.AppendLine("},");
-                sb.AppendLine("\"Y_axis\":{");
-                _Y_axis.ToJson(sb);
-                sb.AppendLine("},");
-                sb.AppendLine("\"Z_axis\":{");
-                _Z_axis.ToJson(sb);
-                sb.AppendLine("}");
+                sb.Append("\"X_axis\":");
+                if (_X_axis != null) _X_axis.ToJson(sb); else sb.AppendLine("null");
+                sb.AppendLine(",");
+                sb.Append("\"Y_axis\":");
+                if (_Y_axis != null) _Y_axis.ToJson(sb); else sb.AppendLine("null");
+                sb.AppendLine(",");
+                sb.Append("\"Z_axis\":");
+                if (_Z_axis != null) _Z_axis.ToJson(sb); else sb.AppendLine("null");
             sb.AppendLine("}");
         }
     }
@@ -160,7 +159,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             sb.Append("\"VersionLetter\":"); sb.Append("\""); sb.Append(_VersionLetter); sb.AppendLine("\",");
             sb.Append("\"VersionNumber\":"); sb.Append(_VersionNumber); sb.AppendLine(",");
             sb.Append("\"SerialNumber\":"); sb.Append("\""); sb.Append(_SerialNumber); sb.AppendLine("\",");
-            sb.Append("\"Sensitivity\":"); sb.Append(_Sensitivity.ToString("0.000000E+00",System.Globalization.CultureInfo.InvariantCulture)); sb.AppendLine(","); // V/(m/s^2)
+            sb.Append("\"Sensitivity\":"); sb.Append(_Sensitivity.ToString("0.000000E+00",System.Globalization.CultureInfo.InvariantCulture)); sb.AppendLine(); // V/(m/s^2)
             sb.AppendLine("}");
         }
     }
