@@ -28,6 +28,9 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 
         private Dictionary<string, List<string>> _propFilter = new Dictionary<string, List<string>>();
 
+        private readonly object _propLock = new object();
+        private Task _propTask = Task.FromResult(true);
+
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddToInjectScript(string script)
         {
@@ -37,14 +40,17 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InjectObjectIntoJavascript(string name, object target, bool isMobile = false)
         {
-            if(_targets.ContainsKey(name))
+            lock (_propLock)
             {
-                _targetsToName.Remove(_targets[name]);
-                _targets.Remove(name);
-            }
+                if(_targets.ContainsKey(name))
+                {
+                    _targetsToName.Remove(_targets[name]);
+                    _targets.Remove(name);
+                }
 
-            _targets.Add(name, target);
-            _targetsToName.Add(target, name);
+                _targets.Add(name, target);
+                _targetsToName.Add(target, name);
+            }
 
             //send each object gathered to the front end.
             string json = "";
@@ -69,8 +75,8 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                     value = value.ToString().ToLower();
                 else if (value is DateTime)
                 {
-                    var union = (DateTimeUnion)value;
-                    value = $"{union.Value.Ticks}";
+                    var union = (DateTime)value;
+                    value = $"{union.Ticks}";
                 }
 
                 if(p.PropertyType.Name == "Date")
@@ -83,7 +89,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 }
                 else
                 {
-                    return $"'{p.Name}' : {value}";
+                    return string.Format(CultureInfo.InvariantCulture, "'{0}' : {1}", p.Name, value);
                 }
             }).Where(p => p != "").ToArray();
 
@@ -106,7 +112,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 {
                     Script += $"{name}.{method.Name} = function({string.Join(",", method.GetParameters().Select(p=>p.Name).ToArray())})" + "{\n" +
                               "\tjsBridge.CallMethod({" +
-                              $"{string.Join(",", method.GetParameters().Select(p => "'" + p.Name + "' : " + p.Name).ToArray())}," +
+                              $"{string.Join("", method.GetParameters().Select(p => "'" + p.Name + "' : " + p.Name + ",").ToArray())}" +
                               $"'@@target': '{name}', '@@method': '{method.Name}'" +
                               "});\n}\n";
                 }
@@ -117,7 +123,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 {
                     Script += $"{name}.{method.Name} = function({string.Join(",", method.GetParameters().Select(p=>p.Name).ToArray())})" + "{\n" +
                               "\tCefSharp.PostMessage({" +
-                              $"{string.Join(",", method.GetParameters().Select(p => "'" + p.Name + "' : " + p.Name).ToArray())}," +
+                              $"{string.Join("", method.GetParameters().Select(p => "'" + p.Name + "' : " + p.Name + ",").ToArray())}" +
                               $"'@@target': '{name}', '@@method': '{method.Name}'" +
                               "});\n}\n";
                 }
@@ -149,10 +155,14 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ViewModel_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            Task.Run(() =>
+            lock (_propLock)
             {
-                ViewModel_PropertyChangedAsync(sender, e);
-            });
+                _propTask = _propTask.ContinueWith(t =>
+                {
+                    lock (_propLock)
+                        ViewModel_PropertyChangedAsync(sender, e);
+                }, TaskScheduler.Default);
+            }
         }
 
 
@@ -202,8 +212,8 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 value = value.ToString().ToLower();
             else if (value is DateTime)
             {
-                var union = (DateTimeUnion)value;
-                value = $"{union.Value.Ticks}";
+                var union = (DateTime)value;
+                value = $"{union.Ticks}";
             }
 
             if (propInfo.PropertyType.Name == "Date")
@@ -225,7 +235,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             }
             else
             {
-                QueueScript($"{name}.{e.PropertyName} = {value};");
+                QueueScript(string.Format(CultureInfo.InvariantCulture, "{0}.{1} = {2};", name, e.PropertyName, value));
             }
         }
 
