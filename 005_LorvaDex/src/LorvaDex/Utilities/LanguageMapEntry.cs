@@ -54,7 +54,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 {
                     //shift line to the remaining text
                     line = line.Substring(match.Captures[0].Value.Length);
-                    line = line.Substring(0, line.Length - 2); //remove the line feed endings
+                    line = line.TrimEnd('\r'); //remove the line feed endings
 
                     //attempt to join the next lines until the string isn't returned
                     var builder = new StringBuilder();
@@ -71,7 +71,10 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                         line = lines[i].Trim().Replace(", ;", ";").Replace(",;", ";");
 
                         if (line.Length > 0 && char.IsNumber(line[0]))
+                        {
+                            i = i - 1;
                             break;
+                        }
 
                         //If there is a comment, remove it and parse the rest of the line as normal
                         // -- we can skip cases where we dont need to lookup where the string begins.
@@ -82,13 +85,13 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                         builder.Append(line);
                     }
 
-                    if (i >= lines.Length)
-                        break;
-
                     //normalize toString
                     Translations[match.Groups[3].Value] = builder.ToString();
                     if (builder.Length > Longest)
                         Longest = builder.Length;
+
+                    if (i >= lines.Length)
+                        break;
                 }
             }
 
