@@ -141,7 +141,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 {
                     _playbackEnded -= value;
                 }
-                if (null != _player)
+                if (null != _player && null == _playbackEnded)
                 {
                     _player.PlayerStopped -= Player_PlaybackStopped;
                 }
@@ -181,7 +181,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Play()
         {
-            if ((_player?.PlaybackState ?? PlaybackState.Stopped) != PlaybackState.Playing)
+            if (null != _player && _player.PlaybackState != PlaybackState.Playing)
             {
                 _player.PlayerPlay();
                 Started();
