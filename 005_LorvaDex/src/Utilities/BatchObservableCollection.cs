@@ -75,6 +75,8 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 npc.PropertyChanged += Npc_PropertyChanged;
             }
             base.InsertItem(index, item);
+            if (suspendCollectionChangeNotification || _batch) { _added.Add(item); }
+            else { CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, item, index)); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -138,7 +140,10 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             {
                 npc.PropertyChanged -= Npc_PropertyChanged;
             }
+            T removedItem = this[index];
             base.RemoveItem(index);
+            if (suspendCollectionChangeNotification || _batch) { _removed.Add(removedItem); }
+            else { CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, removedItem, index)); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -151,7 +156,9 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                     npc.PropertyChanged -= Npc_PropertyChanged;
                 }
             }
+            if (suspendCollectionChangeNotification || _batch) { _removed.AddRange(this); }
             base.ClearItems();
+            if (!(suspendCollectionChangeNotification || _batch)) { CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset)); }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -167,7 +174,10 @@ namespace BrireTo.SDK.LorvaDex.Utilities
                 npc.PropertyChanged += Npc_PropertyChanged;
             }
 
+            T oldItem = this[index];
             base.SetItem(index, item);
+            if (suspendCollectionChangeNotification || _batch) { _removed.Add(oldItem); _added.Add(item); }
+            else { CollectionChanged?.Invoke(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, item, oldItem, index)); }
         }
 
         private class BatchGate : IDisposable
