@@ -178,21 +178,18 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         public void Recalculate()
         {
             //check the position, calc the current stream and check the length
+            //calc the length by going through each stream
+            _length = 0;
+            foreach (Stream s in _streams)
+            {
+                _length += s.Length;
+            }
             if (CanSeek)
             {
                 if (_position >= _length)
                     Position = _length - 1;
                 else
                     Position = _position;
-            }
-            else
-            {
-                //calc the length by going through each stream
-                _length = 0;
-                foreach (Stream s in _streams)
-                {
-                    _length += s.Length;
-                }
             }
         }
 
