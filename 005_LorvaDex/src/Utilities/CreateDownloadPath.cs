@@ -11,7 +11,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         public static readonly Regex InvalidFileNamePattern = new Regex(@"[^ \.a-zA-Z_0-9]");  // also allow periods, more often
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        static void ReplaceToken(string token, string replacement, string filepath, ref string filename)
+        static void ReplaceToken(string token, string replacement, ref string filepath, ref string filename)
         {
             filepath = filepath.ReplaceCaseInsensitive('<' + token + '>', replacement ?? "");
             filename = filename.ReplaceCaseInsensitive('<' + token + '>', replacement ?? "");
