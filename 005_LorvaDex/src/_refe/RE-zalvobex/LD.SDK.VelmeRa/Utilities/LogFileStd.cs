@@ -57,7 +57,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         /// </summary>
         private static void PurgeOldLogs()
         {
-            if (_logFilePath != null)
+            if (_logFilePath != null && new FileInfo(_logFilePath).Directory.Exists)
             {
                 DirectoryInfo d = new FileInfo(_logFilePath).Directory;
                 new[] { LogType.Exceptions, LogType.LDBLE }.SelectMany(lT => d.GetFiles($"{lT}-*.log"))
@@ -66,7 +66,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         }
 
         static string _logFilePath;
-        public static string FilePath { set => _logFilePath = value; }
+        public static string FilePath { set { _logFilePath = value; PurgeOldLogs(); } }
 
         /// <summary>
         /// Write Log
