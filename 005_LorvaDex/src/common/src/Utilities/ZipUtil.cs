@@ -57,12 +57,18 @@ namespace BrireTo.SDK.LorvaDex.Utilities
             {
                 using (ZipArchive archive = ZipFile.OpenRead(filePath))
                 {
+                    string basePath = Path.GetFullPath(extractPath);
+                    if (!basePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                        basePath += Path.DirectorySeparatorChar;
+
                     foreach (ZipArchiveEntry entry in archive.Entries)
                     {
                         if (string.IsNullOrEmpty(entry.Name))
                             continue;
 
                         string tempPath = Path.GetFullPath(Path.Combine(extractPath, entry.FullName));
+                        if (!tempPath.StartsWith(basePath, StringComparison.Ordinal))
+                            throw new InvalidDataException("Archive entry resolves outside the extraction folder: " + entry.FullName);
                         Directory.CreateDirectory(Path.GetDirectoryName(tempPath));
                         entry.ExtractToFile(tempPath, true);
                         result.Add(tempPath);
