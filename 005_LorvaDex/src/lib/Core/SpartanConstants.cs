@@ -10,7 +10,7 @@ namespace BrireTo.SDK.LorvaDex.Core
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return _manifestString.Length / 48;
+                return NumManifestEntries_;
             }
         }
         public static int MaxStructVersion
