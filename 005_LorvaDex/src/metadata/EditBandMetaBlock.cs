@@ -54,6 +54,8 @@ namespace BrireTo.SDK.LorvaDex.MetaData
                     if (outer.End > band.End)
                         result.Add(new EditBandInfo(0, outer.Action, band.End + 1, outer.End, outer.Offset));
                     outer.End = band.Begin - 1;
+                    if (outer.End < outer.Begin)
+                        result.Remove(outer);
                 }
                 result.Add(band);
             }
