@@ -397,8 +397,16 @@ namespace BrireTo.SDK.VelveDor.ViewModels.FileManagement
 
                         node.filename = name;
                         DownloadInProgress = node;
-                        using (var stream = File.Create(localPath))
-                            await model.StartFileDownload(name, node.type, node.storage, stream);
+                        try
+                        {
+                            using (var stream = File.Create(localPath))
+                                await model.StartFileDownload(name, node.type, node.storage, stream);
+                        }
+                        catch
+                        {
+                            File.Delete(localPath);
+                            throw;
+                        }
                         if (_fileManagerModel != null)
                             await _fileManagerModel.Add(new FileInfo(localPath));
                         downloaded++;
