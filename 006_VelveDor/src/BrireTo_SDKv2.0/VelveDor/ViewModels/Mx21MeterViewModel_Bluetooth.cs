@@ -34,7 +34,9 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                     else
                         backupPath = string.Format("{0}\\{1}.frm", filePath, described.frms);
 
-                    backupResponse = md.ConnectionManager.Backup(described, backupPath);
+                    JsonResponse commResponse = md.ConnectionManager.Backup(described, backupPath);
+                    if (backupResponse == JsonResponse.successfulBackup)
+                        backupResponse = commResponse;
                 }
             }
 
@@ -46,6 +48,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             bool returnValue = false;
             await md.ConnectionManager.ReloadAndReconnectAsync();
             await ReestablishModelAsync();
+            returnValue = true;
             return returnValue.toJsonResponse();
         }
     }
