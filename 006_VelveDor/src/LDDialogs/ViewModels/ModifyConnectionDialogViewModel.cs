@@ -44,6 +44,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         private string _host;
         private ushort _port;
         private string _useSecureContent;
+        private string _useSecureContentTemplate;
         private string _useSecureToolTip;
         private bool _useDefaultPort;
         private string _useDefaultPortContent;
@@ -250,7 +251,8 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
 
                 if (_useSecureEnabled)
                 {
-                    this.UseSecureContent = string.Format(_useSecureContent, _port);
+                    if (_useSecureContentTemplate != null)
+                        this.RaiseAndSetIfChanged(ref _useSecureContent, string.Format(_useSecureContentTemplate, _port), nameof(UseSecureContent));
                 }
             }
         }
@@ -261,6 +263,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
             set
             {
                 if (_isDisposed) return;
+                _useSecureContentTemplate = value;
                 this.RaiseAndSetIfChanged(ref _useSecureContent, value);
             }
         }
