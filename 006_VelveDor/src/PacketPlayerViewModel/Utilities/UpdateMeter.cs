@@ -11,7 +11,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
 {
     public class UpdateMeter : ReactiveObservableBase
     {
-        public virtual Task Initialization { get; }
+        public virtual Task Initialization => _initialization;
 
         private readonly Task _initialization;
 
