@@ -96,6 +96,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
                     }
                     else if (!meter.WasConnected)
                     {
+                        _downloadsWaiting.Enqueue(_downloadsWaiting.Dequeue());
                         return;
                     }
                     else if (meter.IsBusy)
@@ -128,7 +129,7 @@ namespace BrireTo.SDK.VelveDor.Utilities
                             EnqueMeterForDownload(meterId);
                         }
                     }
-                }, id);
+                }, id, System.Threading.SynchronizationContext.Current != null ? TaskScheduler.FromCurrentSynchronizationContext() : TaskScheduler.Current);
             }
         }
 
