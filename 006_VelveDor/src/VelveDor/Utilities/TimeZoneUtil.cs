@@ -46,12 +46,12 @@ namespace BrireTo.SDK.VelveDor.Utilities
             // Fix up of Arizona
             if (ianaZoneId == "America/Phoenix")
             {
-                ianaZoneId = _windowsToAltIanaMap.TryGetValue(meterTimeZone, out var altId) ? altId : "UTC";
+                ianaZoneId = _windowsToAltIanaMap.TryGetValue(meterTimeZone, out var altId) ? altId : ianaZoneId;
                 return DateTimeZoneProviders.Tzdb[ianaZoneId];
             }
 
             var implicitIanaZones = GetBaseZones(DateTimeZoneProviders.Tzdb[ianaZoneId]);
-            if(implicitIanaZones.Any(x => x == ianaZoneId))
+            if(!implicitIanaZones.Any(x => x == ianaZoneId))
                  ianaZoneId = _windowsToAltIanaMap.TryGetValue(meterTimeZone, out var id) && implicitIanaZones.Any(x => x == id) ? id : "UTC";
 
             return DateTimeZoneProviders.Tzdb[ianaZoneId];
