@@ -82,8 +82,10 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                                 @".\uploads\Flat-Readings\Normed Readings\_zips\" 
                                 + UploadName.Substring ( 0, Math.Min ( 10, UploadName.Length ) ).Underscore() );
 
-            FilePath = @".\uploads\Flat-Readings\Normed Readings\_zips\"  
+            var destinationPath = @".\uploads\Flat-Readings\Normed Readings\_zips\"  
                        + UploadName.Substring ( 0, Math.Min ( 10, UploadName.Length ) ).Underscore()  + "\\" + FileName;
+
+            File.Copy ( FilePath, destinationPath, true );
 
             IsModal = false;
             Close();
