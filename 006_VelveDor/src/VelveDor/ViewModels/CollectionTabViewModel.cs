@@ -210,7 +210,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             {
 
                 int firstFileIndex = items.IndexOf(items.First(x => x is MeterViewModel));
-                int firstProjectAfter = firstFileIndex + 1;
+                int firstProjectAfter = items.Count;
 
                 for (int i = firstFileIndex; i < items.Count; i++)
                 {
