@@ -161,13 +161,14 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                 _downloadManager.DownloadProgress += _downloadManager_DownloadProgress;
                 _options.OptionsChanged += _options_OptionsChanged;
 
-                InitializeUi();
+                await InitializeUi();
                 ApplyViewOptions();
                 RefreshCommand = new GalaSoft.MvvmLight.Command.RelayCommand(() => _ = UpdateMeterStatusesAsync());
                 Disposables.Add(this.WhenAnyValue(x => x.StatusInterval)
                     .Select(ms => Observable.Interval(TimeSpan.FromMilliseconds(ms)))
                     .Switch()
                     .Where(_ => IsStatusUpdateAllowed && !_isSleeping)
+                    .ObserveOn(RxApp.MainThreadScheduler)
                     .Select(_ => Observable.FromAsync(UpdateMeterStatusesAsync))
                     .Concat()
                     .Subscribe());
@@ -180,7 +181,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         /// the hidden ones go to the hidden list
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private async void InitializeUi()
+        private async Task InitializeUi()
         {
             TabHeaderList.Clear();
             FlatTabHeaderList.Clear();
@@ -923,8 +924,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             var culture = System.Globalization.CultureInfo.GetCultureInfo(newLanguage);
             System.Globalization.CultureInfo.DefaultThreadCurrentUICulture = culture;
             System.Globalization.CultureInfo.CurrentUICulture = culture;
-            InitializeUi();
-            return Task.CompletedTask;
+            return InitializeUi();
         }
 
         /// <summary>
