@@ -1106,7 +1106,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             await Initialization.ConfigureAwait(false);
 
             using (SyncLock.Lock()){
-                switch (payload?.Messages.Where(c => c.isChecked == true).FirstOrDefault().Message)
+                switch (payload?.Messages.Where(c => c.isChecked == true).FirstOrDefault()?.Message)
                 {
                     case MultiSelectEvent.Start:
                         IsMultiSelectColumnVisible = true;
@@ -1122,7 +1122,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                         GetListOfSelectedMeters(listOfMeters);
                         if (listOfMeters.Count > 0)
                             Payload = new MessagePayload(listOfMeters);
-                        ChangeList = listOfMeters.Select(meter => TabHeaderList.SelectMany(dev => dev.MeterChildren).CaseWhereType<IMeterViewModel>().Where(mod => mod.MeterModel.ModelName.Equals(this.Options.ModelName)).SingleOrDefault().Parent).DistinctBy(value => value.Name).CaseWhereType<IMeterViewModel>().ToList();
+                        ChangeList = listOfMeters.Select(meter => TabHeaderList.SelectMany(dev => dev.MeterChildren).CaseWhereType<IMeterViewModel>().Where(mod => mod.MeterModel?.SerialNumber == meter).FirstOrDefault()?.Parent).Where(value => value != null).DistinctBy(value => value.Name).CaseWhereType<IMeterViewModel>().ToList();
                         break;
                     case MultiSelectEvent.Deselected:
                         ResetMultiSelectColumn(payload.Event);
@@ -1324,9 +1324,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
 
                     TabHeaderList.Clear();
                     FlatTabHeaderList.Clear();
-                }
-                else if (value == false && old == false) {
-                    Disposables.Dispose();
+                    Disposables?.Dispose();
                 }
                 Disposables = null;
             }
@@ -1571,7 +1569,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
                             InvokeOnMainThread(async () => await DialogService.ShowMessage(new MessageDialogViewModel(meter.Name, TextResourcesKey.RefreshMsg), true, null));
                         }
                     }
-                });
+                }).Unwrap();
 
             SetDoStatusUpdates(true);
 
@@ -1587,13 +1585,12 @@ namespace BrireTo.SDK.VelveDor.ViewModels
             var dialogViewModel = new MessageDialogViewModel(meter.Name, TextResourcesKey.DestroyMeterMsg);
             var res = await DialogService.ShowMessage(dialogViewModel, true, null, (LDMessageBoxResult.first, dialogViewModel.TranslateOrDefault(LanguageExtension.DlgForgetOne, new ExpandoObject())), (LDMessageBoxResult.second, dialogViewModel.TranslateOrDefault(LanguageExtension.DlgForgetOneDB, new ExpandoObject())));
 
-            SendMakeMeterInvisible(meter);
-
             switch (res)
             {
                 case LDMessageBoxResult.cancel:
                     break;
                 default:
+                    SendMakeMeterInvisible(meter);
                     _connectionService.ResetDevice((IMeterViewModel)meter);
                     switch (res)
                     {
