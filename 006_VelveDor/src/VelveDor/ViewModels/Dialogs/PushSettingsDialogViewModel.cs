@@ -260,13 +260,13 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
                     CancelCloseButtonText = Resources.Cancel;
                     break;
                 case 1:
-                    StatusMessage = string.Format(Resources.PushSuccess, $"{e.Grouping} {Resources.Settings}");
                     resetStatus.Invoke();
+                    StatusMessage = string.Format(Resources.PushSuccess, $"{e.Grouping} {Resources.Settings}");
                     CancelCloseButtonText = Resources.Close;
                     break;
                 case 2:
-                    StatusMessage = string.Format(Resources.PushFail, $"{e.Grouping} {Resources.Settings}");
                     resetStatus.Invoke();
+                    StatusMessage = string.Format(Resources.PushFail, $"{e.Grouping} {Resources.Settings}");
                     CancelCloseButtonText = Resources.Close;
                     break;
             }
@@ -288,10 +288,10 @@ namespace       BrireTo.SDK.VelveDor.ViewModels.Dialogs
                 case "IsConnected":
                     var model = sender as BrireTo.SDK.ObviRa.Base.MeterModelBase;
                     var mvm = _pushList.Where(mvm1 => mvm1.MeterModel == model).FirstOrDefault();
-                    if (model.IsConnected == true)
-                        plist.Add(mvm);
+                    plist.AddRange(_pushList.Where(m => m != mvm || model.IsConnected == true));
 
-                    PushList = plist;
+                    _pushList = plist;
+                    MeterSelected = plist.Count > 0;
                     break;
             }
         }
