@@ -1068,7 +1068,7 @@ namespace BrireTo.SDK.VelveDor.Base
                     Disposable.Create(() =>
                     {
                         // Cleanup
-                        _disposables?.Dispose();
+                        d?.Clear();
                     })
                     .DisposeWith(disposables);
                 })
@@ -1079,7 +1079,10 @@ namespace BrireTo.SDK.VelveDor.Base
         void SetDisposables(bool y)
         {
             if (!y)
+            {
                 _disposables?.Dispose();
+                _disposables = new CompositeDisposable();
+            }
 
             this.WhenAnyValue(x => x.MyModel.UIMode)
                 .Subscribe(mode =>
