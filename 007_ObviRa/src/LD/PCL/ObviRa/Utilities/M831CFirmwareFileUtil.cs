@@ -143,6 +143,8 @@ namespace BrireTo.SDK.ObviRa.Utilities
             {
                 uint ia, ib;
 
+                if (i >= bSplit.Length) { return VerCompare.Greater; }
+
                 if (uint.TryParse(aSplit[i], out ia) && uint.TryParse(bSplit[i], out ib))
                 {
                     if (ia < ib) { return VerCompare.Less; }
