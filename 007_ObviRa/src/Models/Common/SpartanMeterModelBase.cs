@@ -318,6 +318,16 @@ namespace BrireTo.SDK.ObviRa.Base
                                     {
                                         case (ConstantsStd.nameKey, _):
                                             fileNameKey = ConstantsUpper.FileNameKey;
+                                            if (fileDetailsJson.Count > 0)
+                                            {
+                                                if (this.FileListCache != null && FileListCache.FirstOrDefault(f =>
+                                                        f.NameWithExt == fileName && f.CreationDateTime == fileModifiedDate) == null)
+                                                {
+                                                    this.FileListCache.Add(new SpartanFileListItem(fileDetailsJson));
+                                                }
+                                                fileDetailsJson = new JObject();
+                                                fileModifiedDate = new DateTime();
+                                            }
                                             byte[] fileNameBytes;
                                             try
                                             {
