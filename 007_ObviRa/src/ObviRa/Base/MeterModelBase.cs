@@ -62,6 +62,7 @@ namespace BrireTo.SDK.ObviRa.Base
                 _connection = value == null ? null : new MeterCommunication(value, () => Name);
                 if (value != null)
                     value.MeterModel = this;
+                this.RaisePropertyChanged(nameof(Connection));
             }
         }
 
