@@ -86,9 +86,14 @@ namespace BrireTo.SDK.ObviRa.Models
                     }
                 }
                 if (_connection != null)
-                    _connection.DeviceError += OnDeviceError;
+                {
+                    var connection = _connection;
+                    connection.DeviceError += OnDeviceError;
+                    _disposables.Add(System.Reactive.Disposables.Disposable.Create(() => connection.DeviceError -= OnDeviceError));
+                }
             }
             _activatedCount++;
+            _disposables.Add(System.Reactive.Disposables.Disposable.Create(() => _activatedCount--));
             OnActivated?.Invoke(this, new ActivationEventArgs {Activated = true});
         }
         private async Task<INewMeterModel> InitializeAsync()
