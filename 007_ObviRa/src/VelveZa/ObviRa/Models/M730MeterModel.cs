@@ -35,7 +35,7 @@ namespace BrireTo.SDK.ObviRa.Models
         async void Init(CompositeDisposable d)
         {
 
-            base._initialization.ConfigureAwait(false);
+            await base._initialization.ContinueWith(_ => { }, TaskScheduler.Default).ConfigureAwait(false);
 
             _isDisposed = d.IsDisposed;
             _disposables = d;
