@@ -1,3 +1,4 @@
+using Foundation;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -195,16 +196,17 @@ namespace BrireTo.Tests
                 "{'serial': 'M2-W1', '@@target': 'meterData', '@@method': 'Refresh'}"));
             await Until(() => renderer.Control.EvaluatedScripts.Contains("meterData.Status = 'M2 refreshed M2-W1';"), Wait);
 
-            // a file that is not there: the request is not answered
+            // a file that is not there: the request fails
             var other = await OnMain(() =>
             {
                 var shown = new DrariTec.iOS.HybridWebViewRenderer();
                 shown.SetElement(new HybridWebView { Uri = "ldatlas://file://" + Path.Combine(folder, "missing.html") });
                 return shown;
             });
-            var unanswered = Assert.Single(other.Control.SchemeTasks);
-            Assert.False(unanswered.IsFinished);
-            Assert.Null(unanswered.Response);
+            var failed = Assert.Single(other.Control.SchemeTasks);
+            Assert.False(failed.IsFinished);
+            Assert.Null(failed.Response);
+            Assert.Equal((nint)(long)NSUrlError.FileDoesNotExist, failed.Error.Code);
 
             // a PDF the app wrote opens in the platform's preview, over the screen in use
             var pdf = Path.Combine(folder, "M2report.pdf");

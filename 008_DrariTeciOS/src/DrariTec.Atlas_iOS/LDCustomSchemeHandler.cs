@@ -67,6 +67,7 @@ namespace DrariTec.iOS
             catch (Exception ex)
             {
                 Debug.WriteLine($"{ex}");
+                urlSchemeTask?.DidFailWithError(new NSError(NSError.NSUrlErrorDomain, (nint)(long)NSUrlError.FileDoesNotExist, null));
             }
         }
 

@@ -46,5 +46,21 @@ namespace Foundation
 
     public class NSError : NSObject
     {
+        public static readonly NSString NSUrlErrorDomain = new NSString("NSURLErrorDomain");
+
+        public NSError(NSString domain, nint code, NSDictionary userInfo)
+        {
+            Domain = domain.ToString();
+            Code = code;
+        }
+
+        public string Domain { get; }
+
+        public nint Code { get; }
+    }
+
+    public enum NSUrlError
+    {
+        FileDoesNotExist = -1100
     }
 }

@@ -50,6 +50,8 @@ namespace WebKit
         void DidReceiveData(NSData data);
 
         void DidFinish();
+
+        void DidFailWithError(NSError error);
     }
 
     public interface IWKUrlSchemeHandler
@@ -128,6 +130,13 @@ namespace WebKit
         public void DidFinish()
         {
             IsFinished = true;
+        }
+
+        public NSError Error { get; private set; }
+
+        public void DidFailWithError(NSError error)
+        {
+            Error = error;
         }
     }
 
