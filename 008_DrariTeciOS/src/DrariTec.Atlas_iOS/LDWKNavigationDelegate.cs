@@ -35,10 +35,17 @@ namespace DrariTec.iOS
 
                     if (identity != null)
                     {
-                        var cred = new NSUrlCredential(identity, null, NSUrlCredentialPersistence.ForSession);
-                        completionHandler(NSUrlSessionAuthChallengeDisposition.UseCredential, cred);
+                        var trust = challenge.ProtectionSpace.ServerSecTrust;
+                        trust.SetAnchorCertificates(new SecCertificate[] { identity.Certificate });
+                        var result = trust.Evaluate();
+
+                        if (result == SecTrustResult.Unspecified || result == SecTrustResult.Proceed)
+                        {
+                            var cred = NSUrlCredential.FromTrust(trust);
+                            completionHandler(NSUrlSessionAuthChallengeDisposition.UseCredential, cred);
                    
-                        return;
+                            return;
+                        }
                     }
                 }
 

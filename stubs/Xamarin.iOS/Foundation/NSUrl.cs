@@ -53,6 +53,8 @@ namespace Foundation
         public static readonly string AuthenticationMethodServerTrust = "NSURLAuthenticationMethodServerTrust";
 
         public string AuthenticationMethod { get; }
+
+        public SecTrust ServerSecTrust { get; }
     }
 
     public class NSUrlAuthenticationChallenge : NSObject
@@ -75,6 +77,11 @@ namespace Foundation
     {
         public NSUrlCredential(SecIdentity identity, NSObject[] certificates, NSUrlCredentialPersistence persistence)
         {
+        }
+
+        public static NSUrlCredential FromTrust(SecTrust trust)
+        {
+            return new NSUrlCredential(null, null, NSUrlCredentialPersistence.ForSession);
         }
     }
 }

@@ -13,6 +13,8 @@ namespace Security
             this.certificate = certificate;
         }
 
+        public SecCertificate Certificate => new SecCertificate(certificate);
+
         // The identity in the data, or null when the data (with that password) holds none.
         public static SecIdentity Import(byte[] data, string password)
         {
