@@ -94,7 +94,8 @@ namespace DrariTec.iOS
                     System.Diagnostics.Debug.WriteLine($"{ex}");
                 }
 
-                Control.LoadHtmlString(source.Html, null);
+                if (source != null)
+                    Control.LoadHtmlString(source.Html, null);
 
             }
         }
