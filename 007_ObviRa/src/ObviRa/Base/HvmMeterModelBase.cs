@@ -84,11 +84,16 @@ namespace BrireTo.SDK.ObviRa.Base
                     }
                 }
 
-                if (_connection != null)
-                    _connection.DeviceError += OnDeviceError;
+                var connection = _connection;
+                if (connection != null)
+                {
+                    connection.DeviceError += OnDeviceError;
+                    _disposables.Add(System.Reactive.Disposables.Disposable.Create(() => connection.DeviceError -= OnDeviceError));
+                }
             }
 
             _activatedCount++;
+            _disposables.Add(System.Reactive.Disposables.Disposable.Create(() => _activatedCount--));
             OnActivated?.Invoke(this, new ActivationEventArgs {Activated = true});
         }
 
