@@ -236,7 +236,7 @@ namespace BrireTo.Tests
             try
             {
                 await OnMain(() => Tap(page, "ShowChangeStateTapped"));
-                await Until(() => modal.IsVisible && !changeState.IsVisible && firmware.FirmwarefileInformation != null, Wait);
+                await Until(() => modal.IsVisible && firmware.IsVisible && !changeState.IsVisible && firmware.FirmwarefileInformation != null, Wait);
                 Assert.Equal(new[] { "4011299D01S4.1.0.fw", "4011299D01S4.2.0.fw" }, firmware.FirmwarefileInformation.Select(f => f.FileName));
                 Assert.Same(firmware.FirmwarefileInformation, firmware.allFilesList.ItemsSource);
                 Assert.Equal(Language.equalSlice, firmware.InstallProgressLabel.Text);

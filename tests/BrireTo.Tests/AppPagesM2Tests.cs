@@ -242,7 +242,7 @@ namespace BrireTo.Tests
             var strings = LDStrings.Strings.RESOURCES;
             try
             {
-                File.WriteAllText(Path.Combine(dir, "fr-FR.md"), "# M2\nIDS_UNAMBIG_M2_TITLE=Fichiers du dosimètre\nIDS_UNAMBIG_M2_COUNT=%1 fichiers {M2}\n");
+                File.WriteAllText(Path.Combine(dir, "fr-FR.md"), "# M2\nIDS_UNAMBIG_M2_TITLE=Fichiers du dosimètre\nIDS_UNAMBIG_M2_COUNT=%1 fichiers {M2}\nIDS_UNAMBIG_M2_FULL=100%\n");
                 File.WriteAllText(Path.Combine(dir, "de-DE.md"), "IDS_UNAMBIG_M2_TITLE=Dosimeterdateien\n");
                 CultureInfo.CurrentUICulture = new CultureInfo("fr-FR");
 
@@ -252,6 +252,7 @@ namespace BrireTo.Tests
                 Assert.Equal("Fichiers du dosimètre", page.FindByName<Label>("title").Text);
                 Assert.Equal("{1} fichiers {{M2}}", page.FindByName<Label>("count").Text);
                 Assert.Equal("M2 no such text", page.FindByName<Label>("untranslated").Text);
+                Assert.Equal("100%", LDStrings.Strings.RESOURCES["IDS_UNAMBIG_M2_FULL"]);
 
                 // the element named by NamedSourceExtension.Key is another's source; Primative gives values of their types
                 var copy = page.FindByName<Label>("copy");

@@ -55,6 +55,8 @@ namespace BrireTo.Tests
                 var (a, c, b) = (meters[0], meters[1], meters[2]);
                 var panel = Panel;
                 var root = await OnMain(() => panel.TabHeaderList.First());
+                // the meters in the order they were added
+                Assert.Equal(new ITabViewModel[] { a, c, b }, await OnMain(() => root.MeterChildren.Where(m => meters.Contains(m as MeterViewModelBase)).ToArray()));
                 var store = Path.Combine(SimpleIoc.Default.GetInstance<IPersistenceManager>().KeyBasePath, "Projects.json");
 
                 // a project added: in its collection, a header of the panel, kept in the store

@@ -114,6 +114,10 @@ namespace BrireTo.Tests
 
             Assert.Equal(4, (int)header["BlkCount"]);
             Assert.Equal(content, file.ToArray());
+
+            // a target that can't be written: the transfer fails with the write's error
+            using var readOnly = new MemoryStream(new byte[0], writable: false);
+            await Assert.ThrowsAsync<NotSupportedException>(() => conn.GetFileAsync(readOnly, "REC0001.LDBIN", VerbatimTransferFileType.DataInternal));
         }
 
         static (MeterHttp http, DiscoveryResponder udp) DiscoverableMeter(string serialNumber)
@@ -144,6 +148,25 @@ namespace BrireTo.Tests
             Assert.Equal(http.Port, args.EndPoint.Port);
             Assert.Equal(MeterType.M831C, args.MeterType);
             Assert.Equal("S3001", args.SerialNumber);
+        }
+
+        [Fact]
+        public async Task UdpMonitor_MeterOnPort80_KeepsItsPlainAddress()
+        {
+            var state = new MeterState { SerialNumber = "S3003", Type = "M831C" };
+            using var udp = new DiscoveryResponder(state, 80, 0);
+            UdpMonitor.UDP_PORT = (ushort)udp.Port;
+            NetworkStatusInfo.BroadcastAddress = "127.0.0.1";
+            using var monitor = new UdpMonitor(new KnownMeterManager(), scanPeriod: 1);
+            var found = new TaskCompletionSource<ConnectionEventArgs>();
+            monitor.DeviceFound += (s, e) => found.TrySetResult(e);
+
+            monitor.StartMonitoring();
+            var args = await Within(found.Task);
+            await monitor.StopMonitoring();
+
+            Assert.Equal("127.0.0.1", args.EndPoint.Host);
+            Assert.Equal(80, args.EndPoint.Port);
         }
 
         [Fact]
@@ -363,6 +386,11 @@ namespace BrireTo.Tests
             await query.Disconnect(IConstants.RESTENDPOINT, false);
 
             Assert.Equal(MeterType.MP285, await Within(query.QueryMeterTypeAsync(false, $"127.0.0.1:{meter.Port}")));
+
+            // no legacy meter attached: the default type
+            DeviceConfig.LegacyInfo = new JObject { ["readMeters"] = true, ["legacyInfo"] = new JArray() };
+            try { Assert.Equal(MeterType.MP290, await query.QueryMeterTypeAsync(false, $"127.0.0.1:{meter.Port}")); }
+            finally { DeviceConfig.LegacyInfo = null; }
         }
     }
 }

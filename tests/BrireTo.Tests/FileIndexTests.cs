@@ -117,6 +117,7 @@ namespace BrireTo.Tests
             Assert.Equal(3, files.Count);
             Assert.True(File.Exists(files.Single(f => f.EndsWith(".md5"))));
             Assert.Equal("2.4.1", await util.FindFirmwareVersionAsync(files, "2.3.9"));
+            Assert.Equal("2.4.1", await util.FindFirmwareVersionAsync(files, "2.4"));   // the meter's version has fewer parts
         }
 
         [Theory]

@@ -103,6 +103,13 @@ namespace BrireTo.Tests
             Assert.Equal(PlaybackState.Stopped, wave.PlaybackState);
             Assert.Equal(TimeSpan.FromSeconds(2), stopped.Total);
 
+            // stopped while paused: back to the start
+            wave.PlayerPlay();
+            wave.PlayerPause();
+            stopped = null;
+            wave.PlayerStop();
+            Assert.Equal(TimeSpan.Zero, stopped.Position);
+
             var player = new MobileAudioPlayer();
             Assert.False(player.Load(Encoding.ASCII.GetBytes("RIFX0000WAVE not a wave")));
             Assert.Equal(TimeSpan.Zero, player.Length);

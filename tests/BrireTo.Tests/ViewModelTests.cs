@@ -179,6 +179,9 @@ namespace BrireTo.Tests
                 Assert.Equal(TimeZoneUtil.WindowsToAltIanaMap[zone], TimeZoneUtil.FromMeter(zone).Id);
             Assert.Equal(new LocalDateTime(2024, 7, 1, 13, 0), meterTime.InZone(TimeZoneUtil.FromMeter("US/Central")).LocalDateTime);
             Assert.Equal(new LocalDateTime(2024, 7, 1, 11, 0), meterTime.InZone(TimeZoneUtil.FromMeter("US/Arizona")).LocalDateTime);
+            // zones the meter names by their Windows ids
+            Assert.Equal("America/Los_Angeles", TimeZoneUtil.FromMeter("Pacific Standard Time").Id);
+            Assert.Equal("America/Phoenix", TimeZoneUtil.FromMeter("US Mountain Standard Time").Id);
         }
     }
 }
