@@ -33,7 +33,7 @@ namespace BrireTo.Tests
     /// The stand-in meters of these tests (serial numbers "M1-44.."), found by the running app through discovery once, while
     /// the class's tests run (the discovery port is free again afterwards).
     /// </summary>
-    public sealed class M1Meters : IDisposable
+    public sealed class MainPageMeters : IDisposable
     {
         public readonly MeterState Bay = new MeterState { SerialNumber = "M1-4401", Type = "M831C", Name = "M1 Bay" };
         public readonly MeterState Slm = new MeterState { SerialNumber = "M1-4402", Type = "M831", Name = "M1 831A" };
@@ -78,13 +78,13 @@ namespace BrireTo.Tests
     /// the stand-ins' taps, swipes and drags, against the stand-in meters.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class AppPagesM1Tests : IClassFixture<M1Meters>
+    public class MainPageTests : IClassFixture<MainPageMeters>
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
         readonly AppFixture _app;
-        readonly M1Meters _meters;
+        readonly MainPageMeters _meters;
 
-        public AppPagesM1Tests(AppFixture app, M1Meters meters)
+        public MainPageTests(AppFixture app, MainPageMeters meters)
         {
             _app = app;
             _meters = meters;
@@ -140,8 +140,8 @@ namespace BrireTo.Tests
 
             // rename (another meter opened last): the swiped meter's menu's rename tap, then its name typed into the menu's
             // nickname entry is shown on that meter, and kept once the entry loses the focus, also when the meter reports its state again
-            var meter = M1Meters.Find(_meters.Slm);
-            var opened = M1Meters.Find(_meters.Bay);
+            var meter = MainPageMeters.Find(_meters.Slm);
+            var opened = MainPageMeters.Find(_meters.Bay);
             await OnMain(() => list.SendItemTapped(opened));
             await Until(() => nav.CurrentPage is SoundAdvisorPage, Wait);
             await OnMain(() => nav.PopAsync());
@@ -168,7 +168,7 @@ namespace BrireTo.Tests
             Assert.Equal("M1 Renamed", connections.GetKnownMeterEntryById(meter.Id).Nickname);
 
             // hide: the swiped meter's menu's hide tap; the meter leaves the list for the hidden meters, and the panel hides it
-            var hidden = M1Meters.Find(_meters.Hidden);
+            var hidden = MainPageMeters.Find(_meters.Hidden);
             await OnMain(() => list.SendSwipe(hidden, SwipeDirection.Left, 120));
             await OnMain(() => Tap(page, "HideTapped"));
             await Until(() => !list.ItemsSource.Cast<object>().Contains(hidden), Wait);
@@ -190,7 +190,7 @@ namespace BrireTo.Tests
             };
             foreach (var (state, pageType) in pages)
             {
-                var meter = M1Meters.Find(state);
+                var meter = MainPageMeters.Find(state);
                 await OnMain(() => Tap(page, "RefreshListTapped"));
                 await OnMain(() => list.SendItemTapped(meter));
                 await Until(() => pageType.IsInstanceOfType(nav.CurrentPage), Wait);
@@ -211,7 +211,7 @@ namespace BrireTo.Tests
         public async Task ChangeoverPanel_RunsTheSelectedDosimetersChange_ListsTheFirmwareFiles()
         {
             var (nav, page, vm, list) = await MainPageWithMeters();
-            var meter = M1Meters.Find(_meters.Dosimeter);
+            var meter = MainPageMeters.Find(_meters.Dosimeter);
             var modal = page.FindByName<Grid>("ChangeoverModal");
             var changeState = page.FindByName<StackLayout>("dosimeterChangeStateView");
             var firmware = page.FindByName<FirmwareVersionView>("FirmwareVersionView");
@@ -310,9 +310,9 @@ namespace BrireTo.Tests
             try
             {
                 // the app's meters taken away (given back at the end): an HVM200, then a hidden meter, still there is told
-                await OnMain(() => { lists.ToList().ForEach(l => l.Clear()); LocalFileStorage.Hvm200List.Add(M1Meters.Find(_meters.Vibration)); Tap(page, "AppSettingsTapped"); });
+                await OnMain(() => { lists.ToList().ForEach(l => l.Clear()); LocalFileStorage.Hvm200List.Add(MainPageMeters.Find(_meters.Vibration)); Tap(page, "AppSettingsTapped"); });
                 await Until(() => Log().Contains("Toast: " + Language.PleaseRemoveTheHvm200Meter), Wait);
-                await OnMain(() => { LocalFileStorage.Hvm200List.Clear(); LocalFileStorage.HiddenMetersList.Add(M1Meters.Find(_meters.Hidden)); Tap(page, "AppSettingsTapped"); });
+                await OnMain(() => { LocalFileStorage.Hvm200List.Clear(); LocalFileStorage.HiddenMetersList.Add(MainPageMeters.Find(_meters.Hidden)); Tap(page, "AppSettingsTapped"); });
                 await Until(() => Log().Contains("Toast: " + Language.PleaseRemoveTheHiddenMeter), Wait);
                 Assert.Same(page, nav.CurrentPage);
 

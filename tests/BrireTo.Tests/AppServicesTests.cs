@@ -37,12 +37,12 @@ namespace BrireTo.Tests
     /// dosimeter files and their audio, Bluetooth turned on and off, the error mail, the web view, and the translations in XAML.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class AppPagesM2Tests
+    public class AppServicesTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
         readonly AppFixture _app;
 
-        public AppPagesM2Tests(AppFixture app)
+        public AppServicesTests(AppFixture app)
         {
             _app = app;
         }
@@ -143,7 +143,7 @@ namespace BrireTo.Tests
         }
 
         /// <summary>A view model a web page shows: a value the page reads and a method its script calls back.</summary>
-        public class M2WebViewModel : INotifyPropertyChanged
+        public class WebPageViewModel : INotifyPropertyChanged
         {
             string _status = "idle";
 
@@ -167,7 +167,7 @@ namespace BrireTo.Tests
             var folder = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "M2web")).FullName;
             var page = Path.Combine(folder, "index.html");
             File.WriteAllText(page, "<html><body>M2 page</body></html>");
-            var target = new M2WebViewModel();
+            var target = new WebPageViewModel();
 
             // the page of the app's files, asked for by the ldatlas scheme, is served by LDCustomSchemeHandler
             var renderer = await OnMain(() =>
@@ -299,7 +299,7 @@ namespace BrireTo.Tests
             var main = (MainPage)navPage.RootPage;
             var list = main.FindByName<SfListView>("listView");
             var state = new MeterState { SerialNumber = "M2-2601", Type = "M821", Name = "M2 Dose" };
-            state.Files["M2-Shift.bin"] = AppPanelP3Tests.SpartanFile("Spartan 821", "M2-2601", Wave(0.8));
+            state.Files["M2-Shift.bin"] = PanelFilesTests.SpartanFile("Spartan 821", "M2-2601", Wave(0.8));
             using var http = new MeterHttp(state);
             var dosimeter = await AppFixture.AddToPanel(http, state, MeterType.M821);
             await Until(() => list.ItemsSource?.Cast<object>().Contains(dosimeter) == true, Wait);

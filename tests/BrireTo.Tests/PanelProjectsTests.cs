@@ -24,11 +24,11 @@ namespace BrireTo.Tests
     /// projects and their order, the settings page's calls, and the refresh and status poll of its meters.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class AppPanelP2Tests
+    public class PanelProjectsTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
 
-        public AppPanelP2Tests(AppFixture app)
+        public PanelProjectsTests(AppFixture app)
         {
         }
 

@@ -27,11 +27,11 @@ namespace BrireTo.Tests
     /// stand-in, and MainPage after the settings page's language picker. Meters "M3-..", reached by their address only.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class AppPagesM3Tests
+    public class AddMeterPageTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
 
-        public AppPagesM3Tests(AppFixture app)
+        public AddMeterPageTests(AppFixture app)
         {
         }
 

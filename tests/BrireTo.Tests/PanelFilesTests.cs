@@ -36,11 +36,11 @@ namespace BrireTo.Tests
     /// index), against the stand-in meter: automated download, pushed settings, the 831C update and the file views.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class AppPanelP3Tests
+    public class PanelFilesTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
 
-        public AppPanelP3Tests(AppFixture app)
+        public PanelFilesTests(AppFixture app)
         {
         }
 

@@ -30,12 +30,12 @@ namespace BrireTo.Tests
     /// the meter connection dialog, and the duplicate dialog.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class AppPanelP5Tests
+    public class PanelStoreTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
         readonly AppFixture _app;
 
-        public AppPanelP5Tests(AppFixture app)
+        public PanelStoreTests(AppFixture app)
         {
             _app = app;
         }

@@ -26,11 +26,11 @@ namespace BrireTo.Tests
     /// unhiding, forgetting and re-addressing them, kept in the app's store.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class AppPanelP1Tests
+    public class PanelMetersTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
 
-        public AppPanelP1Tests(AppFixture app)
+        public PanelMetersTests(AppFixture app)
         {
         }
 
