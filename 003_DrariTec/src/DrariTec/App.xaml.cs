@@ -58,8 +58,8 @@ namespace DrariTec
             if (!SimpleIoc.Default.IsRegistered<KnownMeterReader>())
             {
                 SimpleIoc.Default.Register(() => reader);
-                SimpleIoc.Default.Register<INavigationService>(() => (INavigationService)nav);
-                SimpleIoc.Default.Register<IRecycleBin>(() => (IRecycleBin)bin);
+                SimpleIoc.Default.Register<INavigationService>(() => nav);
+                SimpleIoc.Default.Register<IRecycleBin>(() => bin);
                 SimpleIoc.Default.Register<IPersistenceManager>(() => options);
                 SimpleIoc.Default.Register<DrariTecConnectionService>();
                 SimpleIoc.Default.Register<IConnectionService>(() => SimpleIoc.Default.GetInstance<DrariTecConnectionService>());

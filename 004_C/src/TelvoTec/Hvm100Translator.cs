@@ -136,23 +136,23 @@ namespace BrireTo.SDK.TelvoTec
             //
             // Calculate RMS for Whole Body
             //
-            destRec.MetricsOverall.RMSForWholeBody = ((float)(Math.Pow(1.0 / (destRec.Duration + srcRec.Duration)
+            destRec.MetricsOverall.RMSForWholeBody = (Math.Pow(1.0 / (destRec.Duration + srcRec.Duration)
             * ((Math.Pow(srcRec.MetricsOverall.RMSForWholeBody, 4.0) * srcRec.Duration)
-            + (Math.Pow(destRec.MetricsOverall.RMSForWholeBody, 4.0) * destRec.Duration)), 1.0 / 4.0))).ToFloat();
+            + (Math.Pow(destRec.MetricsOverall.RMSForWholeBody, 4.0) * destRec.Duration)), 1.0 / 4.0)).ToFloat();
 
             //
             // GRMS whole body
             //
-            destRec.MetricsOverall.GRMSWholeBody = ((float)(Math.Pow(1.0 / (destRec.Duration + srcRec.Duration)
+            destRec.MetricsOverall.GRMSWholeBody = (Math.Pow(1.0 / (destRec.Duration + srcRec.Duration)
            * ((Math.Pow(srcRec.MetricsOverall.GRMSWholeBody, 4.0) * srcRec.Duration)
-           + (Math.Pow(destRec.MetricsOverall.GRMSWholeBody, 4.0) * destRec.Duration)), 1.0 / 4.0))).ToFloat();
+           + (Math.Pow(destRec.MetricsOverall.GRMSWholeBody, 4.0) * destRec.Duration)), 1.0 / 4.0)).ToFloat();
                 //
                 // Calculate Day A8
                 //
-            destRec.MetricsOverall.DayA8 = ((float)
-           (Math.Pow(1.0 / 8.0 * 1.0 / (destRec.Duration + srcRec.Duration) * (
+            destRec.MetricsOverall.DayA8 = (
+           Math.Pow(1.0 / 8.0 * 1.0 / (destRec.Duration + srcRec.Duration) * (
             (Math.Pow(srcRec.MetricsOverall.DayA8 * 8.0, 4.0) * srcRec.Duration)
-          + (Math.Pow(destRec.MetricsOverall.DayA8 * 8.0, 4.0) * destRec.Duration)), 1.0 / 4.0))).ToFloat();
+          + (Math.Pow(destRec.MetricsOverall.DayA8 * 8.0, 4.0) * destRec.Duration)), 1.0 / 4.0)).ToFloat();
             destRec.Duration += srcRec.Duration;
         }
     }

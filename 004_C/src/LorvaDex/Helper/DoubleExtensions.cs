@@ -4,7 +4,5 @@ namespace BrireTo.SDK.LorvaDex.Helper
     {
         /// <summary>The value as a float.</summary>
         public static float ToFloat(this double value) => (float)value;
-
-        public static float ToFloat(this float value) => value;
     }
 }
