@@ -70,7 +70,7 @@ namespace DrariTec.Helpers
         /// Gets the current number of languages: those the app's strings are shipped in
         /// </summary>
         public static IEnumerable<string> Languages { get; } = System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.NeutralCultures)
-            .Where(c => c.Name != "" && ResourceProxy.ResourceManager.GetResourceSet(c, true, false) != null).Select(c => c.Name).ToList();
+            .Where(c => c.Name != "" && new System.Resources.ResourceManager(ResourceProxy.ResourceManager.BaseName, typeof(ResourceProxy).Assembly).GetResourceSet(c, true, false) != null).Select(c => c.Name).ToList();
 
         #endregion Public Properties
 
