@@ -33,7 +33,7 @@ using BrireTo.SDK.VelveDor.ViewModels;
 namespace BrireTo.Tests
 {
     /// <summary>
-    /// The mobile app's jobs of issue 14 that group M2 took (6 to 10), run in the running app as its user starts them:
+    /// The mobile app's services, run in the running app as its user starts them:
     /// dosimeter files and their audio, Bluetooth turned on and off, the error mail, the web view, and the translations in XAML.
     /// </summary>
     [Collection(nameof(AppCollection))]
@@ -299,7 +299,7 @@ namespace BrireTo.Tests
             var main = (MainPage)navPage.RootPage;
             var list = main.FindByName<SfListView>("listView");
             var state = new MeterState { SerialNumber = "M2-2601", Type = "M821", Name = "M2 Dose" };
-            state.Files["M2-Shift.bin"] = PanelFilesTests.SpartanFile("Spartan 821", "M2-2601", Wave(0.8));
+            state.Files["M2-Shift.bin"] = AppPanelFilesTests.SpartanFile("Spartan 821", "M2-2601", Wave(0.8));
             using var http = new MeterHttp(state);
             var dosimeter = await AppFixture.AddToPanel(http, state, MeterType.M821);
             await Until(() => list.ItemsSource?.Cast<object>().Contains(dosimeter) == true, Wait);

@@ -163,7 +163,7 @@ namespace BrireTo.Tests
     /// <summary>
     /// The mobile app started: its pages made through its navigation with their view models, and MainPage's list of the
     /// meters the connection service finds (one app a process: the app keeps its main page and container for good).
-    /// The collection's classes run in the order of their files, this one first: the app's other tests add meters to it.
+    /// The collection's classes run in the reverse order of their names, this one first: the app's other tests add meters to it.
     /// </summary>
     [Collection(nameof(AppCollection))]
     public class AppTests

@@ -254,7 +254,7 @@ namespace BrireTo.Tests
             Assert.Equal(zip, dialog.FilePath);
             Assert.Equal("zip", File.ReadAllText(@".\uploads\Flat-Readings\Normed Readings\_zips\bay_four_a\readings.zip"));
 
-            // Cancel leaves Result at the file dialog's answer (first-commit code) and copies nothing.
+            // Cancel leaves Result at the file dialog's answer and copies nothing.
             var cancelled = new AdminVerificationUploadViewModel("http://127.0.0.1");
             await Show(cancelled, "Upload", async () =>
             {

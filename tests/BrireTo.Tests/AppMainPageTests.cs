@@ -74,17 +74,17 @@ namespace BrireTo.Tests
     }
 
     /// <summary>
-    /// The mobile app's jobs as a user starts them on MainPage (issue 14, jobs 1-5): the pages' own handlers, raised through
+    /// The mobile app's jobs as a user starts them on MainPage: the pages' own handlers, raised through
     /// the stand-ins' taps, swipes and drags, against the stand-in meters.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class MainPageTests : IClassFixture<MainPageMeters>
+    public class AppMainPageTests : IClassFixture<MainPageMeters>
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
         readonly AppFixture _app;
         readonly MainPageMeters _meters;
 
-        public MainPageTests(AppFixture app, MainPageMeters meters)
+        public AppMainPageTests(AppFixture app, MainPageMeters meters)
         {
             _app = app;
             _meters = meters;

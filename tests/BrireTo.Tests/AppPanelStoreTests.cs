@@ -30,12 +30,12 @@ namespace BrireTo.Tests
     /// the meter connection dialog, and the duplicate dialog.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class PanelStoreTests
+    public class AppPanelStoreTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
         readonly AppFixture _app;
 
-        public PanelStoreTests(AppFixture app)
+        public AppPanelStoreTests(AppFixture app)
         {
             _app = app;
         }

@@ -23,15 +23,15 @@ using Language = BrireTo.SDK.LorvaDex.Localization.Language;
 namespace BrireTo.Tests
 {
     /// <summary>
-    /// Issue 14's leftovers on MainPage (jobs 1, 4, 5): a meter added on AddMeterPage is listed, a meter gone from the
+    /// MainPage with the panel: a meter added on AddMeterPage is listed, a meter gone from the
     /// stand-in, and MainPage after the settings page's language picker. Meters "M3-..", reached by their address only.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class AddMeterPageTests
+    public class AppAddMeterPageTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
 
-        public AddMeterPageTests(AppFixture app)
+        public AppAddMeterPageTests(AppFixture app)
         {
         }
 

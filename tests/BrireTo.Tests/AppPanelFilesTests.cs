@@ -36,11 +36,11 @@ namespace BrireTo.Tests
     /// index), against the stand-in meter: automated download, pushed settings, the 831C update and the file views.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class PanelFilesTests
+    public class AppPanelFilesTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
 
-        public PanelFilesTests(AppFixture app)
+        public AppPanelFilesTests(AppFixture app)
         {
         }
 

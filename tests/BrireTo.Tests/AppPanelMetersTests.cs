@@ -26,11 +26,11 @@ namespace BrireTo.Tests
     /// unhiding, forgetting and re-addressing them, kept in the app's store.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class PanelMetersTests
+    public class AppPanelMetersTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
 
-        public PanelMetersTests(AppFixture app)
+        public AppPanelMetersTests(AppFixture app)
         {
         }
 

@@ -24,11 +24,11 @@ namespace BrireTo.Tests
     /// projects and their order, the settings page's calls, and the refresh and status poll of its meters.
     /// </summary>
     [Collection(nameof(AppCollection))]
-    public class PanelProjectsTests
+    public class AppPanelProjectsTests
     {
         static readonly TimeSpan Wait = AppFixture.Wait;
 
-        public PanelProjectsTests(AppFixture app)
+        public AppPanelProjectsTests(AppFixture app)
         {
         }
 
