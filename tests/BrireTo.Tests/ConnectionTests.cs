@@ -373,8 +373,8 @@ namespace BrireTo.Tests
             aggregator.FoundConnection(usb);
             aggregator.FoundConnection(other);
 
-            Assert.Equal(new IWelnoVo[] { usb, other }, aggregator.OrderBy(c => c.Id));
-            Assert.Equal(new IWelnoVo[] { tcp, usb, other }, changes.Select(c => c.Connection));
+            Assert.Equal(new IConnection[] { usb, other }, aggregator.OrderBy(c => c.Id));
+            Assert.Equal(new IConnection[] { tcp, usb, other }, changes.Select(c => c.Connection));
         }
 
         [Fact]

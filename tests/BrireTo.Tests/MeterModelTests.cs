@@ -28,7 +28,7 @@ namespace BrireTo.Tests
         [Fact]
         public async Task EachMeterTypeGetsItsModel_WhichReadsIdentityAndStatus()
         {
-            var kinds = new (string type, Func<IWelnoVo, Task<IMeterModel>> create, Type model)[]
+            var kinds = new (string type, Func<IConnection, Task<IMeterModel>> create, Type model)[]
             {
                 ("831A", async c => await M831AMeterModel.CreateModelFromModelReader(c), typeof(M831AMeterModel)),
                 ("HVM200", async c => await Hvm200MeterModel.CreateModelFromModelReader(c), typeof(Hvm200MeterModel)),

@@ -42,7 +42,7 @@ namespace BrireTo.Tests
         [Fact]
         public async Task EachModelGetsItsViewModel_ShowingTheMeterAndSendingItsRunCommands()
         {
-            var kinds = new (string type, Func<IWelnoVo, Task<IMeterModel>> create, Type viewModel)[]
+            var kinds = new (string type, Func<IConnection, Task<IMeterModel>> create, Type viewModel)[]
             {
                 ("831A", async c => await M831AMeterModel.CreateModelFromModelReader(c), typeof(M831AMeterViewModel)),
                 ("831C", async c => await M831CMeterModel.CreateModelFromModelReader(c), typeof(M831CMeterViewModel)),

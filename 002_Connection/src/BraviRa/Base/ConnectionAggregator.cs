@@ -12,7 +12,7 @@ namespace BrireTo.SDK.BraviRa.Base
 	/// <summary>
 	/// Provides a container for connections found, listens for messages from connections, raises change events
 	/// </summary>
-	public class ConnectionAggregator : IEnumerable<IWelnoVo>
+	public class ConnectionAggregator : IEnumerable<IConnection>
     {
         private event EventHandler<ConnectionAggregationEventArgs> _connectionChange;
 		public event EventHandler<ConnectionAggregationEventArgs> ConnectionChange
@@ -44,7 +44,7 @@ namespace BrireTo.SDK.BraviRa.Base
 		// comes from connections found/lost, key is ProductID or serial number
 		private object _lock = new object();
 
-		public void FoundConnection(IWelnoVo conn)
+		public void FoundConnection(IConnection conn)
 		{
 			lock (_connections)
 			{
@@ -73,7 +73,7 @@ namespace BrireTo.SDK.BraviRa.Base
 			_connectionChange?.Invoke(this, new ConnectionAggregationEventArgs(conn, this));
 		}
 
-		public void LostConnection(IWelnoVo conn)
+		public void LostConnection(IConnection conn)
 		{
 			lock (_connections)
 			{
@@ -89,7 +89,7 @@ namespace BrireTo.SDK.BraviRa.Base
 			_connectionChange?.Invoke(this, new ConnectionAggregationEventArgs(conn, this));
 		}
 
-		private void LogConnection(IWelnoVo conn, string description)
+		private void LogConnection(IConnection conn, string description)
 		{
 			DebugLog.Message(description, conn.DeviceType, conn, "");
 		}
@@ -131,7 +131,7 @@ namespace BrireTo.SDK.BraviRa.Base
 				{
 					if (dict != null)
 					{
-						List<IWelnoVo> values;
+						List<IConnection> values;
 						lock (_connections)
 						{
 							values = dict.Values.ToList();
@@ -149,12 +149,12 @@ namespace BrireTo.SDK.BraviRa.Base
 		}
 		// implementing the IEnumerable interface so you can iterate of the aggregator in a foreach loop - returns
 		// the first entry in each contained dictionary (list)
-		public IEnumerator<IWelnoVo> GetEnumerator()
+		public IEnumerator<IConnection> GetEnumerator()
 		{
-			List<IWelnoVo> conns;
+			List<IConnection> conns;
 			lock (_connections)
 			{
-				conns = _connections.Values.Select(x => x.Active).ToList<IWelnoVo>();
+				conns = _connections.Values.Select(x => x.Active).ToList<IConnection>();
 			}
 			return conns.GetEnumerator();
 		}
@@ -184,7 +184,7 @@ namespace BrireTo.SDK.BraviRa.Base
 		/// </summary>
 		public void InvokeDuplicates()
 		{
-			List<IWelnoVo> duplicates;
+			List<IConnection> duplicates;
 			lock (_connections)
 				duplicates = _connections.Values.Where(a => a.Count > 1).Select(a => a.Active).ToList();
 			foreach (var active in duplicates)
@@ -193,9 +193,9 @@ namespace BrireTo.SDK.BraviRa.Base
 		/// <summary>
 		/// SortedDictionary derived class with an Active getter based on the sort of the contained connections
 		/// </summary>
-		private class ConnectionAggregate : SortedDictionary<ConnectionType, IWelnoVo>
+		private class ConnectionAggregate : SortedDictionary<ConnectionType, IConnection>
 		{
-			public IWelnoVo Active
+			public IConnection Active
 			{
 				get
 				{

@@ -28,7 +28,7 @@ using static BrireTo.SDK.LorvaDex.Core.CommonOps;
 namespace BrireTo.SDK.BraviRa.Base
 {
     [DataContract]
-    public abstract partial class ConnectionBase : ReactiveObservableBase, IWelnoVo
+    public abstract partial class ConnectionBase : ReactiveObservableBase, IConnection
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static (string mk, string ck) KeyParser((string, string, ushort) args)

@@ -5,7 +5,7 @@ namespace BrireTo.SDK.BraviRa.Interface
     using System.Threading.Tasks;
     using BrireTo.SDK.LorvaDex.Interface;
 
-    public interface IDaemonConnection : IDisposable, IWelnoVo, IAsyncInitialization, ReactiveUI.IActivatableViewModel
+    public interface IDaemonConnection : IDisposable, IConnection, IAsyncInitialization, ReactiveUI.IActivatableViewModel
     {
         Process Daemon { get; }
         string ResourcePath { get; set; }

@@ -65,7 +65,7 @@ namespace BrireTo.SDK.BraviRa.Models
         /// Initializes a new instance of the <see cref="T:BrireTo.SDK.BraviRa.Models.EndpointEntry"/> class.
         /// </summary>
         /// <param name="conn">Conn.</param>
-        public EndpointEntry(IWelnoVo conn)
+        public EndpointEntry(IConnection conn)
             => (_host, _port, _secure) = (conn.Host, conn.Port, conn.IsSecure);
     }
 }

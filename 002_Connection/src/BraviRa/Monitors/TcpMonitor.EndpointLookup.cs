@@ -8,9 +8,9 @@ namespace BrireTo.SDK.BraviRa.Monitors
         /// <summary>
         /// The connection found at the endpoint; null when there is none
         /// </summary>
-        IWelnoVo GetConnectionFromEndpoint(EndpointEntry endPoint)
+        IConnection GetConnectionFromEndpoint(EndpointEntry endPoint)
         {
-            return _deviceMap.TryGetValue(endPoint, out int id) && _foundDevices.TryGetValue(id, out IWelnoVo conn) ? conn : null;
+            return _deviceMap.TryGetValue(endPoint, out int id) && _foundDevices.TryGetValue(id, out IConnection conn) ? conn : null;
         }
     }
 }

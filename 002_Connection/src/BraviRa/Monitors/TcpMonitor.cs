@@ -58,7 +58,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
         private object _mutex = new object();
         private object _lock = new object();
         protected List<EndpointEntry> _monitoredEndPoints = new List<EndpointEntry>();
-        private Dictionary<int, IWelnoVo> _foundDevices;
+        private Dictionary<int, IConnection> _foundDevices;
         protected Dictionary<EndpointEntry, int> _deviceMap;
         public KnownMeterManager _deviceManager;
         private bool disposedValue;
@@ -72,7 +72,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
             _networkInfo = networkInfo;
             _deviceQuery = deviceQuery;
 
-            _foundDevices = new Dictionary<int, IWelnoVo>();
+            _foundDevices = new Dictionary<int, IConnection>();
             _deviceManager = devMan;
             _deviceMap = new Dictionary<EndpointEntry, int>();
             _deviceManager.DeviceLearned += UpdateTcpList;
@@ -103,7 +103,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                     _changingNetwork = false;
                     foreach (EndpointEntry endPoint in _monitoredEndPoints)
                     {
-                        IWelnoVo meter = GetConnectionFromEndpoint(endPoint);
+                        IConnection meter = GetConnectionFromEndpoint(endPoint);
                         if (meter != null)
                         {
                             meter.Disconnect();
@@ -149,7 +149,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                                 foundRemovedEndpoints = true;
                                 invalidEntries.Add(endpoint);
                                 endpoint.valid = false;
-                                IWelnoVo meter = GetConnectionFromEndpoint(endpoint);
+                                IConnection meter = GetConnectionFromEndpoint(endpoint);
                                 if (meter != null)
                                 {
                                     meter.Disconnect();
@@ -204,7 +204,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
                     if (loopId != _curLoopId)                 
                         return true;
 
-                    IWelnoVo reading = GetConnectionFromEndpoint(endPoint);
+                    IConnection reading = GetConnectionFromEndpoint(endPoint);
                     if (!endPoint.valid && reading != null)
                     {
                         reading.NetworkStatusInfo = _networkInfo;
@@ -343,11 +343,11 @@ namespace BrireTo.SDK.BraviRa.Monitors
 
         private void BroadcastDeviceFound(EndpointEntry endpoint, MeterType type, string serialNumber, JObject status, bool sslCapable, Security security, KnownMeterEntry match, int id)
         {
-            IWelnoVo device = null;
+            IConnection device = null;
             switch (type)
             {
                 case MeterType.seSingle:
-                    Action<IWelnoVo> init = new Action<IWelnoVo>((IWelnoVo dev) => dev.Communication().Wait());
+                    Action<IConnection> init = new Action<IConnection>((IConnection dev) => dev.Communication().Wait());
                     device = new GaiaSingleConnection(endpoint.adapterName, endpoint.mac, serialNumber, endpoint.ipAddrStr).GaiaConnectTask(_deviceManager, init).Result;
                     break;
                 case MeterType.seSensus:
@@ -417,7 +417,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
             MeterType type = DeviceParser.ParseMeterType(status);
             string sn = DeviceParser.ParseSerialNumber(status);
 
-            IWelnoVo connection = null;
+            IConnection connection = null;
             switch (type)
             {
                 case MeterType.amiReader:

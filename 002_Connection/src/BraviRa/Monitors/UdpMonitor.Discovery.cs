@@ -127,7 +127,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
 			lock (_mutex)
 				_devicesPonged[id] = DateTime.Now;
 
-			IWelnoVo device;
+			IConnection device;
 			bool isNew;
 			lock (_lockable)
 			{
@@ -158,7 +158,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
 			var quiet = DateTime.Now - last;
 			if (quiet < TimeSpan.FromSeconds(_scanPeriod * 3))
 			{
-				IWelnoVo device;
+				IConnection device;
 				lock (_lockable)
 					_foundDevices.TryGetValue(id, out device);
 				if (query && device != null && quiet > TimeSpan.FromSeconds(_scanPeriod) && IPAddress.TryParse(device.Host, out var address))

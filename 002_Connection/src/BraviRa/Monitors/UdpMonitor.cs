@@ -55,7 +55,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
 		INetworkStatusInfo _networkInfo;
 		IDeviceInfoQueryService _deviceQuery;
 		List<IPEndPoint> _broadcasts;
-		Dictionary<int, IWelnoVo> _foundDevices = new Dictionary<int, IWelnoVo>();
+		Dictionary<int, IConnection> _foundDevices = new Dictionary<int, IConnection>();
 		Dictionary<int, DateTime> _devicesPonged = new Dictionary<int, DateTime>();
 		Dictionary<int, string> _deviceFirmwareVersion = new Dictionary<int, string>();
 		Dictionary<int, string> _discoveredHosts = new Dictionary<int, string>();
@@ -160,7 +160,7 @@ namespace BrireTo.SDK.BraviRa.Monitors
 
 			lock (_lockable)
 			{
-                foreach (KeyValuePair<int, IWelnoVo> de in _deviceManager.KnownConnections)
+                foreach (KeyValuePair<int, IConnection> de in _deviceManager.KnownConnections)
                 {
                     if (de.Value.Host == ipAddress && de.Value.Port == port)
 					{

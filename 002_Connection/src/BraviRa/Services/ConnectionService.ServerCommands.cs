@@ -19,10 +19,10 @@ namespace BrireTo.SDK.BraviRa.Services
     /// </summary>
     public partial class ConnectionService
     {
-        private readonly BatchObservableCollection<IWelnoVo> _connections = new BatchObservableCollection<IWelnoVo>();
+        private readonly BatchObservableCollection<IConnection> _connections = new BatchObservableCollection<IConnection>();
         private readonly HashSet<int> _selected = new HashSet<int>();
 
-        public BatchObservableCollection<IWelnoVo> Connections => _connections;
+        public BatchObservableCollection<IConnection> Connections => _connections;
 
         public ConcurrentDictionary<int, KnownMeterEntry> KnownMeters => ConnectionManager.Instance.KnownMeters;
 

@@ -14,7 +14,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// <summary>
         /// A device a monitor found at an endpoint
         /// </summary>
-        public ConnectionEventArgs(IWelnoVo conn, IMonitor monitor, int id = 0, string sn = null, MeterType type = MeterType.Unknown,
+        public ConnectionEventArgs(IConnection conn, IMonitor monitor, int id = 0, string sn = null, MeterType type = MeterType.Unknown,
             bool sslCapable = false, Security secu = Security.None, EndpointEntry endPoint = null, JObject st = null)
         {
             _conn = conn;

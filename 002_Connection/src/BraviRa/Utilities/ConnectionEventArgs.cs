@@ -12,7 +12,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// <summary>
         /// The connection.
         /// </summary>
-        private IWelnoVo _conn = null;
+        private IConnection _conn = null;
 
         /// <summary>
         /// The state.
@@ -23,7 +23,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// Gets the connection.
         /// </summary>
         /// <value>The connection.</value>
-        public IWelnoVo Connection { get => _conn; set => _conn = value; }
+        public IConnection Connection { get => _conn; set => _conn = value; }
 
         /// <summary>
         /// Gets the state.
@@ -36,7 +36,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// </summary>
         /// <param name="conn">Connection.</param>
         /// <param name="state">State.</param>
-        public ConnectionEventArgs(IWelnoVo conn, ConnectionState state)
+        public ConnectionEventArgs(IConnection conn, ConnectionState state)
             => (_conn, _state) = (conn, state);
     }
 }

@@ -9,7 +9,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
 		string _name;
 		DbTools _dbTools;
 		public DbTools DbTools { set { _dbTools = value; } }
-		public DbTable(string name, IWelnoVo conn)
+		public DbTable(string name, IConnection conn)
 		{
 
 		}

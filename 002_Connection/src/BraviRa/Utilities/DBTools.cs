@@ -7,9 +7,9 @@ namespace BrireTo.SDK.BraviRa.Utilities
 {
 	public class DbTools
 	{
-		IWelnoVo _conn;
+		IConnection _conn;
 
-		public DbTools(IWelnoVo connection)
+		public DbTools(IConnection connection)
 		{
 			_conn = connection;
 		}

@@ -32,7 +32,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// <summary>
         /// Connections by meter id
         /// </summary>
-        public Dictionary<int, IWelnoVo> KnownConnections { get; } = new Dictionary<int, IWelnoVo>();
+        public Dictionary<int, IConnection> KnownConnections { get; } = new Dictionary<int, IConnection>();
 
         public IEnumerable<int> Keys { get { lock (_lockable) return KnownConnections.Keys.ToList(); } }
 
@@ -49,7 +49,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// <summary>
         /// The connection for the meter; made when there is none
         /// </summary>
-        public IWelnoVo EnsureExists(int id, MeterType type)
+        public IConnection EnsureExists(int id, MeterType type)
         {
             lock (_lockable)
                 return KnownConnections.TryGetValue(id, out var conn) ? conn : Create(id, type);
@@ -192,7 +192,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
         /// <summary>
         /// Gives the device the id of its known entry, and the entry the device's address
         /// </summary>
-        public void ResolveIDs(IWelnoVo device, KnownMeterEntry match)
+        public void ResolveIDs(IConnection device, KnownMeterEntry match)
         {
             if (device == null || match == null)
                 return;

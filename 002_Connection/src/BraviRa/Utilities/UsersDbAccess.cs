@@ -10,7 +10,7 @@ namespace BrireTo.SDK.BraviRa.Utilities
 		public DbTable AlertsTable { get; private set; }
 		public DbTable UsersTable { get; private set; }
 
-		public UsersDbAccess(IWelnoVo conn)
+		public UsersDbAccess(IConnection conn)
 		{
 
 		}

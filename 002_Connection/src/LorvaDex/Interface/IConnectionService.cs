@@ -23,7 +23,7 @@ namespace BrireTo.SDK.LorvaDex.Interface
         bool Listening { set; }
 
         /// <summary>The active connection of each meter.</summary>
-        BatchObservableCollection<IWelnoVo> Connections { get; }
+        BatchObservableCollection<IConnection> Connections { get; }
 
         /// <summary>The known meters, by id.</summary>
         ConcurrentDictionary<int, KnownMeterEntry> KnownMeters { get; }

@@ -43,7 +43,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         /// <summary>
         /// Adds the meter to the manager's known connections
         /// </summary>
-        protected IWelnoVo Register(KnownMeterManager deviceManager)
+        protected IConnection Register(KnownMeterManager deviceManager)
         {
             lock (deviceManager._lockable)
                 deviceManager.KnownConnections[Id] = this;
@@ -73,7 +73,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             public GaiaSingleConnection(string adapterName, long mac, string serialNumber, string ipAddress)
                 : base(adapterName, mac, serialNumber, ipAddress, MeterType.seSingle) { }
 
-            public Task<IWelnoVo> GaiaConnectTask(KnownMeterManager deviceManager, Action<IWelnoVo> init)
+            public Task<IConnection> GaiaConnectTask(KnownMeterManager deviceManager, Action<IConnection> init)
             {
                 var device = Register(deviceManager);
                 init(device);
@@ -86,7 +86,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             public SensusConnection(string adapterName, long mac, string serialNumber, string ipAddress)
                 : base(adapterName, mac, serialNumber, ipAddress, MeterType.seSensus) { }
 
-            public IWelnoVo Connect(KnownMeterManager deviceManager) => Register(deviceManager);
+            public IConnection Connect(KnownMeterManager deviceManager) => Register(deviceManager);
         }
 
         public class MMIUConnection : InternalMeter

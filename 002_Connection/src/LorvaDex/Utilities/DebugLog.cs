@@ -8,7 +8,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
     /// </summary>
     public static class DebugLog
     {
-        public static void Message(string description, object device, IWelnoVo conn, string detail)
+        public static void Message(string description, object device, IConnection conn, string detail)
         {
             Debug.WriteLine($"{description}: {device} {conn?.SerialNumber} ({conn?.ConnectionType}) {detail}");
         }

@@ -17,7 +17,7 @@ namespace BrireTo.Models
 {
     public class MobileModelFactory : IModelFactory
     {
-        public async Task<IMeterModel> CreateMeterImpl(IWelnoVo conn)
+        public async Task<IMeterModel> CreateMeterImpl(IConnection conn)
         {
             MeterType type = conn.MeterType;
 

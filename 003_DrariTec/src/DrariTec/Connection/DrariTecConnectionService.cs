@@ -125,7 +125,7 @@ namespace DrariTec.Connection
         /// <summary>
         /// Gets or sets BatchObservableCollection of connections in the app
         /// </summary>
-        public BatchObservableCollection<IWelnoVo> Connections { get; set; } = new BatchObservableCollection<IWelnoVo>();
+        public BatchObservableCollection<IConnection> Connections { get; set; } = new BatchObservableCollection<IConnection>();
 
         /// <summary>
         /// Gets or sets a sync lock to be used by anyone

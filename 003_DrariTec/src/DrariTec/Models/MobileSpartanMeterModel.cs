@@ -18,11 +18,11 @@ namespace DrariTec.Models
         private string connectionKind = "none";
         public string BleAuthKey { set; private get; } // Set in ConnectionPanelViewModel
 
-        public MobileSpartanMeterModel(IWelnoVo connection) : base(connection)
+        public MobileSpartanMeterModel(IConnection connection) : base(connection)
         {
         }
 
-        public override IWelnoVo Connection
+        public override IConnection Connection
         {
             set
             {

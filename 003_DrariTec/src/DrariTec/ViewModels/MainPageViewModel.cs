@@ -130,7 +130,7 @@ namespace DrariTec.ViewModels
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ProcessMessage(MessagePayload notificationMessage)
         {
-            if (notificationMessage.Payload is IWelnoVo connection)
+            if (notificationMessage.Payload is IConnection connection)
                 _ = AddMeterAsync(connection);
         }
 
@@ -157,7 +157,7 @@ namespace DrariTec.ViewModels
         /// the meter, lists it and tells the page (the panel, under its lock, and the lists change on the main thread)
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private async Task AddMeterAsync(IWelnoVo connection)
+        private async Task AddMeterAsync(IConnection connection)
         {
             lock (_meterIds)
             {

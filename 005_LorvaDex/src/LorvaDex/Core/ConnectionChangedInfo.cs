@@ -4,15 +4,15 @@ namespace BrireTo.SDK.LorvaDex.Core
 {
     public class ConnectionChangedInfo
     {
-        private IWelnoVo _current;
-        private IWelnoVo _previous;
+        private IConnection _current;
+        private IConnection _previous;
 
-        public IWelnoVo Current
+        public IConnection Current
         {
             set => _current = value;
         }
 
-        public IWelnoVo Previous
+        public IConnection Previous
         {
             set => _previous = value;
         }

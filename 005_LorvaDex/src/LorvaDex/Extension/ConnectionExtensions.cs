@@ -14,7 +14,7 @@ namespace BrireTo.SDK.LorvaDex.Extension
 {
     public static class ConnectionExtensions
     {
-        public async static Task<JObject> GetAsync(this IWelnoVo conn, string path, byte[] buffer = null)
+        public async static Task<JObject> GetAsync(this IConnection conn, string path, byte[] buffer = null)
         {
             JsonResponse resp = await conn.GetResponseAsync<byte[]>("GET", path, buffer);
             JObject json = resp.ResponseAsJson();
@@ -22,7 +22,7 @@ namespace BrireTo.SDK.LorvaDex.Extension
             return json;
         }
 
-        public static Task<JObject> GetFileAsync(this IWelnoVo conn, Stream source, string remoteName, VerbatimTransferFileType type)
+        public static Task<JObject> GetFileAsync(this IConnection conn, Stream source, string remoteName, VerbatimTransferFileType type)
         {
             return Task.Run(async() =>
             {

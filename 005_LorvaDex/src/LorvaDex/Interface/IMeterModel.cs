@@ -18,8 +18,8 @@ namespace BrireTo.SDK.LorvaDex.Interface
 {
 	public interface IMeterModel : IActivatableViewModel, IMeterProperties, IAsyncInitialization, IAuthentication, IDisposable, IMeter
 	{
-		IWelnoVo Connection { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
-		IWelnoVo SavedConnection { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		IConnection Connection { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
+		IConnection SavedConnection { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
 		BrireTo.SDK.LorvaDex.Legacy.ConnectionType LastConnectionType { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
 		string ModelName { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }
 		RunState MeterRunState { [MethodImpl(MethodImplOptions.NoInlining)] get; [MethodImpl(MethodImplOptions.NoInlining)] set; }

@@ -5,7 +5,7 @@ namespace BrireTo.SDK.LorvaDex.Utilities
 {
     public partial class ConnectionAggregationEventArgs
     {
-        public ConnectionAggregationEventArgs(IWelnoVo conn, IEnumerable<IWelnoVo> connections)
+        public ConnectionAggregationEventArgs(IConnection conn, IEnumerable<IConnection> connections)
         {
             _id = conn?.Id ?? 0;
             _newConnection = conn;
@@ -14,6 +14,6 @@ namespace BrireTo.SDK.LorvaDex.Utilities
         /// <summary>
         /// The connection that changed
         /// </summary>
-        public IWelnoVo Connection => _newConnection;
+        public IConnection Connection => _newConnection;
     }
 }

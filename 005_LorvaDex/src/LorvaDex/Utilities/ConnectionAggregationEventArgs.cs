@@ -8,13 +8,13 @@ namespace BrireTo.SDK.LorvaDex.Utilities
     {
         private int _id;
 
-        private IWelnoVo _owelnoVo;
-        private IWelnoVo _newConnection;
+        private IConnection _owelnoVo;
+        private IConnection _newConnection;
 
         public int Id { get => _id; [MethodImpl(MethodImplOptions.NoInlining)] set => _id = value; }
 
-        public IWelnoVo OwelnoVo { [MethodImpl(MethodImplOptions.NoInlining)] set => _owelnoVo = value; }
-        public IWelnoVo NewConnection { [MethodImpl(MethodImplOptions.NoInlining)] set => _newConnection = value; }
+        public IConnection OwelnoVo { [MethodImpl(MethodImplOptions.NoInlining)] set => _owelnoVo = value; }
+        public IConnection NewConnection { [MethodImpl(MethodImplOptions.NoInlining)] set => _newConnection = value; }
 
         public ConnectionAggregationType Type { [MethodImpl(MethodImplOptions.NoInlining)] get => ConnectionAggregationType.NULL; }
 

@@ -625,7 +625,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private IMeterViewModel UpdateViewModelConfig(IWelnoVo connection, bool is831C, KnownMeterEntry entry)
+        private IMeterViewModel UpdateViewModelConfig(IConnection connection, bool is831C, KnownMeterEntry entry)
         {
             if (!ViewModelDictionary.TryGetValue(connection.Id, out var mvm))
                 return null;

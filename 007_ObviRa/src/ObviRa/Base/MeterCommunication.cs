@@ -13,13 +13,13 @@ namespace BrireTo.SDK.ObviRa.Base
     {
         readonly Func<string> _name;
 
-        public MeterCommunication(IWelnoVo connection, Func<string> name)
+        public MeterCommunication(IConnection connection, Func<string> name)
         {
             Connection = connection;
             _name = name;
         }
 
-        public IWelnoVo Connection { get; private set; }
+        public IConnection Connection { get; private set; }
 
         public event EventHandler<CommErrorEventArgs> DeviceError;
 

@@ -25,7 +25,7 @@ namespace BrireTo.SDK.ObviRa.Base
     /// </summary>
     public abstract partial class MeterModelBase : ReactiveObservableBase, IMeterModel
     {
-        IWelnoVo _conn;
+        IConnection _conn;
         protected MeterCommunication _connection;
         protected bool _initialized;
         bool _isInitialized;
@@ -53,7 +53,7 @@ namespace BrireTo.SDK.ObviRa.Base
         public virtual bool IsDisposed { get; set; }
 
         /// <summary>The meter's connection; setting it opens the model's communication over it.</summary>
-        public virtual IWelnoVo Connection
+        public virtual IConnection Connection
         {
             get => _conn;
             set
@@ -66,7 +66,7 @@ namespace BrireTo.SDK.ObviRa.Base
             }
         }
 
-        public virtual IWelnoVo SavedConnection { get; set; }
+        public virtual IConnection SavedConnection { get; set; }
         public virtual ConnectionType LastConnectionType { get; set; }
         public string Name { get => _name ?? SerialNumber; set => this.RaiseAndSetIfChanged(ref _name, value); }
         public string SerialNumber { get => _serialNumber ?? Connection?.SerialNumber; set => this.RaiseAndSetIfChanged(ref _serialNumber, value); }

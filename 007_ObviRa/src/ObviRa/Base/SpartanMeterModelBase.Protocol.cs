@@ -25,7 +25,7 @@ namespace BrireTo.SDK.ObviRa.Base
         const string LDPExitMac = "EXM";
         readonly SerialDisposable _liveData = new SerialDisposable();
 
-        protected SpartanMeterModelBase(IWelnoVo connection)
+        protected SpartanMeterModelBase(IConnection connection)
         {
             Connection = connection;
             IsSpartan = true;

@@ -6,6 +6,6 @@ namespace BrireTo.SDK.ObviRa.Interface
     public interface IModelFactory
     {
         /// <summary>The model of the meter the connection reaches.</summary>
-        Task<IMeterModel> CreateMeterImpl(IWelnoVo conn);
+        Task<IMeterModel> CreateMeterImpl(IConnection conn);
     }
 }

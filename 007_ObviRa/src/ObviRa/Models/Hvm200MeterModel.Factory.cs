@@ -18,7 +18,7 @@ namespace BrireTo.SDK.ObviRa.Models
         IDisposable _meterInformationPending2;
         IDisposable _exportBusyIndicatorContent;
 
-        Hvm200MeterModel(IWelnoVo connection)
+        Hvm200MeterModel(IConnection connection)
         {
             Connection = connection;
             IsHvm = IsHvm200 = true;
@@ -28,7 +28,7 @@ namespace BrireTo.SDK.ObviRa.Models
         }
 
         /// <summary>A model for the HVM200 on the connection, with the meter's identity, status and clock set.</summary>
-        public static async Task<IHvm200MeterModel> CreateModelFromModelReader(IWelnoVo connection)
+        public static async Task<IHvm200MeterModel> CreateModelFromModelReader(IConnection connection)
         {
             var model = new Hvm200MeterModel(connection);
             await model.Initialization.ConfigureAwait(false);

@@ -13,7 +13,7 @@ namespace BrireTo.SDK.ObviRa.Models
     {
         Task<JsonResponse> _settingsRequest;
 
-        public M730MeterModel(IWelnoVo connection) : base(connection)
+        public M730MeterModel(IConnection connection) : base(connection)
         {
             BluetoothResetCmd = MeterCommand("bluetoothReset");
             CalibrateDefaultCmd = MeterCommand("calibrateDefault");

@@ -33,7 +33,7 @@ namespace BrireTo.SDK.ObviRa.Models
         }
 
         /// <summary>A model for the 831A on the connection, with the meter's identity and status read.</summary>
-        public static async Task<I831AMeterModel> CreateModelFromModelReader(IWelnoVo connection)
+        public static async Task<I831AMeterModel> CreateModelFromModelReader(IConnection connection)
         {
             var model = await new M831AMeterModel().ComposeAMeterModel(connection, new CompositeDisposable()).ConfigureAwait(false);
             await model.Initialization.ConfigureAwait(false);
@@ -54,7 +54,7 @@ namespace BrireTo.SDK.ObviRa.Models
         /// <summary>The last file the meter stored.</summary>
         public string CurrentFileName { get => _currentFileName; set => this.RaiseAndSetIfChanged(ref _currentFileName, value); }
 
-        void SetupConnectionData(IWelnoVo connection)
+        void SetupConnectionData(IConnection connection)
         {
             Connection = connection;
             _initialization = InitializeMeterPropertiesAsync();

@@ -21,7 +21,7 @@ namespace BrireTo.SDK.ObviRa.Models
         int _activatedCount = 0;
         bool _isDisposed = false;
 
-        public async override Task<I831AMeterModel> ComposeAMeterModel(IWelnoVo c, CompositeDisposable d)
+        public async override Task<I831AMeterModel> ComposeAMeterModel(IConnection c, CompositeDisposable d)
         {
             SetupConnectionData(c);
             BindAppData();

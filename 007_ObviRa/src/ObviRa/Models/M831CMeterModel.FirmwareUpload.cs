@@ -44,7 +44,7 @@ namespace BrireTo.SDK.ObviRa.Models
         }
 
         /// <summary>A model for the 831C on the connection, with the meter's identity and status read.</summary>
-        public static new async Task<I831CMeterModel> CreateModelFromModelReader(IWelnoVo connection)
+        public static new async Task<I831CMeterModel> CreateModelFromModelReader(IConnection connection)
         {
             var model = new M831CMeterModel();
             await model.ComposeAMeterModel(connection, new CompositeDisposable()).ConfigureAwait(false);

@@ -10,7 +10,7 @@ namespace BrireTo.SDK.ObviRa.Models
 {
     public partial class Mx21MeterModel
     {
-        public Mx21MeterModel(IWelnoVo connection) : base(connection)
+        public Mx21MeterModel(IConnection connection) : base(connection)
         {
         }
 

@@ -23,7 +23,7 @@ namespace BrireTo.SDK.ObviRa.Models
             this.WhenActivated(d => OnActivated(d));
         }
 
-        public virtual Task<I831AMeterModel> ComposeAMeterModel(IWelnoVo c, CompositeDisposable d) => Task.FromResult(this as I831AMeterModel);
+        public virtual Task<I831AMeterModel> ComposeAMeterModel(IConnection c, CompositeDisposable d) => Task.FromResult(this as I831AMeterModel);
 
         public Issue Issues { get; set; }
         protected CommandFactory CommandFactory { get; } = new CommandFactory();

@@ -8,7 +8,7 @@ using Newtonsoft.Json.Linq;
 namespace BrireTo.SDK.LorvaDex.Interface
 {
     /// <summary>A connection to one meter.</summary>
-    public interface IWelnoVo : IDisposable, IAsyncInitialization
+    public interface IConnection : IDisposable, IAsyncInitialization
     {
         int Id { get; set; }
         ConnectionType ConnectionType { get; set; }
