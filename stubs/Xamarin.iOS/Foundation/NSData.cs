@@ -50,11 +50,8 @@ namespace Foundation
 
         public NSError(NSString domain, nint code, NSDictionary userInfo)
         {
-            Domain = domain.ToString();
             Code = code;
         }
-
-        public string Domain { get; }
 
         public nint Code { get; }
     }
