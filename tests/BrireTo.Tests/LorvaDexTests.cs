@@ -315,6 +315,13 @@ namespace BrireTo.Tests
                 new BrireTo.SDK.LorvaDex.Core.ReportGen.ExceedancesDefinition(read).Peak1Count));
             Assert.Equal((1, 70f), (read.THMngr.THRecs.Count, read.THMngr.THRecs[0].THFloatVals[0]));
             Assert.Equal(70f, read.THMngr.GetEventTHData(0).EventTimeHistoryMeasure.Myvalue.Leq, 3);
+
+            // The summary's calibration deviation is the drift between the pre and post calibration levels.
+            read.SessionLog = new SessionLog { CalMic1PreAge = new MicCalibration { Level = 94f }, CalMic1PostAge = new MicCalibration { Level = 94.25f } };
+            Assert.Equal(0.25, new BrireTo.SDK.LorvaDex.Core.ReportGen.SummaryDefinition(read).CalDeviation, 3);
+            var cal = new Calibration(CalibrationType.Calibrator, "PRM2103", "831C", "10234", new CalData2_t { PreCalTimestamp = 1700000000, PreCalScale = 0.05f }, 94f);
+            Assert.Equal((1700000000u, 0.05f), (cal.CalibrationDate, cal.CalibrationScale));
+            Assert.Equal(0xCDEF1234u, (uint)BrireTo.SDK.LorvaDex.Core.SlmConstants.ValidPTBSeal);
         }
     }
 }

@@ -414,7 +414,7 @@ namespace BrireTo.SDK.LorvaDex.Core
         public static float CoGoodThreshold { get { return _coGoodThreshold; } }
         public static int ChunkSize { get { return _chunkSize; }}
         public static float MaxCalScale { get { return _maxCalScale; } }
-        public static float ValidPTBSeal { get { return _validPTBSeal; } }
+        public static uint ValidPTBSeal { get { return _validPTBSeal; } }
         public static List<(string,string)> AgencyFirmware { get { return _agencyFirmware; } }
         public static float FlashSD2MinVersion { get { return _flashSD2MinVersion; } }
     }

@@ -66,7 +66,7 @@ namespace BrireTo.SDK.LorvaDex.Legacy
         public float CalibrationScale { get { return _calibrationScale; } set { _calibrationScale = value; } }
 
         [XmlElement("CalLevel")]
-        public float CalibrationLevel { set { _calibrationLevel = value; } }
+        public float CalibrationLevel { get { return _calibrationLevel; } set { _calibrationLevel = value; } }
 
         [XmlElement("CalOffset")]
         public float CalibrationOffset { set { _calibrationOffset = value; } }
@@ -133,6 +133,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
             PreampName = name;
             MeterModel = model;
             SerialNumber = serial;
+            CalibrationDate = calData.PreCalTimestamp;
+            CalibrationScale = calData.PreCalScale;
             CalibrationLevel = level;
             SessionLog = sessionLog;
         }

@@ -1532,7 +1532,8 @@ namespace BrireTo.SDK.LorvaDex.Legacy
 
             var overall_rt60 = rt60_data.Val;
             if (bandwidth_id == (int)Rt60Bandwidth.OCTAVE)
-                overall_rt60 += rt60_data.Val; /* calc octave rt60 by adding each third */
+                for (j = 0; j < t2.ValidBands; ++j)
+                    overall_rt60 += t2.Data[j].Val; /* calc octave rt60 by adding each third */
 
             var t1 = new Rt60Data_t(t2.Data[band]);
 

@@ -8,6 +8,8 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen {
     public class SummaryDefinition {
         public SummaryDefinition(Legacy.SlmRecord record) {
             model = record;
+            model.GetPreCalData(out _preCal);
+            model.GetPostCalData(out _postCal);
         }
         public string MeterFileName { set; get; }
         public string PCFileName { set; get; }
@@ -33,7 +35,7 @@ namespace BrireTo.SDK.LorvaDex.Core.ReportGen {
         public double PreCalTime => _preCal.CalibrationDate;
         public double PostCalTime => _postCal.CalibrationDate;
 
-        public double CalDeviation => Math.Abs(PostCalTime - PreCalTime);
+        public double CalDeviation => Math.Abs(_postCal.CalibrationLevel - _preCal.CalibrationLevel);
         #region Has a
         Legacy.SlmRecord model;
         Legacy.Calibration _preCal;
