@@ -221,18 +221,18 @@ namespace BrireTo.Tests
             using var service = new ConnectionService();
             service.Initialize(channel, new LDProcessService());
             var added = new TaskCompletionSource<KnownMeterEntry>();
-            var removed = new TaskCompletionSource<KnownMeterEntry>();
+            var discovered = new TaskCompletionSource<KnownMeterEntry>();
             service.Resolved += (s, e) => added.TrySetResult(e);
-            service.Discovered += (s, e) => removed.TrySetResult(e);
+            service.Discovered += (s, e) => discovered.TrySetResult(e);
 
             var reply = await Within(service.AddHost("127.0.0.1", (ushort)meter.Port));
             var entry = await Within(added.Task);
             Assert.Equal("ok", (string)reply["result"]);
             Assert.Equal(("S5001", MeterType.M831C, (ushort)meter.Port), (entry.SerialNumber, entry.Type, entry.ActivePort));
             Assert.Equal("S5001", service.GetKnownMeterEntryById(entry.Id).SerialNumber);
+            Assert.Equal(entry.Id, (await Within(discovered.Task)).Id);
 
             service.RemoveResolved(entry);
-            Assert.Equal(entry.Id, (await Within(removed.Task)).Id);
             Assert.Null(service.GetKnownMeterEntryById(entry.Id));
         }
 

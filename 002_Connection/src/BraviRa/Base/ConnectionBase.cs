@@ -123,7 +123,8 @@ namespace BrireTo.SDK.BraviRa.Base
 
             var initSequence = Observable.StartAsync(() =>
                 {
-                    PublishHandleFailure(ErrorCode.Ok, ErrStrings[ErrorCode.Ok], new Uri(BaseUrl), false, new Exception(ErrStrings[ErrorCode.Ok]));
+                    if (BaseUrl != null)
+                        PublishHandleFailure(ErrorCode.Ok, ErrStrings[ErrorCode.Ok], new Uri(BaseUrl), false, new Exception(ErrStrings[ErrorCode.Ok]));
                     return Task.CompletedTask;
                 })
                 .Where(_ => ModelKeyToggle | ConnKeyToggle)

@@ -51,8 +51,8 @@ namespace BrireTo.SDK.BraviRa.Services
 
         public event EventHandler<KnownMeterEntry> Discovered
         {
-            add { _deviceLost += value; }
-            remove { _deviceLost -= value; }
+            add { _deviceFound += value; }
+            remove { _deviceFound -= value; }
         }
 
         public event EventHandler<bool> UpdateAutoDownloadState
