@@ -174,6 +174,7 @@ namespace BrireTo.Tests
                     Assert.False(Enabled(dialog.UpdateMeterCommand));
                     await Choose(dialog, update);
                     Assert.True(Enabled(dialog.UpdateMeterCommand));
+                    Assert.Equal(("lxt.ldfw", true), (dialog.UpdateFileName, dialog.UpdateEnabled));
                     await Press(dialog.UpdateMeterCommand);
                 }));
             Assert.Equal(update, dialog.UpdateFilePath);
@@ -288,6 +289,9 @@ namespace BrireTo.Tests
                 await Press(dialog.CloseCommand);
             }));
             Assert.True(closed);
+            var reopened = new TaskCompletionSource<bool>();
+            dialog.RequestClose = () => reopened.TrySetResult(true);
+            Assert.True(await Show(dialog, "Update", () => Within(reopened.Task)));
 
             var early = new UpdateProgressDialogViewModel(meterVM);
             await Within(early.Initialization);

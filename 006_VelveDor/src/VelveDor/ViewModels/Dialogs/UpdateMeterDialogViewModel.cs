@@ -32,6 +32,15 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
         {
             _initialization = Task.Run(_Init,
                 CancellationToken.None);
+            _updateFileName = this.WhenAnyValue(x => x.UpdateFilePath).Select(System.IO.Path.GetFileName).ToProperty(this, x => x.UpdateFileName);
+            _updateEnabled = this.WhenAnyValue(x => x.ValidUpdateFile, x => x.InvalidDirection, (valid, invalid) => valid && !invalid).ToProperty(this, x => x.UpdateEnabled);
+            _updateHeader = this.WhenAnyValue(x => x.Title).ToProperty(this, x => x.UpdateHeader);
+            // Shown at their starting values: nothing here reports the upload's progress, its stage or its result.
+            _showAllFilesDownloaded = _fromToVersionVisible = _showOptionsCheckbox = _showIntEtCheckbox = _showUpdateAllCheckbox = _unbundleProgressVisibility
+                = _isUpdateView = _isWaitingView = _isResultView = ObservableAsPropertyHelper<bool>.Default();
+            _updateProgressMessage = _unbundleProgressMessage = _resultMessage = _updateMeterButtonContent = ObservableAsPropertyHelper<string>.Default();
+            _updateProgressBar = _unbundleProgressBar = ObservableAsPropertyHelper<int>.Default();
+            _updateProgressSpeed = _unbundleProgressSpeed = ObservableAsPropertyHelper<double>.Default();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -94,6 +94,7 @@ namespace BrireTo.SDK.VelveDor.ViewModels.Dialogs
             }
 
             _activatedCount++;
+            Disposable.Create(() => _activatedCount--).DisposeWith(d);
         }
 
         public IMeterViewModel MeterVM
